@@ -9,7 +9,6 @@ using System.IO;
 using ExcelDataReader;
 using System.Runtime.InteropServices;
 using Vlc.DotNet.Forms;
-using Vlc.DotNet.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Word = Microsoft.Office.Interop.Word.Application;

@@ -9,7 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Diagnostics;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Reporting.WinForms;
-using DirectShowLib;
 using System.IO;
 using System.Linq;
 using System.Text.Json;

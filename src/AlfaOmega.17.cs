@@ -1,4 +1,3 @@
-using DirectShowLib;
 using ExcelDataReader;
 using Microsoft.Office.Interop.Excel;
 using System;
@@ -15,8 +14,6 @@ using System.Runtime.Remoting.Messaging;
 using System.Text.Json;
 using System.Windows.Forms;
 
-using uPLibrary.Networking.M2Mqtt;
-using uPLibrary.Networking.M2Mqtt.Messages;
 
 using Word = Microsoft.Office.Interop.Word;
 using Newtonsoft.Json;

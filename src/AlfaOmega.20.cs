@@ -23,7 +23,6 @@ using ExcelDataReader;
 using Point = System.Drawing.Point;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
-using uPLibrary.Networking.M2Mqtt;
 using Vlc.DotNet.Forms;
 
 namespace DORDENOR

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using ELE = DORDENOR.ExcelLibHelper;
 
 namespace DORDENOR
 {

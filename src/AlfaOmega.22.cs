@@ -6,15 +6,10 @@ using System.Threading;
 using Microsoft.Reporting.WinForms;
 using Excel = Microsoft.Office.Interop.Excel;
 using ExcelDataReader;
-using M2Mqtt;
-using M2Mqtt.Messages;
 using Newtonsoft.Json;
 using System.Text.Json;
-using Vlc.DotNet.Core;
-using static DORDENOR.TruckScaleIonTrait;
 using static System.Net.Mime.MediaTypeNames;
 using System.Net.Mail;
-using DirectShowLib;
 
 
 namespace DORDENOR

@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Text.Encodings.Web;
 using System.Net.NetworkInformation;
-using DirectShowLib;
 using Vlc.DotNet.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -22,8 +21,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using ExcelDataReader;
 using System.Security.Policy;
 using System.Runtime.ConstrainedExecution;
-using M2Mqtt;
-using M2Mqtt.Messages;
 using System.Diagnostics.Eventing.Reader;
 using System.Text.Json.Serialization;
 using Microsoft.Reporting.WinForms;

@@ -3,9 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
-using AlfaOmegaControl;
-using DRATARA.ClassLibrary.Com;
-using DRATARA;
 using Exception = System.Exception;
 
 namespace DORDENOR

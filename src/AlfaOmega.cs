@@ -1,5 +1,3 @@
-using DORDENOR._3__컬렉션;
-using DORDENOR._6__매니저;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Data;
@@ -14,8 +12,6 @@ using System.Text.Json;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using _KWDownload;
-using DORDENOR._6__모델;
 
 namespace DORDENOR
 {

@@ -8,14 +8,13 @@ using System.Drawing.Imaging;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Forms;
-using Vlc.DotNet.Core;
 using SD = System.Drawing;
 using System;
 using System.Drawing;
 using Excel = Microsoft.Office.Interop.Excel;
 namespace DORDENOR
 {
-    public partial class DortaBex : Form
+    public partial class AlfaOmega : Form
     {
         /// <summary>
         /// Lays out the item and incoming-shipment tabs and wires their handlers; every control

@@ -9,7 +9,7 @@ using Word = Microsoft.Office.Interop.Word;
 
 namespace DORDENOR
 {
-    public partial class DortaBex : Form
+    public partial class AlfaOmega : Form
     {
         /// <summary>
         /// Every parameter is bound as a string, and a null value becomes an empty string, so SQL

@@ -10,7 +10,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Excel = Microsoft.Office.Interop.Excel;
 namespace DORDENOR
 {
-    public partial class TorlafenOmega : Form
+    public partial class AlfaOmega : Form
     {
         void gridBoardProdSpecStock()
         {
