@@ -76,19 +76,19 @@ namespace DORDENOR
 
                         if (strCus == "인천")
                         {
-                            ipaddress = "203.0.113.10";
+                            ipaddress = config.instance.SERVERS["인천"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
                         else if (strCus == "충주")
                         {
-                            ipaddress = "203.0.113.20";
+                            ipaddress = config.instance.SERVERS["충주"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
                         else if (strCus == "TEST")
                         {
-                            ipaddress = "203.0.113.10,1434";
+                            ipaddress = config.instance.SERVERS["TEST"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=TEST;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
@@ -577,19 +577,19 @@ namespace DORDENOR
 
                         if (strCus == "인천")
                         {
-                            ipaddress = "203.0.113.10";
+                            ipaddress = config.instance.SERVERS["인천"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
                         else if (strCus == "충주")
                         {
-                            ipaddress = "203.0.113.20";
+                            ipaddress = config.instance.SERVERS["충주"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
                         else if (strCus == "TEST")
                         {
-                            ipaddress = "203.0.113.10,1434";
+                            ipaddress = config.instance.SERVERS["TEST"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=TEST;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
@@ -708,19 +708,19 @@ namespace DORDENOR
 
                     if (strCus == "인천")
                     {
-                        ipaddress = "203.0.113.10";
+                        ipaddress = config.instance.SERVERS["인천"];
                         connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                     }
 
                     else if (strCus == "충주")
                     {
-                        ipaddress = "203.0.113.20";
+                        ipaddress = config.instance.SERVERS["충주"];
                         connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                     }
 
                     else if (strCus == "TEST")
                     {
-                        ipaddress = "203.0.113.10,1434";
+                        ipaddress = config.instance.SERVERS["TEST"];
                         connectionString = "Data Source=" + ipaddress + ";Initial Catalog=TEST;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                     }
 
@@ -827,19 +827,19 @@ namespace DORDENOR
 
                         if (strCus == "인천")
                         {
-                            ipaddress = "203.0.113.10";
+                            ipaddress = config.instance.SERVERS["인천"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
                         else if (strCus == "충주")
                         {
-                            ipaddress = "203.0.113.20";
+                            ipaddress = config.instance.SERVERS["충주"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=VELVIVIO;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 
                         else if (strCus == "TEST")
                         {
-                            ipaddress = "203.0.113.10,1434";
+                            ipaddress = config.instance.SERVERS["TEST"];
                             connectionString = "Data Source=" + ipaddress + ";Initial Catalog=TEST;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
                         }
 

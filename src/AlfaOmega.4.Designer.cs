@@ -2,6 +2,18 @@ namespace DORDENOR
 {
     public partial class AlfaOmega : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Releases the form's components.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponentPart12()
         {
             this.radioButton8.UseVisualStyleBackColor = true;

@@ -58,6 +58,14 @@ namespace DORDENOR
         private byte[] m_barrImg1;
         private byte[] m_barrImg2;
 
+        public AlfaOmega()
+        {
+            this.InitializeComponent();
+            textBoxComment = new TextBox();
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            this.BackColor = System.Drawing.Color.Transparent;
+        }
+
         /// <summary>
         /// The control fields below are built by the designer code of this partial class. Renaming
         /// one here means renaming it wherever it is wired up and used.

@@ -79,34 +79,6 @@ namespace DORDENOR
         bool existphoto = false;
         private System.ComponentModel.IContainer components = null;
 
-        public ListWareHouse()
-        {
-            this.InitializeComponent();
-            textBoxComment = new TextBox();
-            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            this.BackColor = Color.Transparent;
-            config.Load();
-            gStrSqlIp = config.instance.MSSQLIP;
-            gStrSite = config.instance.SITE;
-            string strId = config.instance.ID;
-            string strPw = config.instance.PW;
-
-            config.Save();
-            // The ID and password from the config go straight into the connection string. The pool
-            // keeps 20 to 100 connections, and opening fails after 15 seconds.
-            strConn = "Data Source=" + gStrSqlIp + ";Initial Catalog=VELVIVIO;User ID=" + strId + ";Password=" + strPw + ";Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
-
-            // One static connection is opened here and shared by every grid loader. Each reader
-            // must be closed before the next command runs on it, because SqlClient allows only one
-            // open reader per connection unless MARS is enabled.
-            Conn = new SqlConnection(strConn);
-            if (Conn.State == ConnectionState.Closed)
-            {
-                Conn.Open();
-            }
-
-        }
-
         protected override System.Windows.Forms.CreateParams CreateParams
         {
             get
