@@ -18,66 +18,17 @@ namespace DORDENOR
         public static SqlConnection Conn;
         public static string gStrSite;
         public static string gStrSqlIp;
-        string gStrRole = string.Empty;
-        string gStrRtsp = string.Empty;
-        string gStrRtsp2 = string.Empty;
         string gStrLabel = string.Empty;
-        string whichTextBox = string.Empty;
 
-        ListBox lbResult = new ListBox();
-
-        /// <summary>
-        /// firstGroup, middleGroup and lastGroup are fixed code-point tables. lastGroup starts with
-        /// 0, so index 0 stands for no entry.
-        /// </summary>
-        private int[] firstGroup = {
-            0x3131, 0x3132, 0x3134, 0x3137, 0x3138, 0x3139, 0x3141, 0x3142, 0x3143, 0x3145, 0x3146, 0x3147, 0x3148, 0x3149, 0x314a, 0x314b, 0x314c, 0x314d, 0x314e 
-        };
-
-        private int[] middleGroup = {
-            0x314f, 0x3150, 0x3151, 0x3152, 0x3153, 0x3154, 0x3155, 0x3156, 0x3157, 0x3158, 0x3159, 0x315a, 0x315b, 0x315c, 0x315d, 0x315e, 0x315f, 0x3160, 0x3161, 0x3162, 0x3163 
-        };
-
-        private int[] lastGroup = {
-            0, 0x3131, 0x3132, 0x3133, 0x3134, 0x3135, 0x3136, 0x3137, 0x3139, 0x313a, 0x313b, 0x313c, 0x313d, 0x313e, 0x313f, 0x3140, 0x3141, 0x3142, 0x3144, 0x3145, 0x3146, 0x3147, 0x3148, 0x314a, 0x314b, 0x314c, 0x314d, 0x314e 
-        };
-
-        string gRs232Use = string.Empty;
-        Boolean bChanged = false;
-        Cargo cargo = new Cargo();
-        Boolean readingPort = false;
-        Boolean bChangeTruck = false;
-        Boolean bPrint = true;
-        string gStrCarrier = string.Empty;
-        string gStrCustomer = string.Empty;
-        string gStrProduct = string.Empty;
-        string gStrDate = string.Empty;
-        string gStrLot = string.Empty;
-        string gStrTruck = string.Empty;
-        string gSite = string.Empty;
-        string gLblHeader = string.Empty;
-
-        string gStrMerialFile = string.Empty;
-        string gStrMerialFullPath = string.Empty;
         string gStrLabelFile = string.Empty ;
         string gStrLabelFullPath = string.Empty ;
 
-        long m_lmageFileLength1 = 0;
-        long m_lmageFileLength2 = 0;
-
-        string strProduct = string.Empty;
         string strMaker = string.Empty;
         string strModel = string.Empty;
         string strRack = string.Empty;
         string strCount = string.Empty;
-        string gStrGubun = string.Empty;
-        ShowBigCarrier bigCarrier = null;
-
-        bool isShowBigLabel = false;
 
         public string _barcode = "";
-        bool existphoto = false;
-        private System.ComponentModel.IContainer components = null;
 
         protected override System.Windows.Forms.CreateParams CreateParams
         {
@@ -92,35 +43,6 @@ namespace DORDENOR
             }
         }
 
-        private void gridIncomingtLoad(string site, string sdate, string edate)
-        {
-            dGvShipment.Rows.Clear();
-            var dt = DateTime.Now;
-
-            // AddDays(0) keeps today. Changing the offset shifts the listed day, for example -1
-            // lists yesterday.
-            var date1 = dt.AddDays(0);
-            string dat1 = date1.ToString("yyyy-MM-dd");
-
-            // date is matched with LIKE against today's yyyy-MM-dd, so every row whose date text
-            // contains today's date is listed. The site, sdate and edate parameters are not used
-            // in this query.
-            string str = "SELECT date, supplier, item, label, weight, price FROM TB_Weight WHERE date LIKE '%' + @date + '%' ORDER BY date DESC, lot DESC, label DESC ";
-
-            var cmd = new SqlCommand(str, Conn);
-            cmd = new SqlCommand(str, Conn);
-            cmd.Parameters.AddWithValue("@date", dat1);
-            var reader = cmd.ExecuteReader();
-            while (reader.Read())
-            {
-                string[] arr = { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString() };
-                dGvMtrl.Rows.Add(arr);
-            }
-            // The reader is closed only when the loop ends normally. An exception while reading
-            // leaves it open, and the shared connection stays blocked.
-            reader.Close();
-
-        }
         private void gridbyItemLoad(string site, string sdate, string edate)
         {
             dGvbyItem.Rows.Clear();
