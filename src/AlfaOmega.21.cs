@@ -186,6 +186,51 @@ namespace DORDENOR
             printProdBagLabel("12H");
         }
 
+        private void btnBag12L_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("12L");
+        }
+
+        private void btnBag12D_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("12D");
+        }
+
+        private void btnBagAH_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("AH");
+        }
+
+        private void btnBagAL_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("AL");
+        }
+
+        private void btnBagFe_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("FE");
+        }
+
+        private void btnBagMFe_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("MF");
+        }
+
+        private void btnBagZ_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("BZ");
+        }
+
+        private void btnBagC_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("BC");
+        }
+
+        private void btnBagR_Click(object sender, EventArgs e)
+        {
+            printProdBagLabel("BR");
+        }
+
         // 반제품 마대 라벨 출력 및 저장
         private void printProdBagLabel(string strHalfProd)
         {
