@@ -170,7 +170,7 @@ sealed partial class Catalog
         string name = raw.sqlite3_column_name(stmt, i).utf8_to_string() ?? "";
         string origin = null;
         try { origin = raw.sqlite3_column_origin_name(stmt, i).utf8_to_string(); } catch (Exception) { }
-        if (origin == null && name.IndexOfAny("()+-*/,'\" =<>|%.".ToCharArray()) >= 0) return "";
+        if (origin == null && (name.IndexOfAny("()+-*/,'\" =<>|%.".ToCharArray()) >= 0 || name.All(char.IsDigit))) return "";
         return name;
     }
 
