@@ -340,7 +340,7 @@ namespace DORDENOR
             this.출하내역.Name = "출하내역";
             this.출하내역.Padding = new System.Windows.Forms.Padding(3);
             this.출하내역.Size = new System.Drawing.Size(1878, 965);
-            this.출하내역.TabIndex = 22;
+            this.출하내역.TabIndex = 18;
             this.출하내역.Text = "출하내역";
             this.출하내역.UseVisualStyleBackColor = true;
             //
@@ -608,7 +608,7 @@ namespace DORDENOR
             this.제품등록2.Name = "제품등록2";
             this.제품등록2.Padding = new System.Windows.Forms.Padding(3);
             this.제품등록2.Size = new System.Drawing.Size(1878, 965);
-            this.제품등록2.TabIndex = 10;
+            this.제품등록2.TabIndex = 19;
             this.제품등록2.Text = "*제품등록";
             this.제품등록2.UseVisualStyleBackColor = true;
             //
@@ -1177,7 +1177,7 @@ namespace DORDENOR
             this.제품재고2.Name = "제품재고2";
             this.제품재고2.Padding = new System.Windows.Forms.Padding(3);
             this.제품재고2.Size = new System.Drawing.Size(1878, 965);
-            this.제품재고2.TabIndex = 11;
+            this.제품재고2.TabIndex = 20;
             this.제품재고2.Text = "*제품재고";
             this.제품재고2.UseVisualStyleBackColor = true;
             //

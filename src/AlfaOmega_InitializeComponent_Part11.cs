@@ -38,7 +38,7 @@ namespace DORDENOR
             this.제품출하2.Name = "제품출하2";
             this.제품출하2.Padding = new System.Windows.Forms.Padding(3);
             this.제품출하2.Size = new System.Drawing.Size(1878, 965);
-            this.제품출하2.TabIndex = 12;
+            this.제품출하2.TabIndex = 22;
             this.제품출하2.Text = "*제품출하";
             this.제품출하2.UseVisualStyleBackColor = true;
             //
@@ -384,7 +384,7 @@ namespace DORDENOR
             this.출하내역2.Name = "출하내역2";
             this.출하내역2.Padding = new System.Windows.Forms.Padding(3);
             this.출하내역2.Size = new System.Drawing.Size(1878, 965);
-            this.출하내역2.TabIndex = 13;
+            this.출하내역2.TabIndex = 23;
             this.출하내역2.Text = "*출하내역";
             this.출하내역2.UseVisualStyleBackColor = true;
             //
@@ -614,7 +614,7 @@ namespace DORDENOR
             this.품위OQC.Name = "품위OQC";
             this.품위OQC.Padding = new System.Windows.Forms.Padding(3);
             this.품위OQC.Size = new System.Drawing.Size(1878, 965);
-            this.품위OQC.TabIndex = 23;
+            this.품위OQC.TabIndex = 24;
             this.품위OQC.Text = "*품위";
             this.품위OQC.UseVisualStyleBackColor = true;
             //
@@ -738,7 +738,7 @@ namespace DORDENOR
             this.출하사진.Name = "출하사진";
             this.출하사진.Padding = new System.Windows.Forms.Padding(3);
             this.출하사진.Size = new System.Drawing.Size(1878, 965);
-            this.출하사진.TabIndex = 24;
+            this.출하사진.TabIndex = 26;
             this.출하사진.Text = "*출하사진";
             this.출하사진.UseVisualStyleBackColor = true;
             //
@@ -866,7 +866,7 @@ namespace DORDENOR
             this.기준정보고객.Name = "기준정보고객";
             this.기준정보고객.Padding = new System.Windows.Forms.Padding(3);
             this.기준정보고객.Size = new System.Drawing.Size(1878, 965);
-            this.기준정보고객.TabIndex = 27;
+            this.기준정보고객.TabIndex = 13;
             this.기준정보고객.Text = "고객";
             this.기준정보고객.UseVisualStyleBackColor = true;
             //
