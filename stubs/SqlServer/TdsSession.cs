@@ -77,8 +77,9 @@ sealed partial class TdsSession
             cat = Catalog.Get(database);
             if (cat == null) throw new TdsError(4060, "Cannot open database \"" + database + "\" requested by the login. The login failed.", 11);
         }
-        catch (TdsError e)
+        catch (Exception ex)
         {
+            var e = ex as TdsError ?? new TdsError(4060, "Cannot open database \"" + database + "\": " + ex.Message, 11);
             WriteError(w, e);
             WriteError(w, new TdsError(18456, "Login failed for user '" + user + "'.", 14));
             Done(w, 0xFD, 0x02, 0, 0);

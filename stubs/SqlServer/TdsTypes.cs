@@ -324,6 +324,7 @@ sealed class OutColumn
                 else if (raw is double d) { if (double.IsNaN(d) || Math.Abs(d) > 7.9e28) return false; m = (decimal)d; }
                 else if (raw is string x && decimal.TryParse(x.Trim(), NumberStyles.Float, inv, out var xm)) m = xm;
                 else return false;
+                if (Math.Abs(m) >= decimal.MaxValue / TdsType.Pow10(Scale)) return false;
                 m = Math.Round(m, Scale, MidpointRounding.AwayFromZero);
                 if (Prec - Scale < 29 && Math.Abs(m) >= TdsType.Pow10(Prec - Scale)) return false;
                 v = m;
