@@ -106,7 +106,7 @@ sealed class TdsType
                 var v = (decimal)mag / Pow10(Scale);
                 return pos ? v : -v;
             }
-            case 0x28: return Date(r);
+            case 0x28: return Date(r).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             case 0x29: return new DateTime(1, 1, 1).Add(Time(r, len));
             case 0x2A: { var t = Time(r, len - 3); return Date(r).Add(t); }
             case 0x2B:
