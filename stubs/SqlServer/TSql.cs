@@ -272,10 +272,9 @@ namespace SqlServerStandIn
                 bool id(int j) => j < t.Count && (t[j].K == K.Word || t[j].K == K.Name);
                 bool dot(int j) => j < t.Count && t[j].K == K.Dot;
                 if (i > 0 && dot(i - 1)) continue;
-                if (id(i) && dot(i + 1) && id(i + 2) && dot(i + 3) && id(i + 4) && !dot(i + 5)) { t.RemoveRange(i, 4); continue; }
+                if (id(i) && dot(i + 1) && id(i + 2) && Eq(t[i + 2].T, "dbo") && dot(i + 3) && id(i + 4)) { t.RemoveRange(i, 4); continue; }
                 if (id(i) && dot(i + 1) && dot(i + 2) && id(i + 3)) { t.RemoveRange(i, 3); continue; }
-                if (id(i) && Eq(t[i].T, "dbo") && dot(i + 1) && id(i + 2) && !dot(i + 3) || (id(i) && Eq(t[i].T, "dbo") && dot(i + 1) && id(i + 2) && dot(i + 3) && id(i + 4)))
-                { t.RemoveRange(i, 2); continue; }
+                if (id(i) && Eq(t[i].T, "dbo") && dot(i + 1) && id(i + 2)) { t.RemoveRange(i, 2); continue; }
             }
             for (int i = 0; i < t.Count; i++)
             {
@@ -321,7 +320,7 @@ namespace SqlServerStandIn
         static void AliasSelect(List<Tok> t)
         {
             if (t.Count == 0 || !(IsW(t[0], "SELECT") || IsW(t[0], "WITH"))) return;
-            var inserts = new List<int>();
+            var inserts = new List<int>(); var renames = new List<int>();
             int depth = 0;
             for (int i = 0; i < t.Count; i++)
             {
@@ -337,6 +336,7 @@ namespace SqlServerStandIn
                     if (end || (d == 0 && t[k].K == K.Comma))
                     {
                         if (k > start && !Named(t, start, k)) inserts.Add(k);
+                        else if (k > start && IsColumnRef(t, start, k)) renames.Add(k);
                         start = k + 1;
                         if (end) { i = k - 1; break; }
                         continue;
@@ -344,8 +344,17 @@ namespace SqlServerStandIn
                     if (t[k].K == K.LP) d++; else if (t[k].K == K.RP) d--;
                 }
             }
-            for (int x = inserts.Count - 1; x >= 0; x--)
-                t.InsertRange(inserts[x], new[] { W("AS"), new Tok(K.Name, "") });
+            foreach (int x in inserts.Select(v => -v).Concat(renames).OrderByDescending(Math.Abs))
+                t.InsertRange(Math.Abs(x), new[] { W("AS"), new Tok(K.Name, x < 0 ? "" : t[Math.Abs(x) - 1].T) });
+        }
+
+        // a bare (possibly qualified) column: SQLite would name it as declared, SQL Server as written
+        static bool IsColumnRef(List<Tok> t, int s, int e)
+        {
+            if ((e - s) % 2 == 0) return false;
+            for (int i = s; i < e; i++)
+                if ((i - s) % 2 == 0 ? !(t[i].K == K.Name || IsIdent(t[i])) : t[i].K != K.Dot) return false;
+            return true;
         }
 
         static bool Named(List<Tok> t, int s, int e)
@@ -357,7 +366,12 @@ namespace SqlServerStandIn
             if (n == 1) return last.K != K.Str;
             var prev = t[e - 2];
             if (IsW(prev, "AS")) return true;
-            if (prev.K == K.Dot) return n == 3 || true;
+            if (prev.K == K.Dot)
+            {
+                int b = e - 1;
+                while (b - 2 >= s && t[b - 1].K == K.Dot && (t[b - 2].K == K.Word || t[b - 2].K == K.Name)) b -= 2;
+                return b == s;
+            }
             return prev.K == K.RP || prev.K == K.Str || prev.K == K.Num || prev.K == K.Param || prev.K == K.Name
                 || IsIdent(prev) || IsW(prev, "END") || IsW(prev, "NULL");
         }
@@ -1115,7 +1129,7 @@ namespace SqlServerStandIn
                     {
                         string t = s.Trim(' ', '\t', '\r', '\n');
                         if (t.Length == 0) return 0L;
-                        if (!Regex.IsMatch(t, @"^[+-]?[0-9]+$"))
+                        if (!IsInteger(t))
                         {
                             if (isTry) return null;
                             throw Err("Conversion failed when converting the varchar value '" + s + "' to data type " + TypeName(bits) + ".");
@@ -1133,6 +1147,14 @@ namespace SqlServerStandIn
             }
             if (v < min || v > max) { if (isTry) return null; throw Err("Arithmetic overflow error converting expression to data type " + TypeName(bits) + "."); }
             return v;
+        }
+
+        static bool IsInteger(string t)
+        {
+            int i = t.Length > 0 && (t[0] == '+' || t[0] == '-') ? 1 : 0;
+            if (i >= t.Length) return false;
+            for (; i < t.Length; i++) if (t[i] < '0' || t[i] > '9') return false;
+            return true;
         }
 
         static object ToDec(object x, int p, int s, bool isTry)
