@@ -1239,21 +1239,20 @@ namespace SqlServerStandIn
             if (IsNull(a) || IsNull(b)) return null;
             if (a is string sa && b is string sb) return sa + sb;
             if (a is byte[] ba && b is byte[] bb) return ba.Concat(bb).ToArray();
-            object na = AsNumber(a), nb = AsNumber(b);
+            object na = AsNumber(a, b), nb = AsNumber(b, a);
             if (na is long la && nb is long lb) { try { return checked(la + lb); } catch (OverflowException) { throw Err("Arithmetic overflow error converting expression to data type int."); } }
             return Convert.ToDouble(na, Inv) + Convert.ToDouble(nb, Inv);
         }
 
-        static object AsNumber(object x)
+        // text meets a number: converted to the number's type (int, or float), as SQL Server does
+        static object AsNumber(object x, object other)
         {
             if (x is long || x is double) return x;
             if (x is string s)
             {
                 string t = s.Trim();
-                if (t.Length == 0) return 0L;
-                if (long.TryParse(t, NumberStyles.AllowLeadingSign, Inv, out long l)) return l;
-                if (double.TryParse(t, NumberStyles.Float, Inv, out double d) && t.Contains('.')) return d;
-                throw Err("Conversion failed when converting the varchar value '" + s + "' to data type int.");
+                if (other is double) return t.Length == 0 ? 0.0 : ToFloat(s, false);
+                return ToInt(s, 64, false);
             }
             throw Err("Operand type clash: varbinary is incompatible with int");
         }
@@ -1292,6 +1291,7 @@ namespace SqlServerStandIn
                 case string s:
                     {
                         string t = s.Trim();
+                        if (t.Length == 0) return new DateTime(1900, 1, 1);
                         if (DateTime.TryParseExact(t, DateFormats, Inv, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault, out DateTime v)) return v.Year < 2 ? new DateTime(1900, 1, 1).Add(v.TimeOfDay) : v;
                         if (DateTime.TryParse(t, Inv, DateTimeStyles.AllowWhiteSpaces, out v)) return v;
                         break;
