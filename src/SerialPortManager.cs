@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Threading;
 
@@ -10,10 +11,14 @@ namespace DORDENOR
     /// raises NewSerialDataRecieved once per line (CR or LF ends a frame), on that thread; the
     /// handler moves to the UI thread itself. Reading on a thread instead of the DataReceived
     /// event also works under Mono, which does not raise DataReceived.
+    /// Under Mono the port name is a file path ("COM1" in the working directory, usually a link to
+    /// the device). A device that refuses serial settings, such as the pseudo-terminal a
+    /// serial-over-network bridge gives, is then read as a plain stream.
     /// </summary>
     public class SerialPortManager : IDisposable
     {
         private SerialPort _serialPort;
+        private Stream _stream;
         private Thread _readThread;
         private volatile bool _keepReading;
 
@@ -35,7 +40,17 @@ namespace DORDENOR
                                          CurrentSerialSettings.DataBits,
                                          CurrentSerialSettings.StopBits);
             _serialPort.ReadTimeout = 500;
-            _serialPort.Open();
+            try
+            {
+                _serialPort.Open();
+                _stream = _serialPort.BaseStream;
+            }
+            catch (IOException) when (Environment.OSVersion.Platform == PlatformID.Unix && File.Exists(CurrentSerialSettings.PortName))
+            {
+                _serialPort.Dispose();
+                _serialPort = null;
+                _stream = new FileStream(CurrentSerialSettings.PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            }
 
             _keepReading = true;
             _readThread = new Thread(ReadPort);
@@ -51,6 +66,9 @@ namespace DORDENOR
                 _readThread.Join(2000);
             }
             _readThread = null;
+
+            if (_stream != null && _serialPort == null) _stream.Dispose();
+            _stream = null;
 
             if (_serialPort != null)
             {
@@ -70,7 +88,8 @@ namespace DORDENOR
                 int count;
                 try
                 {
-                    count = _serialPort.Read(buffer, 0, buffer.Length);
+                    count = _stream.Read(buffer, 0, buffer.Length);
+                    if (count == 0) break;
                 }
                 catch (TimeoutException)
                 {
