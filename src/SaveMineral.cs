@@ -105,7 +105,9 @@ namespace DORDENOR
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (dtMineral == null) return;
+            // The row being edited reaches the table only when its edit ends.
             dGvMineral.EndEdit();
+            BindingContext[dtMineral].EndCurrentEdit();
             DataTable changes = dtMineral.GetChanges(DataRowState.Modified);
             if (changes == null)
             {

@@ -77,16 +77,22 @@ namespace DORDENOR
                     pic.Dock = DockStyle.Top;
                     pic.SizeMode = PictureBoxSizeMode.Zoom;
                     // A photo of 12 bytes or less is the program's "no photo" value.
+                    // The pictures are copied into new bitmaps: Mono paints no 24-bit image in a
+                    // PictureBox.
                     if (buf == null || buf.Length <= 12)
                     {
-                        if (File.Exists("nophoto.jpg")) pic.Load("nophoto.jpg");
+                        if (File.Exists("nophoto.jpg"))
+                        {
+                            using (Image img = Image.FromFile("nophoto.jpg")) pic.Image = new Bitmap(img);
+                        }
                     }
                     else
                     {
                         photos[strLabel + "_" + reader[2].ToString() + "Kg"] = buf;
                         using (MemoryStream ms = new MemoryStream(buf))
+                        using (Image img = Image.FromStream(ms))
                         {
-                            pic.Image = new Bitmap(Image.FromStream(ms));
+                            pic.Image = new Bitmap(img);
                         }
                     }
 
