@@ -629,7 +629,7 @@ namespace DORDENOR
             dGvMtrl.Columns[5].Width = 65;
             dGvMtrl.Columns[6].Width = 50;
             // This hidden column keeps a value in each row without showing it.
-            dGvMtrl.Columns[7].Width = 1;
+            dGvMtrl.Columns[7].Width = 5;
 
             dGvMtrl.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
             dGvMtrl.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -732,7 +732,7 @@ namespace DORDENOR
             dGvInvoice.Columns[9].Width = 70;
             dGvInvoice.Columns[10].Width = 60;
             dGvInvoice.Columns[11].Width = 60;
-            dGvInvoice.Columns[12].Width = 1;
+            dGvInvoice.Columns[12].Width = 5;
 
             dGvInvoice.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
             dGvInvoice.SelectionMode = DataGridViewSelectionMode.FullRowSelect;

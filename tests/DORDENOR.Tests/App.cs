@@ -28,7 +28,9 @@ namespace DORDENOR.Tests
         public static readonly string Work = Path.Combine(Path.GetTempPath(), "dordenor-tests-" + Process.GetCurrentProcess().Id);
         public static readonly Dictionary<string, string> Servers = new Dictionary<string, string>();
         /// <summary>The main form, as Program.Main opened it after the sign-in.</summary>
-        public static AlfaOmega Main;
+        public static AlfaOmega Main => startup.Value;
+        static AlfaOmega main;
+        static readonly Lazy<AlfaOmega> startup = new Lazy<AlfaOmega>(Start);
         /// <summary>The texts of the message boxes shown, in order.</summary>
         public static readonly List<string> Messages = new List<string>();
         /// <summary>Answers for the next message boxes; without one a box gets Yes or OK.</summary>
@@ -40,12 +42,12 @@ namespace DORDENOR.Tests
         static readonly ManualResetEventSlim started = new ManualResetEventSlim();
         static readonly HashSet<Form> seen = new HashSet<Form>();
 
-        static App()
+        static AlfaOmega Start()
         {
             Directory.CreateDirectory(Work);
             foreach (var site in new[] { "인천", "충주", "TEST" })
                 Servers[site] = "127.0.0.1," + StartServer(site);
-            WriteSettings(Servers["인천"]);
+            Settings(Servers["인천"]);
             // The program checks for libvlc where VLC installs it; the stand-in player needs none, so an
             // empty file is laid there (Mono keeps the path as one file name in the working directory).
             Environment.CurrentDirectory = Work;
@@ -65,6 +67,7 @@ namespace DORDENOR.Tests
             ui.Start();
             if (!started.Wait(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("the program did not open its main form: " + string.Join(" / ", Messages));
+            return main;
         }
 
         static string FindRoot()
@@ -91,8 +94,14 @@ namespace DORDENOR.Tests
             return port;
         }
 
-        /// <summary>Writes config.json beside the program, as Login reads it.</summary>
+        /// <summary>Writes config.json beside the program, as Login reads it, once the program runs.</summary>
         public static void WriteSettings(string signInServer)
+        {
+            startup.Value.GetType();
+            Settings(signInServer);
+        }
+
+        static void Settings(string signInServer)
         {
             config.instance.MSSQLIP = signInServer;
             config.instance.SITE = "인천";
@@ -107,9 +116,9 @@ namespace DORDENOR.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 string type = form.GetType().Name;
-                if (form is AlfaOmega main)
+                if (form is AlfaOmega shown)
                 {
-                    if (Main == null && main.Visible) { Main = main; started.Set(); }
+                    if (main == null && shown.Visible) { main = shown; started.Set(); }
                     continue;
                 }
                 if (type == "MessageBoxForm")
@@ -120,7 +129,7 @@ namespace DORDENOR.Tests
                     form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : buttons.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
                     continue;
                 }
-                if (form is Login login && Main == null && !seen.Contains(form))
+                if (form is Login login && main == null && !seen.Contains(form))
                 {
                     seen.Add(form);
                     ((TextBox)Field(login, "txtId")).Text = "admin";
