@@ -1,0 +1,555 @@
+// Tests of the intake screens: 입고예정 (invoices), 입고등록 (weighing with label, photo and scale),
+// 입고내역 (intake history) and 원자재 (raw-material stock), driven through the main form's controls.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DORDENOR.Tests
+{
+    static class Intake
+    {
+        static int counter;
+        /// <summary>A suffix that makes names unique within the run.</summary>
+        public static string U() => DateTime.Now.ToString("HHmmss") + Interlocked.Increment(ref counter);
+        public static string Today => DateTime.Now.ToString("yyyy-MM-dd");
+
+        /// <summary>Selects a tab, or runs its loader again when it is already selected.</summary>
+        public static void Open(string tab) => App.Ui(() =>
+        {
+            var control = App.Get<TabControl>("tabControl");
+            if (control.SelectedTab == App.Get<TabPage>(tab)) App.Call("tabControl_SelectedIndexChanged", control, EventArgs.Empty);
+            else App.Select(tab);
+        });
+
+        public static void Field(string name, object value) =>
+            typeof(AlfaOmega).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(App.Main, value);
+
+        public static void Set(string box, string text) => App.Get<Control>(box).Text = text;
+        public static string Text(string box) => App.Get<Control>(box).Text;
+
+        public static List<DataGridViewRow> Rows(string grid) =>
+            App.Get<DataGridView>(grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+
+        public static string Cell(DataGridViewRow row, int i) => row.Cells[i].FormattedValue?.ToString();
+
+        /// <summary>Selects the first row of the grid whose cell i holds the value.</summary>
+        public static void Pick(string grid, int i, string value)
+        {
+            var g = App.Get<DataGridView>(grid);
+            g.ClearSelection();
+            Rows(grid).First(r => Cell(r, i) == value).Selected = true;
+        }
+
+        /// <summary>Answers the next Selector: searches the name and presses 선택.</summary>
+        public static void Choose(string name) => App.OnForm["Selector"] = f =>
+        {
+            ((TextBox)App.Field(f, "tBxSearch")).Text = name;
+            App.Click(App.Field(f, "btnOk"));
+        };
+
+        /// <summary>Answers the next SaveFileDialog with the path.</summary>
+        public static void SaveAs(string path) => App.OnForm["DialogForm"] = f =>
+        {
+            var dialog = (FileDialog)App.Field(f, "owner");
+            dialog.FileName = path;
+            var button = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            button.PerformClick();
+        };
+
+        /// <summary>Runs the action signed in as another user on the given site name, then as admin on 인천 again.</summary>
+        public static List<string> As(string user, string site, Action action)
+        {
+            try
+            {
+                Login.mng_id = user;
+                Login.gStrSite = site;
+                return App.Shown(action);
+            }
+            finally
+            {
+                Login.mng_id = "admin";
+                Login.gStrSite = "인천";
+            }
+        }
+
+        public static void Seed(string date, string lot, string label, string supplier, string item, int weight, int stock, string price = "1000", string site = "인천", byte[] photo = null) =>
+            App.Exec("인천", "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, lotinweight, price, photo, photo2) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p10)",
+                date, site, lot, label, supplier, item, weight.ToString(), stock.ToString(), (weight - stock).ToString(), price, (object)photo ?? DBNull.Value);
+
+        public static byte[] Png()
+        {
+            using (var bitmap = new Bitmap(8, 8))
+            using (var ms = new MemoryStream())
+            {
+                using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.Red);
+                bitmap.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+    }
+
+    public class InvoiceTests
+    {
+        public InvoiceTests() { App.Main.GetType(); }
+
+        static void Fill(string sup, string item, string inv, string cont, string hour, string plt, string gross, string net, string usd, string krw, string exch) => App.Ui(() =>
+        {
+            App.Get<DateTimePicker>("dTpInvoice").Value = DateTime.Today;
+            Intake.Set("tBxInvoiceSup", sup);
+            Intake.Set("tBxInvoiceItem", item);
+            Intake.Set("tBxInvoicenum", inv);
+            Intake.Set("tBxInvoiceCont", cont);
+            App.Get<ComboBox>("cBxHours").SelectedItem = hour;
+            Intake.Set("tBxInvoicePlt", plt);
+            Intake.Set("tBxInvoiceGross", gross);
+            Intake.Set("tBxInvoiceNet", net);
+            Intake.Set("tBxInvoiceUsd", usd);
+            Intake.Set("tBxInvoiceKrw", krw);
+            Intake.Set("tBxExchange", exch);
+        });
+
+        static void SeedInvoice(string inv, string item, string sup, int net, string regdate) =>
+            App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, lot, item, supplier, pallet, gross, net, usd, exchange, krw, avgdiff, regdate, adate, rpallet) " +
+                "VALUES (@p0, @p1, 'CONT1', '0', @p2, @p3, 10, 12000, @p4, 0, 0, 5000, 0, @p5, '2025-01-01', 3)",
+                Intake.Today + " 09:00", inv, item, sup, net, regdate);
+
+        /// <summary>Loads all invoices and clicks the row of the invoice and item, as the user picks it.</summary>
+        static void PickInvoice(string inv, string item) => App.Ui(() =>
+        {
+            App.Click("btnInvoiceTotal");
+            var g = App.Get<DataGridView>("dGvInvoice");
+            g.ClearSelection();
+            Intake.Rows("dGvInvoice").First(r => Intake.Cell(r, 3) == inv && Intake.Cell(r, 2) == item).Selected = true;
+            App.Click("dGvInvoice");
+        });
+
+        [Fact]
+        public void RegisteringAnInvoiceStoresKrwFromUsdAndTheAverageTareAndListsIt()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U();
+            Fill("공급" + inv, "품목" + inv, inv, "C" + inv, "09:00", "8", "12000", "11000", "1500.25", "0", "1350");
+            var shown = App.Shown(() => App.Click("btnRegInvoice"));
+
+            Assert.Contains(shown, m => m.Contains("저장되었습니다."));
+            var row = App.Rows("인천", "SELECT date, lot, pallet, gross, net, krw, avgdiff, supplier, regdate FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Single();
+            Assert.Equal(Intake.Today + " 09:00", row["date"]);
+            Assert.Equal("0", row["lot"]);
+            Assert.Equal(2025338, Convert.ToInt32(row["krw"]));
+            Assert.Equal(125, Convert.ToInt32(row["avgdiff"]));
+            Assert.StartsWith(Intake.Today, row["regdate"].ToString());
+            App.Ui(() => Assert.Contains(Intake.Rows("dGvInvoice"), r => Intake.Cell(r, 3) == inv && Intake.Cell(r, 8) == "11,000"));
+        }
+
+        [Fact]
+        public void AnInvoiceMissingItsHourPalletsOrExchangeRateIsNotSaved()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U();
+            Fill("공급" + inv, "품목" + inv, inv, "C" + inv, "", "8", "12000", "11000", "100", "0", "1350");
+            Assert.Contains(App.Shown(() => App.Click("btnRegInvoice")), m => m.Contains("입고 도착 예정 시간을 선택해 주세요."));
+            Fill("공급" + inv, "품목" + inv, inv, "C" + inv, "10:00", "0", "12000", "11000", "100", "0", "1350");
+            Assert.Contains(App.Shown(() => App.Click("btnRegInvoice")), m => m.Contains("파레트 수량을 입력해 주세요."));
+            Fill("공급" + inv, "품목" + inv, inv, "C" + inv, "10:00", "8", "12000", "11000", "100", "0", "");
+            Assert.Contains(App.Shown(() => App.Click("btnRegInvoice")), m => m.Contains("환율과 USD 를 입력해 주세요."));
+            Fill("", "품목" + inv, inv, "C" + inv, "10:00", "8", "12000", "11000", "100", "0", "1350");
+            Assert.Contains(App.Shown(() => App.Click("btnRegInvoice")), m => m.Contains("입고처를 선택해 주세요."));
+            Assert.Empty(App.Rows("인천", "SELECT * FROM TB_Invoice WHERE invoice = @p0", inv).Rows);
+        }
+
+        [Fact]
+        public void InvoicesAreWrittenOnlyByTheInvoiceOrAdminUserOutsideTest()
+        {
+            Intake.Open("입고예정");
+            foreach (var button in new[] { "btnRegInvoice", "btnUpdInvoice", "btnDelInvoice" })
+                Assert.Contains(Intake.As("user", "인천", () => App.Click(button)), m => m.Contains("권한이 없습니다."));
+            // the invoice user passes the check and is asked for the row to edit
+            Assert.Contains(Intake.As("invoice", "인천", () => App.Click("btnUpdInvoice")), m => m.Contains("목록에서 수정할 인보이스를 클릭해 주세요."));
+            Assert.Contains(Intake.As("user", "TEST", () => App.Click("btnDelInvoice")), m => m.Contains("목록에서 삭제할 인보이스를 클릭해 주세요."));
+        }
+
+        [Fact]
+        public void EditingAPickedInvoiceUpdatesThatRowAndResetsItsArrival()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U(), item = "품목" + inv;
+            SeedInvoice(inv, item, "공급" + inv, 11000, "2025-02-03 10:11:12");
+            PickInvoice(inv, item);
+            App.Ui(() =>
+            {
+                Assert.Equal("11000", Intake.Text("tBxInvoiceNet"));
+                Assert.Equal("09:00", App.Get<ComboBox>("cBxHours").SelectedItem);
+                Intake.Set("tBxInvoiceNet", "10000");
+            });
+            var shown = App.Shown(() => App.Click("btnUpdInvoice"));
+
+            Assert.Contains(shown, m => m.Contains("저장되었습니다."));
+            var row = App.Rows("인천", "SELECT net, avgdiff, adate, rpallet, regdate FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Single();
+            Assert.Equal(10000, Convert.ToInt32(row["net"]));
+            Assert.Equal(200, Convert.ToInt32(row["avgdiff"]));
+            Assert.Equal("", row["adate"]);
+            Assert.Equal(0, Convert.ToInt32(row["rpallet"]));
+            Assert.Equal("2025-02-03 10:11:12", row["regdate"]);
+        }
+
+        [Fact]
+        public void EditingAnInvoiceThatIsNoLongerStoredInsertsItAgain()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U(), item = "품목" + inv;
+            SeedInvoice(inv, item, "공급" + inv, 11000, "2025-02-03 10:11:12");
+            PickInvoice(inv, item);
+            App.Exec("인천", "DELETE FROM TB_Invoice WHERE invoice = @p0", inv);
+            App.Shown(() => App.Click("btnUpdInvoice"));
+
+            var row = App.Rows("인천", "SELECT net, regdate FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Single();
+            Assert.Equal(11000, Convert.ToInt32(row["net"]));
+            Assert.Equal(DBNull.Value, row["regdate"]);
+        }
+
+        [Fact]
+        public void DeletingAPickedInvoiceRemovesOnlyThatItem()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U();
+            SeedInvoice(inv, "품목A" + inv, "공급" + inv, 11000, "2025-02-03 10:11:12");
+            SeedInvoice(inv, "품목B" + inv, "공급" + inv, 9000, "2025-02-03 10:11:12");
+            PickInvoice(inv, "품목A" + inv);
+            App.Shown(() => App.Click("btnDelInvoice"));
+
+            Assert.Equal(new[] { "품목B" + inv }, App.Rows("인천", "SELECT item FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            App.Ui(() => Assert.DoesNotContain(Intake.Rows("dGvInvoice"), r => Intake.Cell(r, 2) == "품목A" + inv));
+        }
+
+        [Fact]
+        public void InvoicesAreFoundByDaySupplierAndItem()
+        {
+            string inv = "INV" + Intake.U(), sup = "공급" + inv, item = "품목" + inv;
+            SeedInvoice(inv, item, sup, 11000, "2025-02-03 10:11:12");
+            App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, item, supplier, pallet, gross, net) VALUES ('2025-03-04 08:00', @p0, 'C2', @p1, @p2, 1, 1, 1)", inv + "X", "다른" + item, "다른" + sup);
+            Intake.Open("입고예정");
+            App.Ui(() =>
+            {
+                App.Get<DateTimePicker>("dateTimePicker1").Value = new DateTime(2025, 3, 4);
+                App.Click("btnInvoiceSearch");
+                var rows = Intake.Rows("dGvInvoice");
+                Assert.Contains(rows, r => Intake.Cell(r, 3) == inv + "X");
+                Assert.All(rows, r => Assert.StartsWith("2025-03-04", Intake.Cell(r, 0)));
+                Assert.Contains(rows, r => Intake.Cell(r, 0) == "2025-03-04 Total");
+
+                App.Get<ComboBox>("cBxInvoiceSup").SelectedItem = sup;
+                App.Click("btnInvSup");
+                Assert.Equal(new[] { inv }, Intake.Rows("dGvInvoice").Where(r => !Intake.Cell(r, 0).Contains("Total")).Select(r => Intake.Cell(r, 3)));
+
+                App.Get<ComboBox>("cBxInvoiceItem").SelectedItem = "다른" + item;
+                App.Click("btnInvItem");
+                Assert.Equal(new[] { inv + "X" }, Intake.Rows("dGvInvoice").Where(r => !Intake.Cell(r, 0).Contains("Total")).Select(r => Intake.Cell(r, 3)));
+
+                App.Click("btnInvoiceTotal");
+                Assert.Contains(Intake.Rows("dGvInvoice"), r => Intake.Cell(r, 3) == inv);
+                Assert.Contains(Intake.Rows("dGvInvoice"), r => Intake.Cell(r, 3) == inv + "X");
+            });
+            App.Ui(() => App.Get<ComboBox>("cBxInvoiceSup").SelectedIndex = -1);
+            Assert.Contains(App.Shown(() => App.Click("btnInvSup")), m => m.Contains("매입업체를 선택해 주세요"));
+        }
+
+        [Fact]
+        public void SupplierAndItemArePickedFromTheMasterLists()
+        {
+            string u = Intake.U();
+            App.Exec("인천", "INSERT INTO TB_Customer (customer, gubun) VALUES (@p0, '매입처')", "예정매입처" + u);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, price) VALUES ('미분류', @p0, '원자재', '700')", "예정품목" + u);
+            Intake.Open("입고예정");
+            Intake.Choose("예정매입처" + u);
+            App.Ui(() => App.Click("btnInvoiceSup"));
+            Intake.Choose("예정품목" + u);
+            App.Ui(() => App.Click("btnInvoiceItem"));
+            App.Ui(() =>
+            {
+                Assert.Equal("예정매입처" + u, Intake.Text("tBxInvoiceSup"));
+                Assert.Equal("예정품목" + u, Intake.Text("tBxInvoiceItem"));
+            });
+        }
+
+        [Fact]
+        public void TheSiteButtonCyclesInchonTestChungju()
+        {
+            Intake.Open("입고예정");
+            try
+            {
+                var sites = new List<string>();
+                for (int i = 0; i < 3; i++)
+                    App.Ui(() => { App.Click("btnSchSite"); sites.Add(Intake.Text("btnSchSite") + "/" + Login.gStrSite + "/" + Login.Conn.Database); });
+                Assert.Equal(new[] { "TEST/TEST/TEST", "충주/충주/VELVIVIO", "인천/인천/VELVIVIO" }, sites);
+                Assert.Equal(App.Servers["인천"], Login.Conn.DataSource);
+            }
+            finally { Login.connectDB("인천"); Login.gStrSite = "인천"; }
+        }
+    }
+
+    public class WeighingTests
+    {
+        public WeighingTests() { App.Main.GetType(); }
+
+        static string Printed => File.Exists(Path.Combine(App.Work, "label-printer.txt")) ? File.ReadAllText(Path.Combine(App.Work, "label-printer.txt")) : "";
+
+        /// <summary>The lot a new supplier gets: today's highest lot plus one, or the day's first.</summary>
+        static string NextLot()
+        {
+            var last = App.Rows("인천", "SELECT TOP 1 lot FROM TB_Weight WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23) ORDER BY lot DESC").Rows;
+            string header = null;
+            App.Ui(() => header = App.Get<string>("gLblHeader"));
+            return last.Count == 0 ? header + DateTime.Now.ToString("yyyyMMdd") + "01"
+                : header + (long.Parse(System.Text.RegularExpressions.Regex.Replace((string)last[0][0], "[^0-9]", "")) + 1);
+        }
+
+        /// <summary>Opens 입고등록 and picks a new supplier and item through their Selectors.</summary>
+        static (string sup, string item) Start(string price = "1500")
+        {
+            string u = Intake.U(), sup = "입고처" + u, item = "원자재" + u;
+            App.Exec("인천", "INSERT INTO TB_Customer (customer, gubun) VALUES (@p0, '매입처')", sup);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, price) VALUES ('미분류', @p0, '원자재', @p1)", item, price);
+            Intake.Open("입고등록");
+            Intake.Choose(sup);
+            App.Ui(() => App.Click("btnSupplier"));
+            Intake.Choose(item);
+            App.Ui(() => App.Click("btnItem"));
+            return (sup, item);
+        }
+
+        static DataRow[] Bags(string sup) =>
+            App.Rows("인천", "SELECT * FROM TB_Weight WHERE supplier = @p0 ORDER BY label", sup).Rows.Cast<DataRow>().ToArray();
+
+        [Fact]
+        public void SavingAWeighingStoresTheBagPrintsItsLabelAndTakesTheCameraPhoto()
+        {
+            string lot = NextLot();
+            var (sup, item) = Start();
+            string sack = null;
+            App.Ui(() =>
+            {
+                Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
+                Assert.Equal("1500", Intake.Text("textPrice"));
+                Intake.Set("textPrice", "1700");
+                Intake.Set("txtInWeight", "1234");
+                Intake.Set("tbxInDeduct", "34");
+                sack = Intake.Text("tBxSack");
+            });
+            int printed = Printed.Length;
+            // the side camera is configured and playing, so its frame is the bag's photo
+            App.Ui(() => { Intake.Field("gStrRtsp", "rtsp://127.0.0.1:1935/live/side.stream"); App.Click("btnReConSide"); Intake.Field("gStrRtsp", ""); });
+            var shown = App.Shown(() => App.Click("btnWeightSave"));
+
+            Assert.Empty(shown);
+            var bag = Bags(sup).Single();
+            Assert.Equal(lot, bag["lot"]);
+            Assert.Equal(lot + "01", bag["label"]);
+            Assert.Equal("1200", bag["weight"]);
+            Assert.Equal("1200", bag["stock"]);
+            Assert.Equal("1700", bag["price"]);
+            Assert.Equal("인천", bag["site"]);
+            Assert.Equal(item, bag["item"]);
+            Assert.Equal(sack, bag["sacklabel"]);
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, ((byte[])bag["photo"]).Take(4));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(App.Work, "nophoto.jpg")), (byte[])bag["photo2"]);
+            Assert.Equal("1700", App.Rows("인천", "SELECT price FROM TB_Rawmtrl WHERE name = @p0", item).Rows[0][0]);
+            string label = Printed.Substring(printed);
+            Assert.Contains("업체 : " + sup, label);
+            Assert.Contains("중량 : 1200 Kg 단가 : 1,700", label);
+            Assert.Contains("BARCODE " + lot + "01", label);
+            App.Ui(() =>
+            {
+                Assert.Equal("0", Intake.Text("txtInWeight"));
+                Assert.Contains(Intake.Rows("dGvMtrl"), r => Intake.Cell(r, 3) == lot + "01");
+                Assert.Equal(sack.Substring(0, 1) + (int.Parse(sack.Substring(1)) + 1), Intake.Text("tBxSack"));
+            });
+        }
+
+        [Fact]
+        public void SaveOnlyPrintsNothingAndTheNextBagOfTheLotTakesTheNextLabel()
+        {
+            string lot = NextLot();
+            var (sup, _) = Start();
+            int printed = Printed.Length;
+            foreach (var kg in new[] { "500", "600" })
+            {
+                App.Ui(() => Intake.Set("txtInWeight", kg));
+                App.Shown(() => App.Click("btnOnlySave"));
+            }
+
+            Assert.Equal(new[] { lot + "01", lot + "02" }, Bags(sup).Select(r => (string)r["label"]));
+            Assert.Equal(printed, Printed.Length);
+        }
+
+        [Fact]
+        public void ANewSupplierStartsTheNextLotAndTheSameSupplierKeepsIt()
+        {
+            string lot = NextLot();
+            var (sup, _) = Start();
+            App.Ui(() => { Intake.Set("txtInWeight", "100"); Intake.Set("tBxInvoiceNum2", "INV1"); });
+            App.Shown(() => App.Click("btnOnlySave"));
+
+            Intake.Choose(sup);
+            App.Ui(() => App.Click("btnSupplier"));
+            App.Ui(() =>
+            {
+                Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
+                Assert.Equal("", Intake.Text("tBxInvoiceNum2"));
+            });
+            var (other, _) = Start();
+            App.Ui(() => Assert.Equal(lot.Substring(0, 1) + (long.Parse(lot.Substring(1)) + 1), Intake.Text("tBxCurtInpuLot")));
+        }
+
+        [Fact]
+        public void AWeighingNeedsSupplierItemAndWeightAndTheAdmin()
+        {
+            var (sup, item) = Start();
+            App.Ui(() => Intake.Set("txtInWeight", "0"));
+            Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("계근중량을 입력해 주세요."));
+            App.Ui(() => { Intake.Set("txtInWeight", "10"); Intake.Set("textItem", ""); });
+            Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("입고품목을 선택해 주세요."));
+            App.Ui(() => { Intake.Set("textItem", item); Intake.Set("textSupplier", ""); });
+            Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("공급업체를 선택해 주세요."));
+            App.Ui(() => Intake.Set("textSupplier", sup));
+            foreach (var button in new[] { "btnWeightSave", "btnOnlySave" })
+                Assert.Contains(Intake.As("user", "인천", () => App.Click(button)), m => m.Contains("권한이 없습니다."));
+            Assert.Empty(Bags(sup));
+        }
+
+        [Fact]
+        public void DeletingAWeighingIsForTheAdminOnlyEvenOnTest()
+        {
+            string u = Intake.U(), label = "X" + u;
+            Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), "X" + u, label, "삭제처" + u, "삭제품목" + u, 100, 100);
+            Intake.Open("입고등록");
+            App.Ui(() => Intake.Pick("dGvMtrl", 3, label));
+            Assert.Contains(Intake.As("user", "TEST", () => App.Click("btnDelIn")), m => m.Contains("권한이 없습니다."));
+            Assert.Single(App.Rows("인천", "SELECT * FROM TB_Weight WHERE label = @p0", label).Rows);
+
+            App.Ui(() => App.Click("btnDelIn"));
+            Assert.Empty(App.Rows("인천", "SELECT * FROM TB_Weight WHERE label = @p0", label).Rows);
+            App.Ui(() => Assert.DoesNotContain(Intake.Rows("dGvMtrl"), r => Intake.Cell(r, 3) == label));
+        }
+
+        [Fact]
+        public void TypingASupplierOrItemListsMatchesByInitialConsonant()
+        {
+            string u = Intake.U();
+            App.Exec("인천", "INSERT INTO TB_Customer (customer, gubun) VALUES (@p0, '매입처')", "탐색업체" + u);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun) VALUES ('미분류', @p0, '원자재')", "탐색품목" + u);
+            Intake.Open("입고등록");
+            App.Ui(() =>
+            {
+                var list = App.Get<ListBox>("lbResult");
+                App.Call("textSupplier_Click", null, EventArgs.Empty);
+                Intake.Set("textSupplier", "탐색ㅇ");
+                App.Call("textSupplier_KeyUp", App.Get<TextBox>("textSupplier"), new KeyEventArgs(Keys.D));
+                Assert.Contains(((DataTable)list.DataSource).Rows.Cast<DataRow>(), r => (string)r["customer"] == "탐색업체" + u);
+                Assert.DoesNotContain(((DataTable)list.DataSource).Rows.Cast<DataRow>(), r => (string)r["customer"] == "탐색품목" + u);
+
+                App.Call("textItem_Click", null, EventArgs.Empty);
+                Intake.Set("textItem", "탐색품");
+                App.Call("textItem_KeyUp", App.Get<TextBox>("textItem"), new KeyEventArgs(Keys.D));
+                Assert.Contains(((DataTable)list.DataSource).Rows.Cast<DataRow>(), r => (string)r["customer"] == "탐색품목" + u);
+                list.Hide();
+            });
+        }
+
+        [Fact]
+        public void ANewSupplierOrItemIsAddedOnce()
+        {
+            string u = Intake.U();
+            Intake.Open("입고등록");
+            App.Ui(() =>
+            {
+                Intake.Set("textSupplier", "추가처" + u);
+                Intake.Set("textItem", "추가품목" + u);
+                for (int i = 0; i < 2; i++) { App.Click("btnAddSupplier"); App.Click("btnAddItem"); }
+            });
+            Assert.Equal("매입처", App.Rows("인천", "SELECT gubun FROM TB_Customer WHERE customer = @p0", "추가처" + u).Rows.Cast<DataRow>().Single()[0]);
+            var item = App.Rows("인천", "SELECT category, gubun FROM TB_Rawmtrl WHERE name = @p0", "추가품목" + u).Rows.Cast<DataRow>().Single();
+            Assert.Equal("미분류", item["category"]);
+            Assert.Equal("원자재", item["gubun"]);
+        }
+
+        [Fact]
+        public void TheCameraButtonsReconnectTheirPlayers()
+        {
+            Intake.Open("입고등록");
+            App.Ui(() =>
+            {
+                var side = App.Get<Vlc.DotNet.Forms.VlcControl>("VLCInput");
+                var up = App.Get<Vlc.DotNet.Forms.VlcControl>("VLCInput2");
+                side.Stop(); up.Stop();
+                Intake.Set("input_RTSP1", "rtsp://127.0.0.1:1935/live/side.stream");
+                App.Click("btnInRtsp");
+                Assert.True(side.IsPlaying);
+                Assert.Equal("rtsp://127.0.0.1:1935/live/side.stream", side.Media.ToString());
+                side.Stop();
+                Intake.Field("gStrRtsp", "rtsp://127.0.0.1:1935/live/side.stream");
+                Intake.Field("gStrRtsp2", "rtsp://127.0.0.1:1935/live/up.stream");
+                try
+                {
+                    App.Click("btnReConSide");
+                    App.Click("btnReConUp");
+                }
+                finally { Intake.Field("gStrRtsp", ""); Intake.Field("gStrRtsp2", ""); }
+                Assert.True(side.IsPlaying);
+                Assert.Equal("rtsp://127.0.0.1:1935/live/up.stream", up.Media.ToString());
+                Assert.True(up.IsPlaying);
+            });
+        }
+
+        [Fact]
+        public void TheSackLabelIsShownOnTheBigDisplay()
+        {
+            Intake.Open("입고등록");
+            App.Ui(() =>
+            {
+                var big = App.Get<ShowBigCarrier>("bigCarrier");
+                string old = Intake.Text("tBxSack");
+                Intake.Set("tBxSack", "Q77");
+                Assert.Equal("Q", ((Label)App.Field(big, "lblHeader")).Text);
+                Assert.Equal("77", ((Label)App.Field(big, "lblLabel")).Text);
+                Intake.Set("tBxSack", old);
+            });
+        }
+
+        [Fact]
+        public void TheScaleWeightAppearsInTheWeightBoxes()
+        {
+            Intake.Open("입고등록");
+            var scale = Process.Start(new ProcessStartInfo("bash", $"\"{Path.Combine(App.Root, "stubs/scale/scale")}\" 4321 인천 \"{App.Work}\"") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50 && !File.Exists(Path.Combine(App.Work, "COM1")); i++) Thread.Sleep(100);
+                App.Ui(() =>
+                {
+                    App.Get<CheckBox>("cb_Manual").Checked = false;
+                    Intake.Set("txtInWeight", "0");
+                    Intake.Set("txtOutWeight", "0");
+                    App.Call("ComPortListening");
+                });
+                string shown = null;
+                for (int i = 0; i < 50 && shown != "4321"; i++) { Thread.Sleep(100); App.Ui(() => shown = Intake.Text("txtInWeight")); }
+                Assert.Equal("4321", shown);
+                App.Ui(() => Assert.Equal("4321", Intake.Text("txtOutWeight")));
+            }
+            finally
+            {
+                Process.Start("kill", "-TERM " + scale.Id).WaitForExit();
+                scale.WaitForExit(5000);
+                App.Ui(() => App.Get<SerialPortManager>("_spManager")?.StopListening());
+            }
+        }
+    }
+}
