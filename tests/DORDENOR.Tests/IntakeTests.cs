@@ -60,9 +60,9 @@ namespace DORDENOR.Tests
         public static void SaveAs(string path) => App.OnForm["DialogForm"] = f =>
         {
             var dialog = (FileDialog)App.Field(f, "owner");
-            dialog.FileName = path;
-            var button = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-            button.PerformClick();
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+            ((Control)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
         };
 
         /// <summary>Runs the action signed in as another user on the given site name, then as admin on 인천 again.</summary>
@@ -550,6 +550,305 @@ namespace DORDENOR.Tests
                 scale.WaitForExit(5000);
                 App.Ui(() => App.Get<SerialPortManager>("_spManager")?.StopListening());
             }
+        }
+    }
+
+    public class IntakeHistoryTests
+    {
+        public IntakeHistoryTests() { App.Main.GetType(); }
+
+        /// <summary>Two bags of lot H… on the day (the first with a photo), and a bag of lot G… two days later.</summary>
+        static (string sup, string lot, string item) SeedLots(string day)
+        {
+            string u = Intake.U(), sup = "내역처" + u, lot = "H" + u, item = "내역품목" + u;
+            var png = Intake.Png();
+            Intake.Seed(day + " 10:00", lot, lot + "01", sup, item, 400, 400, "1000", "인천", png);
+            Intake.Seed(day + " 10:05", lot, lot + "02", sup, item, 600, 100);
+            Intake.Seed(DateTime.Parse(day).AddDays(2).ToString("yyyy-MM-dd") + " 09:00", "G" + u, "G" + u + "01", sup, item, 300, 300);
+            return (sup, lot, item);
+        }
+
+        /// <summary>Opens 입고내역 and searches the day, as the user does before working on a lot.</summary>
+        static void Search(string day) => App.Ui(() =>
+        {
+            App.Get<DateTimePicker>("dTPStart").Value = DateTime.Parse(day);
+            App.Get<DateTimePicker>("dTPEnd").Value = DateTime.Parse(day);
+            App.Click("btnSearchByDate");
+        });
+
+        static void OpenLot(string day, string lot)
+        {
+            Intake.Open("입고내역");
+            Search(day);
+            App.Ui(() => { Intake.Pick("dGvWarehouse", 2, lot); App.Click("dGvWarehouse"); });
+        }
+
+        [Fact]
+        public void SearchingByDateListsTheLotsOfThoseDaysWithTheirSums()
+        {
+            var (sup, lot, _) = SeedLots("2025-06-10");
+            // a bag just weighed has no fed weight yet
+            App.Exec("인천", "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock) VALUES ('2025-06-10 11:00', '인천', @p0, @p1, @p2, 'N', '70', '70')", "N" + lot, "N" + lot + "01", sup);
+            Intake.Open("입고내역");
+            Search("2025-06-10");
+            App.Ui(() =>
+            {
+                Assert.Equal("인천", Intake.Text("btnInComeHis"));
+                var rows = Intake.Rows("dGvWarehouse");
+                Assert.All(rows, r => Assert.Equal("2025-06-10", Intake.Cell(r, 0)));
+                var row = rows.Single(r => Intake.Cell(r, 2) == lot);
+                Assert.Equal(new[] { sup, "1,000", "500", "500", "2" }, Enumerable.Range(1, 6).Where(i => i != 2).Select(i => Intake.Cell(row, i)));
+                Assert.Equal(new[] { "70", "", "70" }, Enumerable.Range(3, 3).Select(i => Intake.Cell(rows.Single(r => Intake.Cell(r, 2) == "N" + lot), i)));
+            });
+        }
+
+        [Fact]
+        public void ChoosingASupplierListsAllItsLotsOfEverySiteAndDate()
+        {
+            var (sup, lot, item) = SeedLots("2025-06-14");
+            Intake.Seed("2025-01-02 08:00", "H" + lot, "H" + lot + "01", sup, item, 50, 50, "1000", "충주");
+            Intake.Open("입고내역");
+            App.Ui(() =>
+            {
+                App.Get<ComboBox>("cBxInSupplier").SelectedItem = sup;
+                Assert.Equal(new[] { "G" + lot.Substring(1), lot, "H" + lot }, Intake.Rows("dGvWarehouse").Select(r => Intake.Cell(r, 2)));
+            });
+        }
+
+        [Fact]
+        public void ClickingALotThenAnItemListsTheirBags()
+        {
+            var (_, lot, item) = SeedLots("2025-06-16");
+            OpenLot("2025-06-16", lot);
+            App.Ui(() =>
+            {
+                var bags = Intake.Rows("dGvLabels");
+                Assert.Equal(new[] { lot + "02", lot + "01", "" }, bags.Select(r => Intake.Cell(r, 1)));
+                Assert.Equal(new[] { "합계", "1,000", "500", "500" }, Enumerable.Range(2, 4).Select(i => Intake.Cell(bags.Last(), i)));
+
+                Intake.Pick("dGvItems", 0, item);
+                App.Get<DateTimePicker>("dTPEnd").Value = new DateTime(2025, 6, 18);
+                App.Click("dGvItems");
+                Assert.Equal(new[] { lot + "01", lot + "02", "" }, Intake.Rows("dGvLabels").Select(r => Intake.Cell(r, 1)));
+            });
+        }
+
+        [Fact]
+        public void ABagsPhotosAreShownByClickOrArrowKeyAndOpenEnlarged()
+        {
+            var (_, lot, _) = SeedLots("2025-06-18");
+            OpenLot("2025-06-18", lot);
+            App.Ui(() =>
+            {
+                var pb1 = App.Get<PictureBox>("pictureBox1");
+                var pb2 = App.Get<PictureBox>("pictureBox2");
+                Intake.Pick("dGvLabels", 1, lot + "02");
+                App.Click("dGvLabels");
+                Assert.NotEqual(8, pb1.Image.Width);
+                App.Call("dGvLabels_KeyDown", null, new KeyEventArgs(Keys.Down));
+                Assert.Equal(8, pb1.Image.Width);
+                Assert.Equal(8, pb2.Image.Width);
+                Intake.Pick("dGvItems", 0, Intake.Cell(Intake.Rows("dGvItems")[0], 0));
+            });
+            var titles = new List<string>();
+            foreach (var box in new[] { "pictureBox1", "pictureBox2" })
+            {
+                App.OnForm["ShowPhoto"] = f => { titles.Add(f.Text + "/" + ((PictureBox)App.Field(f, "punchPhoto")).Image?.Width); f.Close(); };
+                App.Ui(() => App.Click(box));
+            }
+            Assert.Equal(2, titles.Count);
+            Assert.All(titles, t => Assert.EndsWith("/8", t));
+        }
+
+        [Fact]
+        public void AllBagsAndAllItemsAreListed()
+        {
+            var (_, lot, item) = SeedLots("2025-06-20");
+            OpenLot("2025-06-20", lot);
+            App.Ui(() =>
+            {
+                App.Click("btnAllWeight");
+                Assert.Contains(Intake.Rows("dGvLabels"), r => Intake.Cell(r, 1) == "G" + lot.Substring(1) + "01");
+                App.Get<DataGridView>("dGvItems").Rows.Clear();
+                App.Click("btnTotalMrtl");
+                Assert.Contains(Intake.Rows("dGvItems"), r => Intake.Cell(r, 0) == item && Intake.Cell(r, 1) == "3");
+                Assert.Equal("전체품목별", Intake.Text("label10"));
+            });
+        }
+
+        [Fact]
+        public void ChangingThePriceChangesOnlyThatItemOfThatLot()
+        {
+            var (sup, lot, item) = SeedLots("2025-06-22");
+            OpenLot("2025-06-22", lot);
+            App.Ui(() =>
+            {
+                Intake.Pick("dGvItems", 0, item);
+                Intake.Set("tBxNewPrice", "2500");
+                App.Click("btnChangePrice");
+            });
+            var prices = App.Rows("인천", "SELECT lot, price FROM TB_Weight WHERE supplier = @p0 ORDER BY label", sup).Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]);
+            Assert.Equal(new[] { "G" + lot.Substring(1) + "=1000", lot + "=2500", lot + "=2500" }, prices);
+        }
+
+        [Fact]
+        public void TheBagListOfALotIsSavedAsExcel()
+        {
+            var (_, lot, _) = SeedLots("2025-06-24");
+            OpenLot("2025-06-24", lot);
+            string file = Path.Combine(App.Work, "bags" + lot + ".xlsx");
+            Intake.SaveAs(file);
+            var shown = App.Shown(() => App.Click("btnSaveWeightList"));
+
+            Assert.Contains(shown, m => m.Contains("엑셀로 저장되었습니다."));
+            var lines = File.ReadAllLines(file);
+            Assert.StartsWith("매입처\t라벨번호\t품목", lines[0]);
+            Assert.Contains(lines, l => l.Contains(lot + "01"));
+        }
+
+        [Fact]
+        public void ThePhotoSheetShowsEveryBagOfTheChosenLot()
+        {
+            var (_, lot, _) = SeedLots("2025-06-26");
+            OpenLot("2025-06-26", lot);
+            int pictures = -1;
+            App.OnForm["ShowWeightPhoto"] = f => { pictures = ((Control)App.Field(f, "flpPhoto")).Controls.Count; f.Close(); };
+            App.Ui(() => App.Click("btnSaveWeightPhoto"));
+            Assert.Equal(2, pictures);
+
+            App.Ui(() => App.Get<DataGridView>("dGvWarehouse").ClearSelection());
+            Assert.Contains(App.Shown(() => App.Click("btnSaveWeightPhoto")), m => m.Contains("매입업체별 목록에서 선택해 주세요"));
+        }
+
+        [Fact]
+        public void TheSiteButtonCyclesTheSites()
+        {
+            Intake.Open("입고내역");
+            try
+            {
+                var sites = new List<string>();
+                for (int i = 0; i < 3; i++)
+                    App.Ui(() => { App.Click("btnInComeHis"); sites.Add(Intake.Text("btnInComeHis") + "/" + Login.gStrSite + "/" + Login.Conn.Database); });
+                Assert.Equal(new[] { "TEST/TEST/TEST", "충주/충주/VELVIVIO", "인천/인천/VELVIVIO" }, sites);
+            }
+            finally { Login.connectDB("인천"); Login.gStrSite = "인천"; }
+        }
+    }
+
+    public class RawStockTests
+    {
+        public RawStockTests() { App.Main.GetType(); }
+
+        static List<string[]> Stock(string item) => Intake.Rows("dGvRmInventory").Where(r => Intake.Cell(r, 0) == item)
+            .Select(r => new[] { Intake.Cell(r, 3), Intake.Cell(r, 5) }).ToList();
+
+        [Fact]
+        public void StockIsShownForTheChosenYearOrAllPeriods()
+        {
+            string u = Intake.U(), item = "재고품목" + u;
+            Intake.Seed("2024-05-01 10:00", "S" + u, "S" + u + "01", "재고처" + u, item, 100, 100);
+            Intake.Seed("2025-05-01 10:00", "T" + u, "T" + u + "01", "재고처" + u, item, 200, 200);
+            Intake.Open("원자재");
+            var shown = new List<string>();
+            App.Ui(() =>
+            {
+                Assert.Equal("인천", Intake.Text("btnMrtlStore"));
+                shown.Add(Stock(item).Single()[0]);
+                App.Click("btn2024");
+                shown.Add(Stock(item).Single()[0]);
+                App.Click("btn2025");
+                shown.Add(Stock(item).Single()[0]);
+                App.Click("btnTotalPeriod");
+                shown.Add(Stock(item).Single()[0]);
+            });
+            Assert.Equal(new[] { "300", "100", "200", "300" }, shown);
+        }
+
+        [Fact]
+        public void ClickingAnItemListsItsSuppliers()
+        {
+            string u = Intake.U(), item = "재고품목" + u;
+            Intake.Seed("2025-05-01 10:00", "S" + u, "S" + u + "01", "가재고처" + u, item, 100, 100);
+            Intake.Seed("2025-05-01 11:00", "T" + u, "T" + u + "01", "나재고처" + u, item, 250, 200);
+            Intake.Open("원자재");
+            App.Ui(() =>
+            {
+                Intake.Pick("dGvRmInventory", 0, item);
+                App.Click("dGvRmInventory");
+                Assert.Equal(new[] { "나재고처" + u + " 250 200 50", "가재고처" + u + " 100 100 ", "합계 350 300 50" },
+                    Intake.Rows("dgvIvtryCus").Select(r => string.Join(" ", Enumerable.Range(0, 4).Select(i => Intake.Cell(r, i)))));
+            });
+        }
+
+        [Fact]
+        public void WritingOffAnItemAtAPriceEmptiesOnlyThoseBagsAndNeverBelowZero()
+        {
+            string u = Intake.U(), item = "차감품목" + u;
+            Intake.Seed("2025-05-01 10:00", "S" + u, "S" + u + "01", "차감처" + u, item, 500, 200, "1000");
+            Intake.Seed("2025-05-01 10:01", "S" + u, "S" + u + "02", "차감처" + u, item, 300, 300, "1000");
+            Intake.Seed("2025-05-01 10:02", "S" + u, "S" + u + "03", "차감처" + u, item, 400, 400, "2000");
+            Intake.Open("원자재");
+            App.Ui(() =>
+            {
+                Assert.Equal(new[] { "500", "1,000" }, Stock(item)[0]);
+                Intake.Pick("dGvRmInventory", 5, "1,000");
+                App.Get<DataGridView>("dGvRmInventory").ClearSelection();
+                Intake.Rows("dGvRmInventory").First(r => Intake.Cell(r, 0) == item && Intake.Cell(r, 5) == "1,000").Selected = true;
+                App.Click("btnMinusStock");
+                Assert.Equal(new[] { new[] { "400", "2,000" } }, Stock(item));
+            });
+            var bags = App.Rows("인천", "SELECT label, weight, stock, lotinweight FROM TB_Weight WHERE item = @p0 ORDER BY label", item).Rows.Cast<DataRow>()
+                .Select(r => string.Join(" ", r.ItemArray));
+            Assert.Equal(new[] { "S" + u + "01 500 0 500", "S" + u + "02 300 0 300", "S" + u + "03 400 400 0" }, bags);
+        }
+
+        [Fact]
+        public void OnlyTheAdminWritesOffStockOutsideTest()
+        {
+            string u = Intake.U(), item = "차감품목" + u;
+            Intake.Seed("2025-05-01 10:00", "S" + u, "S" + u + "01", "차감처" + u, item, 500, 500);
+            Intake.Open("원자재");
+            App.Ui(() => Intake.Pick("dGvRmInventory", 0, item));
+            Assert.Contains(Intake.As("user", "인천", () => App.Click("btnMinusStock")), m => m.Contains("권한이 없습니다."));
+            Assert.Equal("500", App.Rows("인천", "SELECT stock FROM TB_Weight WHERE item = @p0", item).Rows[0][0]);
+        }
+
+        [Fact]
+        public void StockListsAreSavedAsExcel()
+        {
+            string u = Intake.U(), item = "엑셀품목" + u;
+            Intake.Seed("2025-05-01 10:00", "S" + u, "S" + u + "01", "엑셀처" + u, item, 500, 500);
+            Intake.Open("원자재");
+            foreach (var button in new[] { "btnExcelItemsIvty", "btnExcelCusIvty" })
+            {
+                string file = Path.Combine(App.Work, button + u + ".xlsx");
+                Intake.SaveAs(file);
+                Assert.Contains(App.Shown(() => App.Click(button)), m => m.Contains("엑셀로 저장되었습니다."));
+                Assert.Contains(File.ReadAllLines(file), l => l.Contains(button == "btnExcelItemsIvty" ? item : "엑셀처" + u));
+            }
+        }
+
+        [Fact]
+        public void TheSiteButtonShowsTheStockOfTheNextSite()
+        {
+            string u = Intake.U(), item = "시험재고" + u;
+            App.Exec("TEST", "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, price) VALUES ('2025-05-01 10:00', 'TEST', 'L', @p0, 'S', @p1, '70', '70', '1')", "L" + u, item);
+            Intake.Open("원자재");
+            try
+            {
+                App.Ui(() =>
+                {
+                    Assert.Empty(Stock(item));
+                    App.Click("btnMrtlStore");
+                    Assert.Equal("TEST", Login.gStrSite);
+                    Assert.Equal(new[] { "70", "1" }, Stock(item).Single());
+                    App.Click("btnMrtlStore");
+                    App.Click("btnMrtlStore");
+                    Assert.Equal("인천", Intake.Text("btnMrtlStore"));
+                    Assert.Empty(Stock(item));
+                });
+            }
+            finally { Login.connectDB("인천"); Login.gStrSite = "인천"; }
         }
     }
 }
