@@ -692,10 +692,13 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
-        public void TheBagListOfALotIsSavedAsExcel()
+        public void TheBagListOfALotIsCopiedAndSavedAsExcel()
         {
             var (_, lot, _) = SeedLots("2025-06-24");
             OpenLot("2025-06-24", lot);
+            string copied = null;
+            App.Ui(() => { App.Click("button5"); copied = Clipboard.GetText(); });
+            Assert.Contains(lot + "01\t", copied);
             string file = Path.Combine(App.Work, "bags" + lot + ".xlsx");
             Intake.SaveAs(file);
             var shown = App.Shown(() => App.Click("btnSaveWeightList"));
@@ -826,6 +829,19 @@ namespace DORDENOR.Tests
                 Assert.Contains(App.Shown(() => App.Click(button)), m => m.Contains("엑셀로 저장되었습니다."));
                 Assert.Contains(File.ReadAllLines(file), l => l.Contains(button == "btnExcelItemsIvty" ? item : "엑셀처" + u));
             }
+        }
+
+        [Fact]
+        public void StockListsAreCopied()
+        {
+            string u = Intake.U(), item = "복사품목" + u;
+            Intake.Seed("2025-05-01 10:00", "S" + u, "S" + u + "01", "복사처" + u, item, 500, 500);
+            Intake.Open("원자재");
+            string copied = null;
+            App.Ui(() => { App.Click("button3"); copied = Clipboard.GetText(); });
+            Assert.Contains(item + "\t", copied);
+            App.Ui(() => { App.Click("button4"); copied = Clipboard.GetText(); });
+            Assert.Contains("복사처" + u + "\t", copied);
         }
 
         [Fact]
