@@ -532,10 +532,9 @@ namespace DORDENOR
                 c = 1;
                 r++;
 
-                // Rows.Count - 1 skips the final grid row, which is the new-row placeholder when
-                // AllowUserToAddRows is on. A null cell Value throws here and lands in the catch
-                // block.
-                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                // The new-row placeholder, present when AllowUserToAddRows is on, is skipped. A
+                // null cell Value throws here and lands in the catch block.
+                for (int i = 0; i < dataGridView1.Rows.Count - (dataGridView1.AllowUserToAddRows ? 1 : 0); i++)
                 {
                     for (int j = 0; j < dataGridView1.Columns.Count; j++)
                     {

@@ -18,19 +18,19 @@ namespace DORDENOR.Tests
         readonly CultureInfo culture;
 
         // The program's users run it on Korean Windows; its lot numbers are cut from DateTime.ToString().
+        // The culture flows with the test thread's context into the calls run on the UI thread.
         public FeedTests()
         {
             App.Main.GetType();
-            App.Ui(() => { });
             culture = Thread.CurrentThread.CurrentCulture;
-            App.Ui(() => Thread.CurrentThread.CurrentCulture = new CultureInfo("ko-KR"));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ko-KR");
         }
 
         public void Dispose()
         {
+            Thread.CurrentThread.CurrentCulture = culture;
             App.Ui(() =>
             {
-                Thread.CurrentThread.CurrentCulture = culture;
                 Login.mng_id = "admin";
                 if (Login.gStrSite != "인천") { Login.connectDB("인천"); Login.gStrSite = "인천"; }
             });
@@ -70,6 +70,13 @@ namespace DORDENOR.Tests
             g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value).Selected = true;
         }
 
+        /// <summary>Clicks a main-form control on the UI thread (also from inside App.Ui).</summary>
+        static void Click(string control)
+        {
+            if (App.Main.InvokeRequired) App.Ui(() => App.Click(control));
+            else App.Click(control);
+        }
+
         static void Text(string box, string text) => App.Ui(() => App.Get<TextBox>(box).Text = text);
 
         static void Scan(params string[] labels) => App.OnForm["ShowBcr"] = f =>
@@ -97,7 +104,7 @@ namespace DORDENOR.Tests
                 App.Get<TextBox>("tBxDirectCus").Text = "충주";
                 Pick("dGvDirect", 2, lot);
             });
-            App.Click("btnConfirmDirect");
+            Click("btnConfirmDirect");
 
             var copied = App.Rows("충주", "SELECT site, label, stock, supplier, item FROM TB_Weight WHERE lot = @p0 ORDER BY label", lot);
             Assert.Equal(new[] { lot + "01", lot + "02" }, copied.Rows.Cast<DataRow>().Select(r => (string)r["label"]));
@@ -116,11 +123,11 @@ namespace DORDENOR.Tests
             {
                 App.Get<TextBox>("tBxDirectCus").Text = "직출하처" + lot;
                 Pick("dGvDirect", 2, lot);
-                App.Click("dGvDirect");
+                Click("dGvDirect");
                 Assert.Equal(2, App.Get<DataGridView>("dGvDirectCarrier").Rows.Count);
                 Pick("dGvDirectCarrier", 1, lot + "01");
             });
-            App.Click("btnDirCarrier");
+            Click("btnDirCarrier");
 
             var shipped = Bag("인천", lot + "01");
             Assert.Equal(("0", "Y", "O", "직출하처" + lot), ((string)shipped["stock"], (string)shipped["direct"], (string)shipped["process"], (string)shipped["forwarding"]));
@@ -128,7 +135,7 @@ namespace DORDENOR.Tests
             App.Ui(() => Assert.Contains(App.Get<DataGridView>("dGvRawMtrlOut").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[5].Value == lot + "01"));
 
             App.Ui(() => Pick("dGvRawMtrlOut", 5, lot + "01"));
-            App.Click("btnCancelDirShip");
+            Click("btnCancelDirShip");
             shipped = Bag("인천", lot + "01");
             Assert.Equal(("100", "N"), ((string)shipped["stock"], (string)shipped["direct"]));
         }
@@ -142,9 +149,9 @@ namespace DORDENOR.Tests
             {
                 App.Get<TextBox>("tBxDirectCus").Text = "TEST";
                 Pick("dGvDirect", 2, lot);
-                App.Click("dGvDirect");
+                Click("dGvDirect");
             });
-            App.Click("btnDirAllCarrier");
+            Click("btnDirAllCarrier");
             Assert.Equal(2, App.Rows("TEST", "SELECT * FROM TB_Weight WHERE lot = @p0 AND site = 'TEST'", lot).Rows.Count);
         }
 
@@ -154,7 +161,7 @@ namespace DORDENOR.Tests
             string lot = SeedLot("인천", "기판D", "100", "0");
             Text("tBxDirectCus", "스캔출하처");
             Scan(lot + "01", lot + "02");
-            App.Click("btnBcrDirectShip");
+            Click("btnBcrDirectShip");
             Assert.Equal("Y", Bag("인천", lot + "01")["direct"]);
             Assert.Equal("N", Bag("인천", lot + "02")["direct"]);
         }
@@ -166,14 +173,14 @@ namespace DORDENOR.Tests
             Open("원자재직출하");
             App.Ui(() => Pick("dGvDirect", 2, lot));
             Text("tBxDirectCus", "");
-            Assert.Contains("출하처를 선택해 주세요.", App.Shown(() => App.Click("btnConfirmDirect")));
+            Assert.Contains("출하처를 선택해 주세요.", App.Shown(() => Click("btnConfirmDirect")));
             Text("tBxDirectCus", "인천");
-            Assert.Contains("출발지와 목적지가 동일합니다.", App.Shown(() => App.Click("btnConfirmDirect")));
+            Assert.Contains("출발지와 목적지가 동일합니다.", App.Shown(() => Click("btnConfirmDirect")));
             Text("tBxDirectCus", "거절처");
             App.Ui(() => App.Get<DataGridView>("dGvDirectCarrier").ClearSelection());
-            Assert.Contains("마대 테이블에서 직출하할 마대를 선택해 주세요.", App.Shown(() => App.Click("btnDirCarrier")));
+            Assert.Contains("마대 테이블에서 직출하할 마대를 선택해 주세요.", App.Shown(() => Click("btnDirCarrier")));
             Login.mng_id = "user";
-            try { Assert.Contains("권한이 없습니다.", App.Shown(() => App.Click("btnConfirmDirect"))); }
+            try { Assert.Contains("권한이 없습니다.", App.Shown(() => Click("btnConfirmDirect"))); }
             finally { Login.mng_id = "admin"; }
             Assert.Equal(("100", "N"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "01")["direct"]));
         }
@@ -183,8 +190,8 @@ namespace DORDENOR.Tests
         {
             string name = "출하처" + Unique();
             Text("tBxDirectCus", name);
-            App.Click("btnAddDirectCus");
-            App.Click("btnAddDirectCus");
+            Click("btnAddDirectCus");
+            Click("btnAddDirectCus");
             Assert.Single(App.Rows("인천", "SELECT * FROM TB_Customer WHERE customer = @p0 AND gubun = '매출처'", name).Rows);
 
             Text("tBxDirectCus", "");
@@ -195,7 +202,7 @@ namespace DORDENOR.Tests
                 list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Selected = true;
                 App.Click(App.Field(f, "btnOk"));
             };
-            App.Click("btnDirectCus");
+            Click("btnDirectCus");
             App.Ui(() => Assert.Equal(name, App.Get<TextBox>("tBxDirectCus").Text));
         }
 
@@ -209,16 +216,16 @@ namespace DORDENOR.Tests
                 App.Get<DateTimePicker>("dTpDirect1").Value = DateTime.Today.AddDays(-1);
                 App.Get<DateTimePicker>("dTpDirect2").Value = DateTime.Today;
             });
-            App.Click("btnSearchDate");
+            Click("btnSearchDate");
             App.Ui(() => Assert.Contains(App.Get<DataGridView>("dGvDirect").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == lot));
             App.Ui(() => App.Get<DateTimePicker>("dTpDirect1").Value = DateTime.Today.AddDays(1));
             App.Ui(() => App.Get<DateTimePicker>("dTpDirect2").Value = DateTime.Today.AddDays(1));
-            App.Click("btnSearchDate");
+            Click("btnSearchDate");
             App.Ui(() => Assert.DoesNotContain(App.Get<DataGridView>("dGvDirect").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == lot));
 
             var sites = new[] { "TEST", "충주", "인천" }.Select(s =>
             {
-                App.Click("btnDirectSite");
+                Click("btnDirectSite");
                 string shown = null;
                 App.Ui(() => shown = App.Get<Button>("btnDirectSite").Text);
                 return (shown, Login.gStrSite, Login.Conn.Database);
@@ -239,9 +246,400 @@ namespace DORDENOR.Tests
                 shown = (DataTable)((DataGridView)App.Field(f, "dGvInvoice")).DataSource;
                 f.Close();
             };
-            App.Click("btnViewInvoice");
+            Click("btnViewInvoice");
             var row = shown.Rows.Cast<DataRow>().Single(r => r["인보이스"] as string == invoice);
             Assert.Equal((invoice, "해외", 100, 95), ((string)row["인보이스"], (string)row["출하처"], Convert.ToInt32(row["출하량"]), Convert.ToInt32(row["인보이스중량"])));
+        }
+
+        // ---------------------------------------------------------------- S06 투입등록
+
+        static int ProductsInput() => App.Rows("인천", "SELECT lotinweight FROM TB_Products").Rows.Cast<DataRow>()
+            .Sum(r => int.TryParse(Convert.ToString(r[0]), out int w) ? w : 0);
+
+        /// <summary>Opens 투입등록 with a half-product and lists the bags of a lot's item in dGvLotIn.</summary>
+        static void ShowBags(string lot, string item, string product)
+        {
+            Open("투입등록");
+            App.Ui(() =>
+            {
+                App.Get<TextBox>("tBxLotinProd").Text = product;
+                Pick("dGvbyDate", 2, lot);
+                Click("dGvbyDate");
+                Pick("dGvByItems", 0, item);
+                Click("dGvByItems");
+            });
+        }
+
+        [Fact]
+        public void FeedingSelectedBagsMovesTheirStockIntoTheProductionLot()
+        {
+            string lot = SeedLot("인천", "기판J", "100", "200");
+            int before = ProductsInput();
+            ShowBags(lot, "기판J", "반제품J");
+            App.Ui(() =>
+            {
+                var bags = App.Get<DataGridView>("dGvLotIn").Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells[3].Value).StartsWith(lot)).ToList();
+                Assert.Equal(2, bags.Count);
+                bags.ForEach(r => r.Selected = true);
+                bags.First(r => (string)r.Cells[3].Value == lot + "01").Cells[6].Value = "40";
+            });
+            Click("btnLotin3");
+
+            var (part, whole) = (Bag("인천", lot + "01"), Bag("인천", lot + "02"));
+            Assert.Equal(("60", "40", "0", "200"), ((string)part["stock"], (string)part["lotinweight"], (string)whole["stock"], (string)whole["lotinweight"]));
+            string plot = (string)part["plot"];
+            Assert.StartsWith("CP" + DateTime.Now.ToString("yyyyMMdd"), plot);
+            Assert.Equal(new[] { "40", "200" }, App.Rows("인천", "SELECT lotinweight FROM TB_LotinHis WHERE label LIKE @p0 AND plot = @p1 ORDER BY label", lot + "%", plot).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal("반제품J", App.Rows("인천", "SELECT item FROM TB_ProductList WHERE plot = @p0", plot).Rows[0][0]);
+            Assert.Equal(240, ProductsInput() - before);
+            App.Ui(() => Assert.Equal(plot, App.Get<TextBox>("tBxCurrentPLot").Text));
+        }
+
+        [Fact]
+        public void FeedingIsRefusedWithoutPermissionProductOrBagAndNeverTakesMoreThanTheStock()
+        {
+            string lot = SeedLot("인천", "기판K", "100");
+            ShowBags(lot, "기판K", "");
+            Assert.Contains(App.Shown(() => Click("btnLotin3")), m => m.Contains("생산제품(반제품)을 선택해 주세요"));
+            Text("tBxLotinProd", "반제품K");
+            Assert.Contains("생산 투입할 마대를 선택해 주세요.", App.Shown(() => Click("btnLotin3")));
+            Login.mng_id = "user";
+            try { Assert.Contains("권한이 없습니다.", App.Shown(() => Click("btnLotin3"))); }
+            finally { Login.mng_id = "admin"; }
+            App.Ui(() =>
+            {
+                Pick("dGvLotIn", 3, lot + "01");
+                App.Get<DataGridView>("dGvLotIn").SelectedRows[0].Cells[6].Value = "150";
+            });
+            Click("btnLotin3");
+            Assert.Equal("100", Bag("인천", lot + "01")["stock"]);
+            Text("txtboxLabel", "99999999");
+            Assert.Contains("시스템에 없는 바코드 입니다.", App.Shown(() => Click("btnLotin3")));
+        }
+
+        [Fact]
+        public void FeedingByScannerFeedsTheWholeStockOfEachScannedBag()
+        {
+            string lot = SeedLot("인천", "기판L", "100", "0");
+            Open("투입등록");
+            Text("tBxLotinProd", "반제품L");
+            Scan(lot + "01", lot + "02");
+            Click("btnLotinBcr");
+            var bag = Bag("인천", lot + "01");
+            Assert.Equal(("0", "100"), ((string)bag["stock"], (string)bag["lotinweight"]));
+            Assert.Single(App.Rows("인천", "SELECT * FROM TB_LotinHis WHERE label LIKE @p0 AND plot = @p1", lot + "%", (string)bag["plot"]).Rows);
+        }
+
+        [Fact]
+        public void FeedingPartOfOneBagLeavesTheRestInStockButNeverMoreThanItHolds()
+        {
+            string lot = SeedLot("인천", "기판M", "100");
+            ShowBags(lot, "기판M", "반제품M");
+            App.Ui(() => { Pick("dGvLotIn", 3, lot + "01"); Click("dGvLotIn"); App.Get<TextBox>("tBxLotinSlice").Text = "30"; });
+            Click("btnLotinSlice");
+            var bag = Bag("인천", lot + "01");
+            Assert.Equal(("70", "30"), ((string)bag["stock"], (string)bag["lotinweight"]));
+
+            ShowBags(lot, "기판M", "반제품M");
+            App.Ui(() => { Pick("dGvLotIn", 3, lot + "01"); Click("dGvLotIn"); App.Get<TextBox>("tBxLotinSlice").Text = "80"; });
+            Assert.Contains("투입량이 재고량 보고 큽니다.", App.Shown(() => Click("btnLotinSlice")));
+            Assert.Equal("70", Bag("인천", lot + "01")["stock"]);
+        }
+
+        [Fact]
+        public void FeedingAWholeReceiptLotFeedsEveryBagWithStock()
+        {
+            string lot = SeedLot("인천", "기판N", "100", "200");
+            ShowBags(lot, "기판N", "반제품N");
+            App.Ui(() => Pick("dGvbyDate", 2, lot));
+            Click("btnlotIn1");
+            Assert.Equal(new[] { "0", "0" }, App.Rows("인천", "SELECT stock FROM TB_Weight WHERE lot = @p0", lot).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(new[] { "반제품N", "반제품N" }, App.Rows("인천", "SELECT halfproduct FROM TB_LotinHis WHERE label LIKE @p0", lot + "%").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+        }
+
+        [Fact]
+        public void FeedingOneItemOfALotFeedsOnlyThatItem()
+        {
+            string lot = SeedLot("인천", "기판O", "100", "200");
+            App.Exec("인천", "UPDATE TB_Weight SET item = '기판P' WHERE label = @p0", lot + "02");
+            ShowBags(lot, "기판O", "반제품O");
+            App.Ui(() => Pick("dGvByItems", 0, "기판O"));
+            Click("btnlotIn2");
+            Assert.Equal(("0", "200"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "02")["stock"]));
+        }
+
+        [Fact]
+        public void CancellingAFeedPutsTheBagBackInStockAndTakesItOutOfTheLot()
+        {
+            string lot = SeedLot("인천", "기판Q", "0");
+            string plot = "CP2020" + Unique();
+            App.Exec("인천", "UPDATE TB_Weight SET lotinweight = '100', plot = @p0 WHERE lot = @p1", plot, lot);
+            App.Exec("인천", "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES('2020-01-01 10:00', '공급사', @p0, '기판Q', '100', '100', '0', '2020-01-01 10:00:00', '인천', @p1)", lot + "01", plot);
+            App.Exec("인천", "INSERT INTO TB_Products(date, plot, lotinweight, site) VALUES('2020-01-01', @p0, '500', '인천')", plot);
+            Open("투입등록");
+            App.Ui(() => { App.Get<TextBox>("tBxCurrentPLot").Text = plot; App.Call("gridLotInHisLoad", "", "", ""); });
+            Assert.Contains("먼저 투입내역 목록에서 취소한 마대를 선택(클릭)해 주세요!!!", App.Shown(() => Click("btnCancel")));
+            App.Ui(() => { App.Get<TextBox>("tBxCurrentPLot").Text = plot; App.Call("gridLotInHisLoad", "", "", ""); Pick("dGvLotinHis", 8, lot + "01"); });
+            Click("btnCancel");
+
+            var bag = Bag("인천", lot + "01");
+            Assert.Equal(("100", "0", ""), ((string)bag["stock"], (string)bag["lotinweight"], (string)bag["plot"]));
+            Assert.Empty(App.Rows("인천", "SELECT * FROM TB_LotinHis WHERE label = @p0", lot + "01").Rows);
+            Assert.Equal("400", App.Rows("인천", "SELECT lotinweight FROM TB_Products WHERE plot = @p0", plot).Rows[0][0]);
+        }
+
+        [Fact]
+        public void ProductionLotsAreNumberedPerDaySteppedBackAndPrefixedByMode()
+        {
+            Open("투입등록");
+            Click("btnCreateLot");
+            string created = null, back = null, battery = null;
+            App.Ui(() => created = App.Get<TextBox>("tBxCurrentPLot").Text);
+            Assert.Matches("^CP" + DateTime.Now.ToString("yyyyMMdd") + "[0-9]{2}$", created);
+            Click("btnMinusLot");
+            App.Ui(() => back = App.Get<TextBox>("tBxCurrentPLot").Text);
+            Assert.Equal("CP" + (long.Parse(created.Substring(2)) - 1), back);
+            App.Ui(() =>
+            {
+                try { App.Get<CheckBox>("chkBoxBattery").Checked = true; battery = App.Get<TextBox>("tBxCurrentPLot").Text; }
+                finally { App.Get<CheckBox>("chkBoxBattery").Checked = false; }
+            });
+            Assert.StartsWith("BP", battery);
+        }
+
+        [Fact]
+        public void ResettingTheTestDatabaseRunsOnlyOnTestAfterSwitchingSite()
+        {
+            string lot = SeedLot("TEST", "기판R", "0");
+            App.Exec("TEST", "UPDATE TB_Weight SET lotinweight = '100', plot = 'CP2020010101', direct = 'Y' WHERE lot = @p0", lot);
+            App.Exec("TEST", "INSERT INTO TB_LotinHis(label, plot, lotinweight) VALUES(@p0, 'CP2020010101', '100')", lot + "01");
+            App.Exec("인천", "INSERT INTO TB_LotinHis(label, plot, lotinweight) VALUES(@p0, 'CP2020010101', '100')", lot + "01");
+            Open("투입등록");
+            Click("btnInitTest");
+            Assert.Single(App.Rows("인천", "SELECT * FROM TB_LotinHis WHERE label = @p0", lot + "01").Rows);
+
+            Click("btnChangeSite");
+            App.Ui(() => Assert.Equal(("TEST", "TEST", true), (App.Get<Button>("btnChangeSite").Text, Login.gStrSite, App.Get<Button>("btnInitTest").Visible)));
+            Click("btnInitTest");
+            Assert.Empty(App.Rows("TEST", "SELECT * FROM TB_LotinHis").Rows);
+            var bag = Bag("TEST", lot + "01");
+            Assert.Equal(("100", "0", "", "N"), ((string)bag["stock"], (string)bag["lotinweight"], (string)bag["plot"], (string)bag["direct"]));
+
+            Click("btnChangeSite");
+            Click("btnChangeSite");
+            App.Ui(() => Assert.Equal(("인천", "인천", "VELVIVIO"), (App.Get<Button>("btnChangeSite").Text, Login.gStrSite, Login.Conn.Database)));
+            App.Exec("인천", "DELETE FROM TB_LotinHis WHERE label = @p0", lot + "01");
+        }
+
+        // ---------------------------------------------------------------- S07 제품등록
+
+        /// <summary>A production lot fed on 2020-01-01 with a product row; returns the lot.</summary>
+        static string SeedProductionLot(string site, string product)
+        {
+            string plot = "CP2020" + Unique();
+            App.Exec(site, "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot, price) VALUES('2020-01-01 10:00', '공급사', @p0, '기판', '1000', '1000', '0', '2020-01-01 10:00:00', @p1, @p0, '100')", plot, site);
+            App.Exec(site, "INSERT INTO TB_ProductList(plot, date, lotindate, item, site) VALUES(@p0, '2020-01-01 10:00:00', '2020-01-01 10:00:00', @p1, @p2)", plot, product, site);
+            return plot;
+        }
+
+        static void SelectProductionLot(string plot)
+        {
+            Open("제품등록");
+            App.Ui(() => { Pick("dGvProducts", 1, plot); Click("dGvProducts"); });
+        }
+
+        [Fact]
+        public void ProductBagLabelsArePrintedNumberedAndAddedToTheLotAndProductStock()
+        {
+            string product = "제품" + Unique();
+            string plot = SeedProductionLot("인천", product);
+            SelectProductionLot(plot);
+            App.Ui(() => Assert.Equal(product, App.Get<TextBox>("tBxBagCategory").Text));
+            string printer = System.IO.Path.Combine(App.Work, "label-printer.txt");
+            long printed = System.IO.File.Exists(printer) ? new System.IO.FileInfo(printer).Length : 0;
+
+            Text("tBxBagProdWeight", "52");
+            Click("btnBag12H");
+            Click("btnBag12H");
+            Click("btnBagAL");
+
+            string today = DateTime.Now.ToString("yyyyMMdd");
+            var bags = App.Rows("인천", "SELECT item, weight, label FROM TB_ProductBag WHERE plot = @p0 ORDER BY label", plot).Rows.Cast<DataRow>()
+                .Select(r => ((string)r[0], Convert.ToInt32(r[1]), (string)r[2])).ToArray();
+            Assert.Equal(new[] { ("륨저가", 50, "CAL" + today + "01"), ("12Ø이상", 50, "CXH" + today + "01"), ("12Ø이상", 50, "CXH" + today + "02") }, bags);
+            var list = App.Rows("인천", "SELECT pi12up, alhigh FROM TB_ProductList WHERE plot = @p0", plot).Rows[0];
+            Assert.Equal(("100", "50"), ((string)list[0], (string)list[1]));
+            var sum = App.Rows("인천", "SELECT pi12up, alhigh FROM TB_ProductSum WHERE item = @p0", product).Rows[0];
+            Assert.Equal((100, 50), (Convert.ToInt32(sum[0]), Convert.ToInt32(sum[1])));
+            string label;
+            using (var f = new System.IO.FileStream(printer, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+            using (var r = new System.IO.StreamReader(f)) { f.Seek(printed, System.IO.SeekOrigin.Begin); label = r.ReadToEnd(); }
+            Assert.Contains("CXH" + today + "02", label);
+            Assert.Contains("중량 : 50 Kg", label);
+            Assert.Contains("로트 : " + plot, label);
+        }
+
+        [Fact]
+        public void ProductBagLabelNeedsAWeightALotAndPermission()
+        {
+            Open("제품등록");
+            App.Ui(() => typeof(AlfaOmega).GetField("gStrPlot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(App.Main, ""));
+            Text("tBxBagProdWeight", "");
+            Assert.Contains("계근중량을 입력해 주세요.", App.Shown(() => Click("btnBagFe")));
+            Text("tBxBagProdWeight", "52");
+            Assert.Contains("생산로트 목록에서 선택 주세요.", App.Shown(() => Click("btnBagFe")));
+            Login.mng_id = "user";
+            try { Assert.Contains("권한이 없습니다.", App.Shown(() => Click("btnBagFe"))); }
+            finally { Login.mng_id = "admin"; }
+        }
+
+        [Fact]
+        public void SavingOutputPerGradeOnTestAddsOnlyTheChangeToStockAndKeepsReworkAsRawStock()
+        {
+            string product = "제품" + Unique();
+            string plot = SeedProductionLot("TEST", product);
+            Open("제품등록");
+            Click("btnRegProdSite");
+            App.Ui(() =>
+            {
+                Assert.Equal(("TEST", "TEST"), (App.Get<Button>("btnRegProdSite").Text, Login.gStrSite));
+                Pick("dGvProducts", 1, plot);
+                Click("dGvProducts");
+                App.Get<TextBox>("tBx12piup").Text = "100";
+                App.Get<TextBox>("tBxReWork").Text = "20";
+            });
+            Assert.Contains("생산량이 저장되었습니다.", App.Shown(() => Click("btnSaveProducts")));
+            Text("tBx12piup", "130");
+            Click("btnSaveProducts");
+
+            var list = App.Rows("TEST", "SELECT pi12up, rework, item FROM TB_ProductList WHERE plot = @p0", plot).Rows.Cast<DataRow>().Single();
+            Assert.Equal(("130", "20", product), ((string)list[0], (string)list[1], (string)list[2]));
+            var sum = App.Rows("TEST", "SELECT pi12up, rework FROM TB_ProductSum WHERE item = @p0", product).Rows.Cast<DataRow>().Single();
+            Assert.Equal((130, 20), (Convert.ToInt32(sum[0]), Convert.ToInt32(sum[1])));
+            var rework = App.Rows("TEST", "SELECT weight, stock, lot FROM TB_Weight WHERE supplier = '재파쇄대기' AND item = @p0", product).Rows.Cast<DataRow>().Single();
+            Assert.Equal(("20", "20", "R2025123101"), ((string)rework[0], (string)rework[1], (string)rework[2]));
+        }
+
+        [Fact]
+        public void SavingOutputNeedsPermissionAndALot()
+        {
+            Open("제품등록");
+            App.Ui(() => typeof(AlfaOmega).GetField("gStrPlot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(App.Main, ""));
+            Assert.Contains("생산량을 등록 또는 수정할 생산로트를 클릭해 주세요.", App.Shown(() => Click("btnSaveProducts")));
+            Login.mng_id = "user";
+            try { Assert.Contains("권한이 없습니다.", App.Shown(() => Click("btnSaveProducts"))); }
+            finally { Login.mng_id = "admin"; }
+        }
+
+        [Fact]
+        public void DeletingAProductionRecordRemovesItsProductsRowAndResetClearsTheGrades()
+        {
+            string plot = SeedProductionLot("인천", "제품" + Unique());
+            App.Exec("인천", "INSERT INTO TB_Products(date, plot, lotinweight, site) VALUES('2020-01-01', @p0, '1000', '인천')", plot);
+            SelectProductionLot(plot);
+            Click("btnDelProducts");
+            Assert.Empty(App.Rows("인천", "SELECT * FROM TB_Products WHERE plot = @p0", plot).Rows);
+
+            Text("tBxFe", "12");
+            Click("btnProductInit");
+            App.Ui(() => Assert.Equal("0", App.Get<TextBox>("tBxFe").Text));
+        }
+
+        [Fact]
+        public void ANewHalfProductNameIsAddedOnceAndCanBeChosenForFeeding()
+        {
+            string name = "반제품" + Unique();
+            Open("제품등록");
+            Text("tBxNewProd", "");
+            Assert.Contains("추가할 제품명을 입력해주세요", App.Shown(() => Click("btnAddNewProd")));
+            Text("tBxNewProd", name);
+            Click("btnAddNewProd");
+            Text("tBxNewProd", name);
+            Click("btnAddNewProd");
+            Assert.Single(App.Rows("인천", "SELECT * FROM TB_Rawmtrl WHERE name = @p0 AND category = 'PCB반제품' AND [use] = 'Y'", name).Rows);
+
+            Open("투입등록");
+            Text("tBxLotinProd", "");
+            App.OnForm["Selector"] = f =>
+            {
+                var list = (DataGridView)App.Field(f, "dGvSelect");
+                list.ClearSelection();
+                list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Selected = true;
+                App.Click(App.Field(f, "btnOk"));
+            };
+            Click("btnLotinProd");
+            App.Ui(() => Assert.Equal(name, App.Get<TextBox>("tBxLotinProd").Text));
+        }
+
+        // ---------------------------------------------------------------- S08 제품재고
+
+        [Fact]
+        public void CorrectingAProductionRecordChangesEveryLotOfThatProduct()
+        {
+            string product = "제품" + Unique();
+            string date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string[] plots = { "CP2021" + Unique(), "CP2021" + Unique() };
+            foreach (var plot in plots)
+                App.Exec("인천", "INSERT INTO TB_ProductList(plot, date, item, pi12up, site) VALUES(@p0, @p1, @p2, '10', '인천')", plot, date, product);
+            Open("제품재고");
+            App.Ui(() =>
+            {
+                Pick("dGvProdHistory", 1, plots[0]);
+                Click("dGvProdHistory");
+                Assert.Equal(product, App.Get<TextBox>("tBxProdName1").Text);
+                App.Get<TextBox>("tBxUpdProd12high").Text = "77";
+            });
+            Click("btnUpdProd");
+            Assert.Equal(new[] { "77", "77" }, App.Rows("인천", "SELECT pi12up FROM TB_ProductList WHERE item = @p0", product).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+        }
+
+        [Fact]
+        public void CorrectingProductStockSetsGradesAndCommentButNeedsPermission()
+        {
+            string product = "제품" + Unique();
+            App.Exec("인천", "INSERT INTO TB_ProductSum(item, date, site, pi12up, pi12down, pi12downdrum, allow, alhigh, fe, magnetfe, capacitor, zinc, rework) VALUES(@p0, '2025-06-01', '인천', 10, 0, 0, 0, 0, 0, 0, 0, 0, 0)", product);
+            Open("제품재고");
+            App.Ui(() =>
+            {
+                Pick("dGvProdStock2", 0, product);
+                Click("dGvProdStock2");
+                App.Get<TextBox>("tBxUpdProdStock12high").Text = "5";
+                App.Get<TextBox>("tBxUpdProdStockCmnt").Text = "재고실사";
+            });
+            Login.mng_id = "user";
+            try { Assert.Contains("권한이 없습니다.", App.Shown(() => Click("btnUpdProdStock"))); }
+            finally { Login.mng_id = "admin"; }
+            Assert.Equal(10, Convert.ToInt32(App.Rows("인천", "SELECT pi12up FROM TB_ProductSum WHERE item = @p0", product).Rows[0][0]));
+            Click("btnUpdProdStock");
+            var sum = App.Rows("인천", "SELECT pi12up, comment FROM TB_ProductSum WHERE item = @p0", product).Rows[0];
+            Assert.Equal((5, "재고실사"), (Convert.ToInt32(sum[0]), (string)sum[1]));
+        }
+
+        [Fact]
+        public void ProductStockIsSavedToExcelAndTheSiteSwitchesInTurn()
+        {
+            string product = "제품" + Unique();
+            App.Exec("인천", "INSERT INTO TB_ProductSum(item, date, site, pi12up, pi12down, pi12downdrum, allow, alhigh, fe, magnetfe, capacitor, zinc, rework) VALUES(@p0, '2025-06-01', '인천', 10, 0, 0, 0, 0, 0, 0, 0, 0, 0)", product);
+            Open("제품재고");
+            string path = System.IO.Path.Combine(App.Work, "stock-" + product + ".xlsx");
+            App.OnForm["DialogForm"] = f =>
+            {
+                object dialog = App.Field(f, "owner");
+                System.Reflection.FieldInfo field(string name) => typeof(FileDialog).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                ((ComboBox)field("fileNameComboBox").GetValue(dialog)).Text = path;
+                App.Click(field("openSaveButton").GetValue(dialog));
+            };
+            Click("btnExcelProdStock");
+            Assert.Contains(product, System.IO.File.ReadAllText(path));
+
+            var sites = new[] { 1, 2, 3 }.Select(i =>
+            {
+                Click("btnStockSite");
+                string shown = null;
+                App.Ui(() => shown = App.Get<Button>("btnStockSite").Text);
+                return (shown, Login.gStrSite);
+            }).ToList();
+            Assert.Equal(new[] { ("TEST", "TEST"), ("충주", "충주"), ("인천", "인천") }, sites);
         }
     }
 }
