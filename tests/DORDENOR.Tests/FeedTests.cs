@@ -641,5 +641,24 @@ namespace DORDENOR.Tests
             }).ToList();
             Assert.Equal(new[] { ("TEST", "TEST"), ("충주", "충주"), ("인천", "인천") }, sites);
         }
+
+        [Fact]
+        public void CopyPutsTheFeedHistoryAndTheProductGridsOnTheClipboard()
+        {
+            string product = "제품" + Unique();
+            string plot = "CP2021" + Unique();
+            App.Exec("인천", "INSERT INTO TB_ProductList(plot, date, item, site) VALUES(@p0, @p1, @p2, '인천')", plot, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), product);
+            App.Exec("인천", "INSERT INTO TB_ProductSum(item, date, site, pi12up, pi12down, pi12downdrum, allow, alhigh, fe, magnetfe, capacitor, zinc, rework) VALUES(@p0, '2025-06-01', '인천', 7, 0, 0, 0, 0, 0, 0, 0, 0, 0)", product);
+            App.Exec("인천", "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES('2020-01-01 10:00', '복사공급', @p0, '기판', '100', '100', '0', '2020-01-01 10:00:00', '인천', @p1)", "L" + plot, plot);
+            string Copy(string button) { string text = null; App.Ui(() => { Clipboard.Clear(); App.Click(button); text = Clipboard.GetText(); }); return text; }
+
+            Open("투입등록");
+            App.Ui(() => { App.Get<TextBox>("tBxCurrentPLot").Text = plot; App.Call("gridLotInHisLoad", "", "", ""); });
+            Assert.Contains("복사공급\t" + plot, Copy("btnCopyLotinHis"));
+            Open("제품재고");
+            Assert.Contains(plot + "\t" + product, Copy("btnCopyProdHis"));
+            Assert.Contains(product + "\t7", Copy("btnCopyProdStock"));
+            App.Exec("인천", "DELETE FROM TB_LotinHis WHERE plot = @p0", plot);
+        }
     }
 }
