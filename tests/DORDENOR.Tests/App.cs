@@ -160,15 +160,21 @@ namespace DORDENOR.Tests
         /// <summary>Clicks a control of the main form as a user would, through its Click event.</summary>
         public static void Click(string control) => Click(Field(Main, control));
 
-        public static void Click(object control) =>
-            typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
+        public static void Click(object control) => OnUi(() =>
+            typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty }));
 
         /// <summary>Calls one of the main form's handlers or methods by name.</summary>
         public static object Call(string method, params object[] args) =>
             typeof(AlfaOmega).GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(Main, args);
 
-        public static void Select(string tab) =>
-            Get<TabControl>("tabControl").SelectedTab = Get<TabPage>(tab);
+        public static void Select(string tab) => OnUi(() =>
+            Get<TabControl>("tabControl").SelectedTab = Get<TabPage>(tab));
+
+        /// <summary>Runs an action on the UI thread: at once when already there, else through Ui.</summary>
+        static void OnUi(Action action)
+        {
+            if (main != null && main.InvokeRequired) Ui(action); else action();
+        }
 
         /// <summary>Rows of a query on a site's database, through a connection of the test's own.</summary>
         public static DataTable Rows(string site, string sql, params object[] args)
