@@ -533,14 +533,14 @@ namespace DORDENOR
                 r++;
 
                 // The new-row placeholder, present when AllowUserToAddRows is on, is skipped. A
-                // null cell Value throws here and lands in the catch block.
+                // null cell, such as an empty cell of a totals row, is written as empty text.
                 for (int i = 0; i < dataGridView1.Rows.Count - (dataGridView1.AllowUserToAddRows ? 1 : 0); i++)
                 {
                     for (int j = 0; j < dataGridView1.Columns.Count; j++)
                     {
                         // Every cell is written as text, so numbers and dates reach Excel as
                         // strings.
-                        worksheet.Cells[r, c] = dataGridView1.Rows[i].Cells[j].Value.ToString();
+                        worksheet.Cells[r, c] = Convert.ToString(dataGridView1.Rows[i].Cells[j].Value);
                         c++;
                     }
                     c = 1;

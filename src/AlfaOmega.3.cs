@@ -154,7 +154,7 @@ namespace DORDENOR
                            supplier,
                            lot,
                            sum(CONVERT(int,weight)) 입고량,
-                           IIF(sum(CONVERT(int,lotinweight)) IS NULL, 0, sum(CONVERT(int,lotinweight))) 투입량,
+                           sum(CONVERT(int,lotinweight)) 투입량,
                            sum(CONVERT(int,stock)) 재고량,
                            count(label) 용기수 
                     FROM   TB_Weight ";
@@ -269,7 +269,7 @@ namespace DORDENOR
         }
 
         /// <summary>
-        /// Lists lots grouped by day, supplier and lot that still have stock. As in
+        /// Lists lots grouped by day, supplier and lot that still have stock. Unlike
         /// gridWarehouseLoad, the input sum is never null here.
         /// </summary>
         private void gridbyDayLoad(string site, string sdate, string edate)

@@ -302,13 +302,24 @@ namespace DORDENOR.Tests
 
         static string Printed => File.Exists(Path.Combine(App.Work, "label-printer.txt")) ? File.ReadAllText(Path.Combine(App.Work, "label-printer.txt")) : "";
 
-        /// <summary>The lot a new supplier gets: today's highest lot plus one, or the day's first.</summary>
+        /// <summary>
+        /// The lot a new supplier gets: today's highest lot plus one, or the day's first. Bags other
+        /// tests left today under lots not numbered as receipt lots are passed by an empty bag of
+        /// the day's first receipt lot, so the program numbers on from a receipt lot.
+        /// </summary>
         static string NextLot()
         {
-            var last = App.Rows("인천", "SELECT TOP 1 lot FROM TB_Weight WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23) ORDER BY lot DESC").Rows;
             string header = null;
             App.Ui(() => header = App.Get<string>("gLblHeader"));
-            return last.Count == 0 ? header + DateTime.Now.ToString("yyyyMMdd") + "01"
+            const string top = "SELECT TOP 1 lot FROM TB_Weight WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23) ORDER BY lot DESC";
+            var last = App.Rows("인천", top).Rows;
+            string first = header + DateTime.Now.ToString("yyyyMMdd") + "01";
+            if (last.Count > 0 && !System.Text.RegularExpressions.Regex.IsMatch((string)last[0][0], "^" + header + DateTime.Now.ToString("yyyyMMdd") + "[0-9]{2}$"))
+            {
+                Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), first, first + "01", "기준입고처", "기준품목", 0, 0);
+                last = App.Rows("인천", top).Rows;
+            }
+            return last.Count == 0 ? first
                 : header + (long.Parse(System.Text.RegularExpressions.Regex.Replace((string)last[0][0], "[^0-9]", "")) + 1);
         }
 
@@ -707,6 +718,7 @@ namespace DORDENOR.Tests
             var lines = File.ReadAllLines(file);
             Assert.StartsWith("매입처\t라벨번호\t품목", lines[0]);
             Assert.Contains(lines, l => l.Contains(lot + "01"));
+            Assert.StartsWith("\t\t합계\t1000\t500\t500", lines.Last());
         }
 
         [Fact]
