@@ -130,8 +130,8 @@ namespace DORDENOR
             dGvRpt.Columns[1].Name = "시작일";
             dGvRpt.Columns[2].Name = "끝일";
             dGvRpt.Columns[0].Width = 100;
-            dGvRpt.Columns[1].Width = 1;
-            dGvRpt.Columns[2].Width = 1;
+            dGvRpt.Columns[1].Width = 5;
+            dGvRpt.Columns[2].Width = 5;
 
             dGvRpt.Columns[1].Visible = false;
             dGvRpt.Columns[2].Visible = false;
@@ -212,8 +212,8 @@ namespace DORDENOR
             dGvRptDate.Columns[1].Name = "시작일";
             dGvRptDate.Columns[2].Name = "끝일";
             dGvRptDate.Columns[0].Width = 100;
-            dGvRptDate.Columns[1].Width = 1;
-            dGvRptDate.Columns[2].Width = 1;
+            dGvRptDate.Columns[1].Width = 5;
+            dGvRptDate.Columns[2].Width = 5;
 
             dGvRptDate.Columns[1].Visible = false;
             dGvRptDate.Columns[2].Visible = false;
