@@ -683,13 +683,13 @@ namespace DORDENOR
       if (bWeekDay == true)
       {
         int idx = -1;
-        DataGridViewSelectedRowCollection brows = dGvRpt.SelectedRows;
+        DataGridViewSelectedRowCollection brows = dGvRptDate.SelectedRows;
         foreach (DataGridViewRow brw in brows)
           idx = brw.Index;
         if (idx == -1)
           return;
-        sdt = dGvRpt.Rows[idx].Cells[1].FormattedValue.ToString().Substring(0, 10);
-        edt = dGvRpt.Rows[idx].Cells[2].FormattedValue.ToString().Substring(0, 10);
+        sdt = dGvRptDate.Rows[idx].Cells[1].FormattedValue.ToString().Substring(0, 10);
+        edt = dGvRptDate.Rows[idx].Cells[2].FormattedValue.ToString().Substring(0, 10);
         edt = stringtolastdate(edt);
         dateQuery = "Date between @sdt AND @edt ";
       }

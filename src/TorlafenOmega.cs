@@ -344,19 +344,19 @@ namespace DORDENOR
             string startday = string.Empty;
             string lastday = string.Empty;
 
-            // In weekly mode the range comes from the row selected in dGvRpt. With no row selected
+            // In weekly mode the range comes from the row selected in dGvRptDate. With no row selected
             // the method returns before the grid is filled. The last selected row in the
             // enumeration wins.
             if (bWeekDay)
             {
                 int selectIndex = -1;
-                foreach (DataGridViewRow selrow in dGvRpt.SelectedRows)
+                foreach (DataGridViewRow selrow in dGvRptDate.SelectedRows)
                 {
                     selectIndex = selrow.Index;
                 }
                 if (selectIndex == -1) return;
-                startday = dGvRpt.Rows[selectIndex].Cells[1].FormattedValue.ToString().Substring(0, 10);
-                lastday = dGvRpt.Rows[selectIndex].Cells[2].FormattedValue.ToString().Substring(0, 10);
+                startday = dGvRptDate.Rows[selectIndex].Cells[1].FormattedValue.ToString().Substring(0, 10);
+                lastday = dGvRptDate.Rows[selectIndex].Cells[2].FormattedValue.ToString().Substring(0, 10);
                 // The end day is moved one day later because the date columns hold a time part.
                 // BETWEEN against "yyyy-MM-dd" would otherwise drop the last day after midnight.
                 lastday = stringtolastdate(lastday);

@@ -17,6 +17,7 @@ namespace DORDENOR.Tests
         /// <summary>An intake row: received on inDate, partly fed into production on lotinDate.</summary>
         public static void Intake(string site, string inDate, string lotinDate, string supplier, string item, int weight, int lotin)
         {
+            App.Main.GetType(); // the stand-ins start with the program
             App.Exec(site, "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, lotinweight, price, lotindate, direct, process) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, '10', @p9, 'N', 'S')",
                 inDate, site, "L" + item, "B" + item, supplier, item, weight.ToString(), (weight - lotin).ToString(), lotin.ToString(), lotinDate);
@@ -164,6 +165,69 @@ namespace DORDENOR.Tests
                 Report.BackToIncheon();
                 App.Ui(() => App.Get<Button>("btnProdDaily").Text = "인천");
             }
+        }
+    }
+
+    public class ProductionJournalTests
+    {
+        [Fact]
+        public void ClickingADayShowsTheIntakePerSupplierAndItem()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-08 09:00", "2026-10-08 10:00", "일지공급" + s, "일지품목" + s, 500, 100);
+            App.Ui(() => App.Click("btnDailyRpt"));
+            Report.ClickRow("dGvRptDate", "2026-10-08");
+
+            Assert.Contains("2026-10-08\t일지공급" + s + "\tL일지품목" + s + "\t500\t100\t400\t1", Report.Text("dGvRptCus"));
+            Assert.Contains("일지공급" + s + "\t일지품목" + s + "\t500\t100\t400\t1", Report.Text("dGvRptItems"));
+        }
+
+        [Fact]
+        public void ClickingAWeekShowsTheIntakeOfThatWeek()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2025-07-09 09:00", "2025-07-09 10:00", "일지주간" + s, "일지주품" + s, 400, 0);
+            try
+            {
+                // The status screen's week list has no selection: the journal reads its own.
+                App.Ui(() => Report.Grid("dGvRpt").ClearSelection());
+                App.Ui(() => App.Click("btnWeeklyRpt"));
+                var week = Report.Text("dGvRptDate").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], "2025-07-09") <= 0 && string.CompareOrdinal(r.Split('\t')[2], "2025-07-09") >= 0);
+                Report.ClickRow("dGvRptDate", week.Split('\t')[1], 1);
+
+                Assert.Contains("일지주간" + s + "\tL일지주품" + s + "\t400", Report.Text("dGvRptCus"));
+                Assert.Contains("일지주간" + s + "\t일지주품" + s + "\t400", Report.Text("dGvRptItems"));
+            }
+            finally { App.Ui(() => App.Click("btnDailyRpt")); }
+        }
+
+        [Fact]
+        public void TheWordReportHoldsTheJournalTables()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-09 09:00", "2026-10-09 10:00", "일지워드" + s, "일지워품" + s, 300, 100);
+            App.Ui(() => App.Click("btnDailyRpt"));
+            Report.ClickRow("dGvRptDate", "2026-10-09");
+            var path = Path.Combine(App.Work, "생산현황" + s + ".docx");
+            Report.SaveAs(path);
+            App.Shown(() => App.Click("btnSaveRpt"));
+
+            var text = File.ReadAllText(path);
+            Assert.Contains("2026-10-09", text.Split('\n')[0]);
+            Assert.Contains("[일일생산량]", text);
+            Assert.Contains("[직출하량]", text);
+            Assert.Contains("일지워품" + s + "\t300\t100\t200", text);
+        }
+
+        [Fact]
+        public void CopyPutsTheDaysIntakeOnTheClipboard()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-10 09:00", "2026-10-10 10:00", "일지복사" + s, "일지복품" + s, 200, 0);
+            App.Ui(() => App.Click("btnDailyRpt"));
+            Report.ClickRow("dGvRptDate", "2026-10-10");
+            App.Ui(() => App.Click("btnCopyDailyInput"));
+            Assert.Contains("일지복사" + s, Report.ClipboardText());
         }
     }
 }
