@@ -230,4 +230,86 @@ namespace DORDENOR.Tests
             Assert.Contains("일지복사" + s, Report.ClipboardText());
         }
     }
+
+    public class DashboardTests
+    {
+        /// <summary>The value of the chart's "입고" column whose label is the given period (0 when there is none).</summary>
+        static double Column(string chart, string label)
+        {
+            double value = 0;
+            App.Ui(() =>
+            {
+                var series = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(chart).Series["입고"];
+                value = series.Points.Where(p => p.AxisLabel == label).Select(p => p.YValues[0]).FirstOrDefault();
+            });
+            return value;
+        }
+
+        static void OpenBoard()
+        {
+            App.Select("기준정보고객");
+            App.Select("대시보드");
+        }
+
+        [Fact]
+        public void TheIntakeChartsAddUpTheDaysWeeksAndMonthsIntakeButNotRegrindWaiting()
+        {
+            var s = Report.Sfx();
+            var now = DateTime.Now;
+            string day = now.ToString("yyyy-MM-dd"), month = now.ToString("yy") + "년" + now.Month + "월";
+            OpenBoard();
+            double dayBefore = Column("chartDay", day), monthBefore = Column("chartMonth", month);
+            int weeks = 0;
+            App.Ui(() => weeks = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartWeek").Series["입고"].Points.Count);
+
+            Report.Intake("인천", now.ToString("yyyy-MM-dd HH:mm"), null, "대시공급" + s, "대시품목" + s, 777, 0);
+            Report.Intake("인천", now.ToString("yyyy-MM-dd HH:mm"), null, "재파쇄대기", "대시재파" + s, 55, 0);
+            OpenBoard();
+
+            Assert.Equal(dayBefore + 777, Column("chartDay", day));
+            Assert.Equal(monthBefore + 777, Column("chartMonth", month));
+            App.Ui(() =>
+            {
+                var points = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartWeek").Series["입고"].Points;
+                Assert.True(points.Count >= Math.Max(1, weeks));
+                Assert.StartsWith(now.Year + "-" + now.Month + "-", points.Last().AxisLabel);
+                Assert.EndsWith("주간", points.Last().AxisLabel);
+            });
+        }
+
+        [Fact]
+        public void TheSiteButtonShowsTheNextSitesBoard()
+        {
+            var now = DateTime.Now;
+            Report.Intake("TEST", now.ToString("yyyy-MM-dd HH:mm"), null, "대시TEST", "대시TEST품목", 4321, 0);
+            try
+            {
+                OpenBoard();
+                Assert.Equal("인천", App.Get<Button>("btnBoard").Text);
+                App.Ui(() => App.Click("btnBoard"));
+                Assert.Equal("TEST", Login.gStrSite);
+                Assert.Equal("TEST", App.Get<Button>("btnBoard").Text);
+                var today = App.Rows("TEST", "SELECT SUM(CONVERT(int, weight)) FROM TB_Weight WHERE date LIKE @p0 AND supplier != '재파쇄대기'", now.ToString("yyyy-MM-dd") + "%");
+                Assert.Equal(Convert.ToDouble(today.Rows[0][0]), Column("chartDay", now.ToString("yyyy-MM-dd")));
+            }
+            finally { Report.BackToIncheon(); }
+        }
+
+        [Fact]
+        public void CopyButtonsPutTheChartsAndTablesOnTheClipboard()
+        {
+            OpenBoard();
+            foreach (var button in new[] { "button9", "button10", "button11" })
+            {
+                App.Ui(() => Clipboard.Clear());
+                App.Ui(() => App.Click(button));
+                App.Ui(() => Assert.True(Clipboard.ContainsImage(), button));
+            }
+            App.Ui(() => App.Click("btnCopyTblSpec"));
+            Assert.Contains("합계", Report.ClipboardText());
+            App.Ui(() => Clipboard.Clear());
+            App.Ui(() => App.Click("btnCopyTblShip"));
+            Assert.False(string.IsNullOrEmpty(Report.ClipboardText()));
+        }
+    }
 }
