@@ -751,8 +751,8 @@ namespace DORDENOR
         }
 
         /// <summary>
-        /// Marks the last selected customer as not in use. The row is identified by name and gubun.
-        /// The gubun is read from cell 1 here, while btnUse_Click reads cell 2.
+        /// Marks the last selected customer as not in use. The row is identified by name and gubun
+        /// (cell 2, as in btnUse_Click).
         /// </summary>
         private void btnNonUse_Click(object sender, EventArgs e)
         {
@@ -773,7 +773,7 @@ namespace DORDENOR
             if (rowindex == -1) return;
 
             string strItems = dGvAllCus.Rows[rowindex].Cells[0].FormattedValue.ToString();
-            string strGubun = dGvAllCus.Rows[rowindex].Cells[1].FormattedValue.ToString();
+            string strGubun = dGvAllCus.Rows[rowindex].Cells[2].FormattedValue.ToString();
 
 
             string strTmp = "UPDATE TB_Customer SET [use] = 'N' where customer = @customer AND gubun = @gubun ";

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -21,6 +22,13 @@ namespace DORDENOR.Tests
             App.Exec(site, "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, lotinweight, price, lotindate, direct, process) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, '10', @p9, 'N', 'S')",
                 inDate, site, "L" + item, "B" + item, supplier, item, weight.ToString(), (weight - lotin).ToString(), lotin.ToString(), lotinDate);
+        }
+
+        /// <summary>Selects the page afresh, so that its loader runs even when it was already selected.</summary>
+        public static void Open(string page)
+        {
+            App.Select(page == "기준정보고객" ? "기준정보품목" : "기준정보고객");
+            App.Select(page);
         }
 
         public static DataGridView Grid(string name) => App.Get<DataGridView>(name);
@@ -245,26 +253,20 @@ namespace DORDENOR.Tests
             return value;
         }
 
-        static void OpenBoard()
-        {
-            App.Select("기준정보고객");
-            App.Select("대시보드");
-        }
-
         [Fact]
         public void TheIntakeChartsAddUpTheDaysWeeksAndMonthsIntakeButNotRegrindWaiting()
         {
             var s = Report.Sfx();
             var now = DateTime.Now;
             string day = now.ToString("yyyy-MM-dd"), month = now.ToString("yy") + "년" + now.Month + "월";
-            OpenBoard();
+            Report.Open("대시보드");
             double dayBefore = Column("chartDay", day), monthBefore = Column("chartMonth", month);
             int weeks = 0;
             App.Ui(() => weeks = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartWeek").Series["입고"].Points.Count);
 
             Report.Intake("인천", now.ToString("yyyy-MM-dd HH:mm"), null, "대시공급" + s, "대시품목" + s, 777, 0);
             Report.Intake("인천", now.ToString("yyyy-MM-dd HH:mm"), null, "재파쇄대기", "대시재파" + s, 55, 0);
-            OpenBoard();
+            Report.Open("대시보드");
 
             Assert.Equal(dayBefore + 777, Column("chartDay", day));
             Assert.Equal(monthBefore + 777, Column("chartMonth", month));
@@ -284,7 +286,7 @@ namespace DORDENOR.Tests
             Report.Intake("TEST", now.ToString("yyyy-MM-dd HH:mm"), null, "대시TEST", "대시TEST품목", 4321, 0);
             try
             {
-                OpenBoard();
+                Report.Open("대시보드");
                 Assert.Equal("인천", App.Get<Button>("btnBoard").Text);
                 App.Ui(() => App.Click("btnBoard"));
                 Assert.Equal("TEST", Login.gStrSite);
@@ -298,7 +300,7 @@ namespace DORDENOR.Tests
         [Fact]
         public void CopyButtonsPutTheChartsAndTablesOnTheClipboard()
         {
-            OpenBoard();
+            Report.Open("대시보드");
             foreach (var button in new[] { "button9", "button10", "button11" })
             {
                 App.Ui(() => Clipboard.Clear());
@@ -310,6 +312,223 @@ namespace DORDENOR.Tests
             App.Ui(() => Clipboard.Clear());
             App.Ui(() => App.Click("btnCopyTblShip"));
             Assert.False(string.IsNullOrEmpty(Report.ClipboardText()));
+        }
+    }
+
+    public class ItemMasterTests
+    {
+        static void Set(string box, string text) => App.Ui(() => App.Get<TextBox>(box).Text = text);
+        static int Count(string sql, params object[] args) => Convert.ToInt32(App.Rows("인천", sql, args).Rows[0][0]);
+
+        [Fact]
+        public void CategoriesAreRegisteredOnceRenamedAndDeleted()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            for (int i = 0; i < 2; i++)
+            {
+                Set("textMtrlCat", "분류" + s);
+                App.Ui(() => App.Click("btnCatReg"));
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "분류" + s));
+            Assert.Contains("분류" + s, Report.Text("dGvMrtlCat"));
+
+            Report.ClickRow("dGvMrtlCat", "분류" + s);
+            Set("textMtrlCat", "새분류" + s);
+            App.Ui(() => App.Click("btnCatUpdate"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "분류" + s));
+            Assert.Contains("새분류" + s, Report.Text("dGvMrtlCat"));
+
+            Report.ClickRow("dGvMrtlCat", "새분류" + s);
+            App.Ui(() => App.Click("btnCatDel"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "새분류" + s));
+            Assert.DoesNotContain("새분류" + s, Report.Text("dGvMrtlCat"));
+        }
+
+        [Fact]
+        public void ItemsAreRegisteredOnceUpdatedAndDeleted()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            Set("tBxCat1", "품목분류" + s);
+            Set("tBxName1", "품명" + s);
+            Set("tBxSpec1", "스펙");
+            Set("tBxUnit1", "kg");
+            Set("tBxPrice1", "15");
+            Set("tBxLabelHeader", "Q");
+            App.Ui(() => App.Get<RadioButton>("radioButton6").Checked = true);
+            App.Ui(() => App.Click("btnRegProd1"));
+            App.Ui(() => App.Click("btnRegProd1"));
+            var rows = App.Rows("인천", "SELECT spec, gubun, unit, price, domeinter, label, [use] FROM TB_Rawmtrl WHERE category = @p0 AND name = @p1", "품목분류" + s, "품명" + s);
+            Assert.Equal(1, rows.Rows.Count);
+            Assert.Equal(new object[] { "스펙", "원자재", "kg", "15", "국내외", "Q", "Y" }, rows.Rows[0].ItemArray);
+            Assert.Contains("품목분류" + s + "\t품명" + s, Report.Text("dGvMtrlProduct"));
+
+            Set("tBxName1", "");
+            Report.ClickRow("dGvMtrlProduct", "품명" + s, 1);
+            Assert.Equal("품명" + s, App.Get<TextBox>("tBxName1").Text);
+            Set("tBxName1", "새품명" + s);
+            Set("tBxPrice1", "20");
+            App.Ui(() => App.Get<RadioButton>("radioButton4").Checked = true);
+            App.Ui(() => App.Click("btnUpdProd1"));
+            rows = App.Rows("인천", "SELECT gubun, price FROM TB_Rawmtrl WHERE category = @p0 AND name = @p1", "품목분류" + s, "새품명" + s);
+            Assert.Equal(new object[] { "반제품", "20" }, rows.Rows[0].ItemArray);
+
+            Report.ClickRow("dGvMtrlProduct", "새품명" + s, 1);
+            App.Ui(() => App.Click("btnDelProd1"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE category = @p0", "품목분류" + s));
+            Assert.DoesNotContain("새품명" + s, Report.Text("dGvMtrlProduct"));
+        }
+
+        [Fact]
+        public void AnItemNeedsACategoryANameAndAKind()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            Set("tBxCat1", "");
+            Set("tBxName1", "빈칸" + s);
+            Assert.Contains(App.Shown(() => App.Click("btnRegProd1")), m => m.Contains("분류를 먼저 선택해주세요"));
+            Set("tBxCat1", "빈칸분류" + s);
+            Set("tBxName1", " ");
+            Assert.Contains(App.Shown(() => App.Click("btnRegProd1")), m => m.Contains("품명을 입력해 주세요"));
+            Set("tBxName1", "빈칸" + s);
+            App.Ui(() => { foreach (var r in App.Get<GroupBox>("gBxGubun1").Controls.OfType<RadioButton>()) r.Checked = false; });
+            Assert.Contains(App.Shown(() => App.Click("btnRegProd1")), m => m.Contains("제품 구분을 해주세요"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE category = @p0", "빈칸분류" + s));
+            App.Ui(() => App.Get<RadioButton>("radioButton5").Checked = true);
+        }
+
+        [Fact]
+        public void TheListFiltersByCategoryAndByTheInUseFlag()
+        {
+            var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_CatRawmtrl (name) VALUES (@p0)", "거래분류" + s);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, domeinter, [use]) VALUES (@p0, @p1, '원자재', '국내외', 'Y')", "거래분류" + s, "거래품명" + s);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, domeinter, [use]) VALUES (@p0, @p1, '원자재', '국내외', 'N')", "다른분류" + s, "다른품명" + s);
+            Report.Open("기준정보품목");
+            Report.ClickRow("dGvMrtlCat", "거래분류" + s);
+            var list = Report.Text("dGvMtrlProduct");
+            Assert.Contains("거래품명" + s, list);
+            Assert.DoesNotContain("다른품명" + s, list);
+            try
+            {
+                Report.ClickRow("dGvMtrlProduct", "거래품명" + s, 1);
+                App.Ui(() => App.Click("btnNonUse2"));
+                Assert.Equal("N", App.Rows("인천", "SELECT [use] FROM TB_Rawmtrl WHERE name = @p0", "거래품명" + s).Rows[0][0]);
+                list = Report.Text("dGvMtrlProduct");
+                Assert.Contains("거래품명" + s, list);
+                Assert.Contains("다른품명" + s, list);
+                Assert.All(list.Split('\n'), r => Assert.EndsWith("\tN", r));
+
+                Report.ClickRow("dGvMtrlProduct", "거래품명" + s, 1);
+                App.Ui(() => App.Click("btnUse2"));
+                Assert.Equal("Y", App.Rows("인천", "SELECT [use] FROM TB_Rawmtrl WHERE name = @p0", "거래품명" + s).Rows[0][0]);
+                list = Report.Text("dGvMtrlProduct");
+                Assert.Contains("거래품명" + s, list);
+                Assert.DoesNotContain("다른품명" + s, list);
+            }
+            finally
+            {
+                App.Ui(() => { App.Get<CheckBox>("cBxUse2").Checked = false; App.Get<CheckBox>("cBxNonUse2").Checked = false; });
+            }
+        }
+
+        [Fact]
+        public void APlainUserMayNotChangeItemsOrCategoriesOnAWorkSite()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            Set("textMtrlCat", "권한분류" + s);
+            Set("tBxCat1", "권한분류" + s);
+            Set("tBxName1", "권한품명" + s);
+            var shown = Report.AsUser(() => { App.Click("btnCatReg"); App.Click("btnRegProd1"); App.Click("btnUse2"); });
+            Assert.Equal(3, shown.Count(m => m.Contains("권한이 없습니다")));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "권한분류" + s));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE name = @p0", "권한품명" + s));
+        }
+    }
+
+    public class CustomerMasterTests
+    {
+        static void Set(string box, string text) => App.Ui(() => App.Get<TextBox>(box).Text = text);
+        static DataRowCollection Customer(string name) =>
+            App.Rows("인천", "SELECT president, gubun, [use] FROM TB_Customer WHERE customer = @p0", name).Rows;
+
+        [Fact]
+        public void CustomersAreAddedOnceRenamedDeletedAndTheInputsCleared()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보고객");
+            Set("tBxCusName", "고객" + s);
+            Set("tBxCusBoss", "대표" + s);
+            App.Ui(() => App.Get<RadioButton>("radioButton7").Checked = true);
+            App.Ui(() => App.Click("btnCusAdd"));
+            App.Ui(() => App.Click("btnCusAdd"));
+            Assert.Equal(1, Customer("고객" + s).Count);
+            Assert.Equal(new object[] { "대표" + s, "매입처", DBNull.Value }, Customer("고객" + s)[0].ItemArray);
+            Assert.Contains("고객" + s + "\t대표" + s + "\t매입처", Report.Text("dGvAllCus"));
+
+            Set("tBxCusName", "");
+            App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
+            Report.ClickRow("dGvAllCus", "고객" + s);
+            Assert.Equal("고객" + s, App.Get<TextBox>("tBxCusName").Text);
+            Assert.True(App.Get<RadioButton>("radioButton7").Checked);
+
+            Set("tBxCusName", "새고객" + s);
+            App.Ui(() => App.Click("btnCusUpd"));
+            Assert.Equal(0, Customer("고객" + s).Count);
+            Assert.Equal("대표" + s, Customer("새고객" + s)[0][0]);
+
+            Report.ClickRow("dGvAllCus", "새고객" + s);
+            App.Ui(() => App.Click("btnCusDel"));
+            Assert.Equal(0, Customer("새고객" + s).Count);
+            Assert.DoesNotContain("새고객" + s, Report.Text("dGvAllCus"));
+
+            App.Ui(() => App.Click("btnCusInit"));
+            Assert.Equal("", App.Get<TextBox>("tBxCusName").Text);
+            Assert.Equal("", App.Get<TextBox>("tBxCusBoss").Text);
+        }
+
+        [Fact]
+        public void ACustomerIsMarkedNotInUseAndInUseAndTheListFiltersOnIt()
+        {
+            var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_Customer (customer, president, gubun, [use]) VALUES (@p0, '대표', '매출처', 'Y')", "거래고객" + s);
+            Report.Open("기준정보고객");
+            try
+            {
+                Report.ClickRow("dGvAllCus", "거래고객" + s);
+                App.Ui(() => App.Click("btnNonUse"));
+                Assert.Equal("N", Customer("거래고객" + s)[0][2]);
+                var list = Report.Text("dGvAllCus");
+                Assert.Contains("거래고객" + s, list);
+                Assert.All(list.Split('\n'), r => Assert.EndsWith("\tN", r));
+
+                Report.ClickRow("dGvAllCus", "거래고객" + s);
+                App.Ui(() => App.Click("btnUse"));
+                Assert.Equal("Y", Customer("거래고객" + s)[0][2]);
+
+                App.Ui(() => { App.Get<CheckBox>("cBxUse").Checked = false; App.Get<CheckBox>("cBxNonUse").Checked = true; });
+                App.Ui(() => App.Click("btnInquiry"));
+                Assert.DoesNotContain("거래고객" + s, Report.Text("dGvAllCus"));
+            }
+            finally
+            {
+                App.Ui(() => { App.Get<CheckBox>("cBxUse").Checked = false; App.Get<CheckBox>("cBxNonUse").Checked = false; });
+            }
+        }
+
+        [Fact]
+        public void AddingNeedsAKindAndAnAdminOnAWorkSite()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보고객");
+            Set("tBxCusName", "구분없음" + s);
+            App.Ui(() => { App.Get<RadioButton>("radioButton7").Checked = false; App.Get<RadioButton>("radioButton8").Checked = false; });
+            Assert.Contains(App.Shown(() => App.Click("btnCusAdd")), m => m.Contains("매입처/매출처를 선택 해주세요"));
+            App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
+            Assert.Contains(Report.AsUser(() => App.Click("btnCusAdd")), m => m.Contains("권한이 없습니다"));
+            Assert.Equal(0, Customer("구분없음" + s).Count);
         }
     }
 }
