@@ -151,7 +151,7 @@ namespace DORDENOR
             //
             this.label113.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label113.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label113.ForeColor = System.Drawing.Color.Transparent;
+            this.label113.ForeColor = System.Drawing.Color.White;
             this.label113.Location = new System.Drawing.Point(8, 8);
             this.label113.Name = "label113";
             this.label113.Size = new System.Drawing.Size(223, 38);
@@ -290,7 +290,7 @@ namespace DORDENOR
             //
             this.label56.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label56.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label56.ForeColor = System.Drawing.Color.Transparent;
+            this.label56.ForeColor = System.Drawing.Color.White;
             this.label56.Location = new System.Drawing.Point(8, 470);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(223, 38);
@@ -388,7 +388,7 @@ namespace DORDENOR
             //
             this.label170.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label170.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label170.ForeColor = System.Drawing.Color.Transparent;
+            this.label170.ForeColor = System.Drawing.Color.White;
             this.label170.Location = new System.Drawing.Point(1554, 8);
             this.label170.Name = "label170";
             this.label170.Size = new System.Drawing.Size(223, 39);
@@ -425,7 +425,7 @@ namespace DORDENOR
             //
             this.label169.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label169.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label169.ForeColor = System.Drawing.Color.Transparent;
+            this.label169.ForeColor = System.Drawing.Color.White;
             this.label169.Location = new System.Drawing.Point(786, 460);
             this.label169.Name = "label169";
             this.label169.Size = new System.Drawing.Size(223, 39);
@@ -486,7 +486,7 @@ namespace DORDENOR
             //
             this.label130.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label130.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label130.ForeColor = System.Drawing.Color.Transparent;
+            this.label130.ForeColor = System.Drawing.Color.White;
             this.label130.Location = new System.Drawing.Point(786, 8);
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(223, 39);
@@ -522,7 +522,7 @@ namespace DORDENOR
             //
             this.label131.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label131.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label131.ForeColor = System.Drawing.Color.Transparent;
+            this.label131.ForeColor = System.Drawing.Color.White;
             this.label131.Location = new System.Drawing.Point(8, 8);
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(223, 39);
@@ -649,7 +649,7 @@ namespace DORDENOR
             //
             this.label221.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label221.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label221.ForeColor = System.Drawing.Color.Transparent;
+            this.label221.ForeColor = System.Drawing.Color.White;
             this.label221.Location = new System.Drawing.Point(8, 8);
             this.label221.Name = "label221";
             this.label221.Size = new System.Drawing.Size(223, 39);
@@ -1245,7 +1245,7 @@ namespace DORDENOR
             //
             this.label70.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label70.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label70.ForeColor = System.Drawing.Color.Transparent;
+            this.label70.ForeColor = System.Drawing.Color.White;
             this.label70.Location = new System.Drawing.Point(15, 498);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(223, 39);
@@ -1257,7 +1257,7 @@ namespace DORDENOR
             //
             this.label71.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label71.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label71.ForeColor = System.Drawing.Color.Transparent;
+            this.label71.ForeColor = System.Drawing.Color.White;
             this.label71.Location = new System.Drawing.Point(15, 19);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(223, 39);

@@ -179,7 +179,7 @@ namespace DORDENOR
             //
             this.label225.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label225.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label225.ForeColor = System.Drawing.Color.Transparent;
+            this.label225.ForeColor = System.Drawing.Color.White;
             this.label225.Location = new System.Drawing.Point(1067, 8);
             this.label225.Name = "label225";
             this.label225.Size = new System.Drawing.Size(177, 39);
@@ -240,7 +240,7 @@ namespace DORDENOR
             //
             this.label89.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label89.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label89.ForeColor = System.Drawing.Color.Transparent;
+            this.label89.ForeColor = System.Drawing.Color.White;
             this.label89.Location = new System.Drawing.Point(8, 466);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(223, 39);
@@ -358,7 +358,7 @@ namespace DORDENOR
             //
             this.label88.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label88.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label88.ForeColor = System.Drawing.Color.Transparent;
+            this.label88.ForeColor = System.Drawing.Color.White;
             this.label88.Location = new System.Drawing.Point(8, 8);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(223, 39);
@@ -432,7 +432,7 @@ namespace DORDENOR
             //
             this.label86.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label86.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label86.ForeColor = System.Drawing.Color.Transparent;
+            this.label86.ForeColor = System.Drawing.Color.White;
             this.label86.Location = new System.Drawing.Point(1554, 8);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(223, 39);
@@ -469,7 +469,7 @@ namespace DORDENOR
             //
             this.label222.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label222.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label222.ForeColor = System.Drawing.Color.Transparent;
+            this.label222.ForeColor = System.Drawing.Color.White;
             this.label222.Location = new System.Drawing.Point(786, 460);
             this.label222.Name = "label222";
             this.label222.Size = new System.Drawing.Size(223, 39);
@@ -530,7 +530,7 @@ namespace DORDENOR
             //
             this.label224.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label224.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label224.ForeColor = System.Drawing.Color.Transparent;
+            this.label224.ForeColor = System.Drawing.Color.White;
             this.label224.Location = new System.Drawing.Point(786, 8);
             this.label224.Name = "label224";
             this.label224.Size = new System.Drawing.Size(223, 39);
@@ -566,7 +566,7 @@ namespace DORDENOR
             //
             this.label234.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label234.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label234.ForeColor = System.Drawing.Color.Transparent;
+            this.label234.ForeColor = System.Drawing.Color.White;
             this.label234.Location = new System.Drawing.Point(8, 8);
             this.label234.Name = "label234";
             this.label234.Size = new System.Drawing.Size(223, 39);
@@ -764,7 +764,7 @@ namespace DORDENOR
             //
             this.label101.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label101.Font = new System.Drawing.Font("굴림", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label101.ForeColor = System.Drawing.Color.Transparent;
+            this.label101.ForeColor = System.Drawing.Color.White;
             this.label101.Location = new System.Drawing.Point(8, 8);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(223, 39);

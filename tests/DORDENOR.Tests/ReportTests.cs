@@ -27,8 +27,8 @@ namespace DORDENOR.Tests
         /// <summary>Selects the page afresh, so that its loader runs even when it was already selected.</summary>
         public static void Open(string page)
         {
-            App.Select(page == "기준정보고객" ? "기준정보품목" : "기준정보고객");
-            App.Select(page);
+            App.Ui(() => App.Select(page == "기준정보고객" ? "기준정보품목" : "기준정보고객"));
+            App.Ui(() => App.Select(page));
         }
 
         public static DataGridView Grid(string name) => App.Get<DataGridView>(name);
@@ -529,6 +529,31 @@ namespace DORDENOR.Tests
             App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
             Assert.Contains(Report.AsUser(() => App.Click("btnCusAdd")), m => m.Contains("권한이 없습니다"));
             Assert.Equal(0, Customer("구분없음" + s).Count);
+        }
+    }
+
+    public class PageTests
+    {
+        [Fact]
+        public void EveryPageOpensWithItsControlsInsideThePage()
+        {
+            var tab = App.Get<TabControl>("tabControl");
+            int pages = 0;
+            App.Ui(() => pages = tab.TabPages.Count);
+            Assert.Equal(27, pages);
+            for (int i = 0; i < pages; i++)
+            {
+                int index = i;
+                App.Shown(() => tab.SelectedIndex = index);
+                App.Ui(() =>
+                {
+                    var page = tab.SelectedTab;
+                    var shown = page.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+                    Assert.True(shown.Count > 0, page.Text + " shows no controls");
+                    foreach (var c in shown)
+                        Assert.True(page.ClientRectangle.Contains(c.Bounds), page.Text + ": " + c.Name + " " + c.Bounds + " lies outside the page");
+                });
+            }
         }
     }
 }
