@@ -583,8 +583,8 @@ namespace DORDENOR
 
       dGvDirShipB.ColumnCount = 4;
       dGvDirShipB.Columns[0].Name = "품목";
-      dGvDirShipB.Columns[1].Name = "매입처";
-      dGvDirShipB.Columns[2].Name = "출하처";
+      dGvDirShipB.Columns[1].Name = "출하처";
+      dGvDirShipB.Columns[2].Name = "매입처";
       dGvDirShipB.Columns[3].Name = "중량";
 
       dGvDirShipB.Columns[0].Width = 250;

@@ -96,11 +96,16 @@ namespace DORDENOR.Tests
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300);
+            App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', '40', '5')", "배터리고객" + s);
+            App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date) VALUES (@p0, @p1, @p2, 'Y', '70', '2026-10-05 14:00')", "직출품" + s, "직출고객" + s, "직출공급" + s);
             App.Ui(() => App.Click("btnDayProd"));
             Report.ClickRow("dGvRpt", "2026-10-05");
 
             Assert.Contains("현황품목" + s + "\t900\t300\t600", Report.Text("dGvRptProdRawStock"));
             Assert.Contains("현황공급" + s + "\t현황품목" + s + "\t300", Report.Text("dGvRptProdRaw"));
+            Assert.Contains("배터리고객" + s + "\t40\t5\t0", Report.Text("dGvRptShipB"));
+            Assert.Contains("직출품" + s + "\t직출고객" + s + "\t직출공급" + s + "\t70", Report.Text("dGvDirShipB"));
+            App.Ui(() => Assert.Equal("출하처", Report.Grid("dGvDirShipB").Columns[1].Name));
         }
 
         [Fact]
