@@ -481,6 +481,7 @@ namespace DORDENOR
             this.label148.Size = new System.Drawing.Size(117, 13);
             this.label148.TabIndex = 571;
             this.label148.Text = "TB_ShipNonBat";
+            this.label148.Visible = false;
             //
             //label130
             //

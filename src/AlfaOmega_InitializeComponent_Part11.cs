@@ -123,6 +123,7 @@ namespace DORDENOR
             this.label227.Size = new System.Drawing.Size(136, 16);
             this.label227.TabIndex = 692;
             this.label227.Text = "TB_ProductBSum";
+            this.label227.Visible = false;
             //
             //label228
             //
@@ -132,6 +133,7 @@ namespace DORDENOR
             this.label228.Size = new System.Drawing.Size(80, 13);
             this.label228.TabIndex = 691;
             this.label228.Text = "TB_ShipBat";
+            this.label228.Visible = false;
             //
             //btnDelBProd
             //
@@ -525,6 +527,7 @@ namespace DORDENOR
             this.label223.Size = new System.Drawing.Size(80, 13);
             this.label223.TabIndex = 668;
             this.label223.Text = "TB_ShipBat";
+            this.label223.Visible = false;
             //
             //label224
             //

@@ -524,7 +524,7 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
-        public void AddingNeedsAKindAndAnAdminOnAWorkSite()
+        public void AddingNeedsAKindAndAnAdminOnAWorkSiteButAnyUserOnTest()
         {
             var s = Report.Sfx();
             Report.Open("기준정보고객");
@@ -534,6 +534,12 @@ namespace DORDENOR.Tests
             App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
             Assert.Contains(Report.AsUser(() => App.Click("btnCusAdd")), m => m.Contains("권한이 없습니다"));
             Assert.Equal(0, Customer("구분없음" + s).Count);
+            // On TEST a plain user may.
+            Login.connectDB("TEST");
+            Login.gStrSite = "TEST";
+            try { Assert.Empty(Report.AsUser(() => App.Click("btnCusAdd"))); }
+            finally { Report.BackToIncheon(); }
+            Assert.Equal(1, App.Rows("TEST", "SELECT COUNT(*) FROM TB_Customer WHERE customer = @p0", "구분없음" + s).Rows[0][0]);
         }
     }
 
