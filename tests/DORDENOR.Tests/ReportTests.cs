@@ -306,11 +306,11 @@ namespace DORDENOR.Tests
         public void CopyButtonsPutTheChartsAndTablesOnTheClipboard()
         {
             Report.Open("대시보드");
-            foreach (var button in new[] { "button9", "button10", "button11" })
+            foreach (var control in new[] { "button9", "button10", "button11", "chartProdDay", "chartProdWeek", "chartProdMonth" })
             {
                 App.Ui(() => Clipboard.Clear());
-                App.Ui(() => App.Click(button));
-                App.Ui(() => Assert.True(Clipboard.ContainsImage(), button));
+                App.Ui(() => App.Click(control));
+                App.Ui(() => Assert.True(Clipboard.ContainsImage(), control));
             }
             App.Ui(() => App.Click("btnCopyTblSpec"));
             Assert.Contains("합계", Report.ClipboardText());
