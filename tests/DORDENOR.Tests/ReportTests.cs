@@ -48,7 +48,8 @@ namespace DORDENOR.Tests
             App.Ui(() =>
             {
                 var g = Grid(grid);
-                var row = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[cell].FormattedValue).Contains(text));
+                var row = g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[cell].FormattedValue).Contains(text));
+                Assert.True(row != null, grid + " has no row " + text + ": " + string.Join(" / ", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[cell].FormattedValue)) + " | " + string.Join(" / ", App.Messages.Skip(App.Messages.Count - 3)) + " | site " + Login.gStrSite + " on " + Login.Conn.DataSource);
                 g.ClearSelection();
                 row.Selected = true;
             });
@@ -96,7 +97,7 @@ namespace DORDENOR.Tests
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300);
-            App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', '40', '5')", "배터리고객" + s);
+            App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, spec, weight, truck, bag, label, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', 'BM1', '45', '12가3456', '1', 'S1', '40', '5')", "배터리고객" + s);
             App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date) VALUES (@p0, @p1, @p2, 'Y', '70', '2026-10-05 14:00')", "직출품" + s, "직출고객" + s, "직출공급" + s);
             App.Ui(() => App.Click("btnDayProd"));
             Report.ClickRow("dGvRpt", "2026-10-05");
