@@ -532,11 +532,11 @@ namespace DORDENOR
                 c = 1;
                 r++;
 
-                // Rows.Count - 1 skips the final grid row, which is the new-row placeholder when
-                // AllowUserToAddRows is on. A null cell Value throws here and lands in the catch
-                // block.
-                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                // The new-row placeholder (only there when AllowUserToAddRows is on) is skipped. A
+                // null cell Value throws here and lands in the catch block.
+                for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
+                    if (dataGridView1.Rows[i].IsNewRow) continue;
                     for (int j = 0; j < dataGridView1.Columns.Count; j++)
                     {
                         // Every cell is written as text, so numbers and dates reach Excel as

@@ -11,6 +11,8 @@ namespace DORDENOR
     /// label is looked up in the table given (TB_Weight) and listed only if the bag exists, still
     /// has stock and is not yet in the list. 확인 sends (gubun, labels) through TextSend, which the
     /// caller's sub_getText1 runs per label: L feeds them into the lot, D ships them directly.
+    /// For TB_Mix (mode M) a label is listed only if it is a line of the given mix lot not yet
+    /// put in ([check] 'N'), with its weight.
     /// </summary>
     public class ShowBcr : Form
     {
@@ -19,6 +21,7 @@ namespace DORDENOR
 
         private readonly string strTable;
         private readonly string strGubun;
+        private readonly string strLot;
         private readonly List<string> bcrList = new List<string>();
         private int totalStock = 0;
 
@@ -34,6 +37,7 @@ namespace DORDENOR
         {
             strTable = table;
             strGubun = gubun;
+            strLot = lot;
 
             Text = title + " - " + site;
             ClientSize = new Size(560, 600);
@@ -130,8 +134,11 @@ namespace DORDENOR
             try
             {
                 string query = "SELECT item, stock FROM " + strTable + " WHERE label = @label ";
+                if (strTable == "TB_Mix")
+                    query = "SELECT item, CONVERT(int, weight) FROM TB_Mix WHERE label = @label AND mlot = @lot AND [check] = 'N'";
                 SqlCommand cmd = new SqlCommand(query, Login.Conn);
                 cmd.Parameters.AddWithValue("@label", strBcr);
+                if (strTable == "TB_Mix") cmd.Parameters.AddWithValue("@lot", strLot);
                 SqlDataReader reader = cmd.ExecuteReader();
                 if (reader.Read())
                 {
@@ -148,7 +155,7 @@ namespace DORDENOR
 
             if (strItem == null)
             {
-                lblMsg.Text = strBcr + " : 시스템에 없는 바코드 입니다.";
+                lblMsg.Text = strBcr + (strTable == "TB_Mix" ? " : 혼합로트에 없거나 이미 투입된 마대입니다." : " : 시스템에 없는 바코드 입니다.");
                 return;
             }
             // The feed and the direct shipment both skip bags whose stock is '0'.
