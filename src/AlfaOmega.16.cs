@@ -85,6 +85,8 @@ namespace DORDENOR
             string strBagCnt = tBxBagCnt.Text;
             string strTruck = tBxTruck.Text;
 
+            // Every row is checked first (pass 0) and rows are written only when all passed (pass 1).
+            for (int pass = 0; pass < 2; pass++)
             foreach (DataGridViewRow dr in dGvMix.Rows)
             {
                 // Each row is a grid entry whose cells are read by position: item, spec, stock
@@ -97,9 +99,7 @@ namespace DORDENOR
 
                 int shipWeightInt = int.Parse(dr.Cells[3].Value.ToString());
 
-                // A zero weight stops the whole shipment at this row. Any rows before it have
-                // already been inserted and deducted, because each row runs its own command and
-                // there is no transaction.
+                // A zero weight stops the whole shipment before any row is written.
                 if (shipWeightInt == 0)
                 {
                     MessageBox.Show(strItems + " : 출하량이 (" + shipWeight + ") 입니다.!!!");
@@ -150,6 +150,8 @@ namespace DORDENOR
                     default:
                         break;
                 }
+
+                if (pass == 0) continue;
 
                 // The insert and the stock deduction are sent as one batch on the shared
                 // connection. The deduction is formatted into the SQL text, while the other values
@@ -286,8 +288,8 @@ namespace DORDENOR
 
         /// <summary>
         /// This is the battery counterpart of the non-battery shipment. It writes TB_ShipBat and
-        /// deducts from TB_ProductBSum, using the same per-row checks, the same lack of a
-        /// transaction and the same date rule.
+        /// deducts from TB_ProductBSum, using the same per-row checks (all rows before any write)
+        /// and the same date rule.
         /// </summary>
         private void btnShipBat_Click(object sender, EventArgs e)
         {
@@ -328,6 +330,7 @@ namespace DORDENOR
             string strBagCnt = tBxBBagCnt.Text;
             string strTruck = tBxBTruck.Text;
 
+            for (int pass = 0; pass < 2; pass++)
             foreach (DataGridViewRow dr in dGvBMix.Rows)
             {
                 strItems = dr.Cells[0].Value.ToString();
@@ -380,6 +383,8 @@ namespace DORDENOR
                     default:
                         break;
                 }
+
+                if (pass == 0) continue;
 
                 strTmp = "INSERT INTO TB_ShipBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@customer, @date, @product, @spec, @weight, @truck, @bag, @label); ";
                 strTmp += string.Format("UPDATE TB_ProductBSum SET {0} = {0} - {1} WHERE item = @product; "
