@@ -532,11 +532,10 @@ namespace DORDENOR
                 c = 1;
                 r++;
 
-                // The new-row placeholder (only there when AllowUserToAddRows is on) is skipped. A
+                // The new-row placeholder, present when AllowUserToAddRows is on, is skipped. A
                 // null cell Value throws here and lands in the catch block.
-                for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                for (int i = 0; i < dataGridView1.Rows.Count - (dataGridView1.AllowUserToAddRows ? 1 : 0); i++)
                 {
-                    if (dataGridView1.Rows[i].IsNewRow) continue;
                     for (int j = 0; j < dataGridView1.Columns.Count; j++)
                     {
                         // Every cell is written as text, so numbers and dates reach Excel as
