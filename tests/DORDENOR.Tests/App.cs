@@ -25,7 +25,8 @@ namespace DORDENOR.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static readonly string Root = FindRoot();
-        public static readonly string Work = Path.Combine(Path.GetTempPath(), "dordenor-tests-" + Process.GetCurrentProcess().Id);
+        /// <summary>The working folder; tests/run names it by its run so it can stop this run's servers.</summary>
+        public static readonly string Work = Path.Combine(Path.GetTempPath(), "dordenor-tests-" + (Environment.GetEnvironmentVariable("DORDENOR_TEST_RUN") ?? Process.GetCurrentProcess().Id.ToString()));
         public static readonly Dictionary<string, string> Servers = new Dictionary<string, string>();
         /// <summary>The main form, as Program.Main opened it after the sign-in.</summary>
         public static AlfaOmega Main => startup.Value;
@@ -53,7 +54,9 @@ namespace DORDENOR.Tests
             Environment.CurrentDirectory = Work;
             File.WriteAllBytes(@"C:\Program Files (x86)\VideoLAN\VLC\libvlc.dll", new byte[0]);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nophoto.jpg"), Path.Combine(Work, "nophoto.jpg"), true);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => servers.ForEach(p => { try { p.Kill(); } catch { } });
+            EventHandler stop = (s, e) => servers.ForEach(p => { try { p.Kill(); } catch { } });
+            AppDomain.CurrentDomain.ProcessExit += stop;
+            AppDomain.CurrentDomain.DomainUnload += stop;
 
             var ui = new Thread(() =>
             {
@@ -179,6 +182,7 @@ namespace DORDENOR.Tests
         /// <summary>Rows of a query on a site's database, through a connection of the test's own.</summary>
         public static DataTable Rows(string site, string sql, params object[] args)
         {
+            startup.Value.GetType();
             using (var conn = new SqlConnection("Data Source=" + Servers[site] + ";Initial Catalog=" + (site == "TEST" ? "TEST" : "VELVIVIO") + ";User ID=sa;Password=sa"))
             using (var cmd = new SqlCommand(sql, conn))
             {

@@ -239,7 +239,7 @@ namespace DORDENOR.Tests
             string lot = SeedLot("인천", "기판G", "100");
             string invoice = "INV" + lot;
             App.Exec("인천", "UPDATE TB_Weight SET invoice = @p0, container = 'CN1', direct = 'Y', forwarding = '해외', outdate = '2026-01-02 10:00:00' WHERE lot = @p1", invoice, lot);
-            App.Exec("인천", "INSERT INTO TB_Invoice(invoice, container, net) VALUES(@p0, 'CN1', 95)", invoice);
+            App.Exec("인천", "INSERT INTO TB_Invoice(date, invoice, container, supplier, item, net) VALUES('2026-01-02', @p0, 'CN1', '해외공급', '기판G', 95)", invoice);
             DataTable shown = null;
             App.OnForm["SearchInvoiceByDir"] = f =>
             {
