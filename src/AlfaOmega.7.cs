@@ -583,8 +583,8 @@ namespace DORDENOR
 
       dGvDirShipB.ColumnCount = 4;
       dGvDirShipB.Columns[0].Name = "품목";
-      dGvDirShipB.Columns[1].Name = "매입처";
-      dGvDirShipB.Columns[2].Name = "출하처";
+      dGvDirShipB.Columns[1].Name = "출하처";
+      dGvDirShipB.Columns[2].Name = "매입처";
       dGvDirShipB.Columns[3].Name = "중량";
 
       dGvDirShipB.Columns[0].Width = 250;
@@ -683,13 +683,13 @@ namespace DORDENOR
       if (bWeekDay == true)
       {
         int idx = -1;
-        DataGridViewSelectedRowCollection brows = dGvRpt.SelectedRows;
+        DataGridViewSelectedRowCollection brows = dGvRptDate.SelectedRows;
         foreach (DataGridViewRow brw in brows)
           idx = brw.Index;
         if (idx == -1)
           return;
-        sdt = dGvRpt.Rows[idx].Cells[1].FormattedValue.ToString().Substring(0, 10);
-        edt = dGvRpt.Rows[idx].Cells[2].FormattedValue.ToString().Substring(0, 10);
+        sdt = dGvRptDate.Rows[idx].Cells[1].FormattedValue.ToString().Substring(0, 10);
+        edt = dGvRptDate.Rows[idx].Cells[2].FormattedValue.ToString().Substring(0, 10);
         edt = stringtolastdate(edt);
         dateQuery = "Date between @sdt AND @edt ";
       }

@@ -1,0 +1,571 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DORDENOR.Tests
+{
+    /// <summary>Shared steps of the report, dashboard and master-data screens.</summary>
+    static class Report
+    {
+        static int next;
+        /// <summary>A suffix that makes a test's names its own.</summary>
+        public static string Sfx() => DateTime.Now.ToString("HHmmss") + (++next);
+
+        /// <summary>An intake row: received on inDate, partly fed into production on lotinDate.</summary>
+        public static void Intake(string site, string inDate, string lotinDate, string supplier, string item, int weight, int lotin)
+        {
+            App.Main.GetType(); // the stand-ins start with the program
+            App.Exec(site, "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, lotinweight, price, lotindate, direct, process) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, '10', @p9, 'N', 'S')",
+                inDate, site, "L" + item, "B" + item, supplier, item, weight.ToString(), (weight - lotin).ToString(), lotin.ToString(), lotinDate);
+        }
+
+        /// <summary>Selects the page afresh, so that its loader runs even when it was already selected.</summary>
+        public static void Open(string page)
+        {
+            App.Ui(() => App.Select(page == "기준정보고객" ? "기준정보품목" : "기준정보고객"));
+            App.Ui(() => App.Select(page));
+        }
+
+        public static DataGridView Grid(string name) => App.Get<DataGridView>(name);
+
+        /// <summary>The grid's cells as text, one line a row, cells separated by tabs.</summary>
+        public static string Text(string grid)
+        {
+            string text = null;
+            App.Ui(() => text = string.Join("\n", Grid(grid).Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join("\t", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))))));
+            return text;
+        }
+
+        /// <summary>Selects the first row whose first cells hold the text, as a user's click would, and clicks the grid.</summary>
+        public static void ClickRow(string grid, string text, int cell = 0)
+        {
+            App.Ui(() =>
+            {
+                var g = Grid(grid);
+                var row = g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[cell].FormattedValue).Contains(text));
+                Assert.True(row != null, grid + " has no row " + text + ": " + string.Join(" / ", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[cell].FormattedValue)) + " | " + string.Join(" / ", App.Messages.Skip(App.Messages.Count - 3)) + " | site " + Login.gStrSite + " on " + Login.Conn.DataSource);
+                g.ClearSelection();
+                row.Selected = true;
+            });
+            App.Ui(() => App.Click(grid));
+        }
+
+        /// <summary>Answers the next SaveFileDialog with the path and its save button.</summary>
+        public static void SaveAs(string path)
+        {
+            App.OnForm["DialogForm"] = f =>
+            {
+                var dialog = App.Field(f, "owner");
+                const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
+                App.Click(typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog));
+            };
+        }
+
+        public static string ClipboardText()
+        {
+            string text = null;
+            App.Ui(() => text = Clipboard.GetText());
+            return text;
+        }
+
+        /// <summary>Runs the action as a plain user on 인천 and returns the messages shown.</summary>
+        public static System.Collections.Generic.List<string> AsUser(Action action)
+        {
+            Login.mng_id = "user";
+            try { return App.Shown(action); }
+            finally { Login.mng_id = "admin"; }
+        }
+
+        public static void BackToIncheon()
+        {
+            Login.connectDB("인천");
+            Login.gStrSite = "인천";
+        }
+    }
+
+    public class ProductionStatusTests
+    {
+        [Fact]
+        public void ClickingADayShowsItsRawStockAndInput()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300);
+            App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, spec, weight, truck, bag, label, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', 'BM1', '45', '12가3456', '1', 'S1', '40', '5')", "배터리고객" + s);
+            App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date) VALUES (@p0, @p1, @p2, 'Y', '70', '2026-10-05 14:00')", "직출품" + s, "직출고객" + s, "직출공급" + s);
+            App.Ui(() => App.Click("btnDayProd"));
+            Report.ClickRow("dGvRpt", "2026-10-05");
+
+            Assert.Contains("현황품목" + s + "\t900\t300\t600", Report.Text("dGvRptProdRawStock"));
+            Assert.Contains("현황공급" + s + "\t현황품목" + s + "\t300", Report.Text("dGvRptProdRaw"));
+            Assert.Contains("배터리고객" + s + "\t40\t5\t0", Report.Text("dGvRptShipB"));
+            Assert.Contains("직출품" + s + "\t직출고객" + s + "\t직출공급" + s + "\t70", Report.Text("dGvDirShipB"));
+            App.Ui(() => Assert.Equal("출하처", Report.Grid("dGvDirShipB").Columns[1].Name));
+        }
+
+        [Fact]
+        public void TheWeeklyListShowsTheWeekAndItsInput()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2025-06-11 09:00", "2025-06-11 10:00", "주간공급" + s, "주간품목" + s, 800, 250);
+            try
+            {
+                App.Ui(() => App.Click("btnWeekProd"));
+                var week = Report.Text("dGvRpt").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], "2025-06-11") <= 0 && string.CompareOrdinal(r.Split('\t')[2], "2025-06-11") >= 0);
+                Assert.StartsWith("06월", week);
+                Report.ClickRow("dGvRpt", week.Split('\t')[1], 1);
+                Assert.Contains("주간공급" + s + "\t주간품목" + s + "\t250", Report.Text("dGvRptProdRaw"));
+            }
+            finally { App.Ui(() => App.Click("btnDayProd")); }
+        }
+
+        [Fact]
+        public void TheWordReportHoldsTheDaysTables()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-06 09:00", "2026-10-06 10:00", "워드공급" + s, "워드품목" + s, 700, 200);
+            App.Ui(() => App.Click("btnDayProd"));
+            Report.ClickRow("dGvRpt", "2026-10-06");
+            var path = Path.Combine(App.Work, "생산일지" + s + ".docx");
+            Report.SaveAs(path);
+            App.Shown(() => App.Click("btnSaveToWord"));
+
+            var text = File.ReadAllText(path);
+            Assert.Contains("[생산일지] 2026-10-06", text);
+            Assert.Contains("[원자재 재고]", text);
+            Assert.Contains("워드품목" + s + "\t700\t200\t500", text);
+            Assert.Contains("워드공급" + s + "\t워드품목" + s + "\t200", text);
+        }
+
+        [Fact]
+        public void TheWordReportWantsADayFirst()
+        {
+            App.Ui(() => App.Click("btnDayProd"));
+            App.Ui(() => Report.Grid("dGvRpt").ClearSelection());
+            Assert.Contains(App.Shown(() => App.Click("btnSaveToWord")), m => m.Contains("날자를 선택(클릭)해 주세요"));
+        }
+
+        [Fact]
+        public void CopyPutsTheRawStockOnTheClipboard()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-07 09:00", "2026-10-07 10:00", "복사공급" + s, "복사품목" + s, 600, 100);
+            App.Ui(() => App.Click("btnDayProd"));
+            Report.ClickRow("dGvRpt", "2026-10-07");
+            App.Ui(() => App.Click("btnCopyDailyMtrlStock"));
+            Assert.Contains("복사품목" + s, Report.ClipboardText());
+        }
+
+        [Fact]
+        public void TheSiteButtonSwitchesToTheNextSiteAndListsItsDays()
+        {
+            Report.Intake("TEST", "2024-02-29 09:00", "2024-02-29 10:00", "사이트공급", "사이트품목", 100, 0);
+            try
+            {
+                App.Ui(() => App.Get<Button>("btnProdDaily").Text = "인천");
+                App.Ui(() => App.Click("btnProdDaily"));
+                Assert.Equal("TEST", Login.gStrSite);
+                Assert.Equal("TEST", App.Get<Button>("btnProdDaily").Text);
+                Assert.Contains("2024-02-29", Report.Text("dGvRpt"));
+            }
+            finally
+            {
+                Report.BackToIncheon();
+                App.Ui(() => App.Get<Button>("btnProdDaily").Text = "인천");
+            }
+        }
+    }
+
+    public class ProductionJournalTests
+    {
+        [Fact]
+        public void ClickingADayShowsTheIntakePerSupplierAndItem()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-08 09:00", "2026-10-08 10:00", "일지공급" + s, "일지품목" + s, 500, 100);
+            App.Ui(() => App.Click("btnDailyRpt"));
+            Report.ClickRow("dGvRptDate", "2026-10-08");
+
+            Assert.Contains("2026-10-08\t일지공급" + s + "\tL일지품목" + s + "\t500\t100\t400\t1", Report.Text("dGvRptCus"));
+            Assert.Contains("일지공급" + s + "\t일지품목" + s + "\t500\t100\t400\t1", Report.Text("dGvRptItems"));
+        }
+
+        [Fact]
+        public void ClickingAWeekShowsTheIntakeOfThatWeek()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2025-07-09 09:00", "2025-07-09 10:00", "일지주간" + s, "일지주품" + s, 400, 0);
+            try
+            {
+                // The status screen's week list has no selection: the journal reads its own.
+                App.Ui(() => Report.Grid("dGvRpt").ClearSelection());
+                App.Ui(() => App.Click("btnWeeklyRpt"));
+                var week = Report.Text("dGvRptDate").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], "2025-07-09") <= 0 && string.CompareOrdinal(r.Split('\t')[2], "2025-07-09") >= 0);
+                Report.ClickRow("dGvRptDate", week.Split('\t')[1], 1);
+
+                Assert.Contains("일지주간" + s + "\tL일지주품" + s + "\t400", Report.Text("dGvRptCus"));
+                Assert.Contains("일지주간" + s + "\t일지주품" + s + "\t400", Report.Text("dGvRptItems"));
+            }
+            finally { App.Ui(() => App.Click("btnDailyRpt")); }
+        }
+
+        [Fact]
+        public void TheWordReportHoldsTheJournalTables()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-09 09:00", "2026-10-09 10:00", "일지워드" + s, "일지워품" + s, 300, 100);
+            App.Ui(() => App.Click("btnDailyRpt"));
+            Report.ClickRow("dGvRptDate", "2026-10-09");
+            var path = Path.Combine(App.Work, "생산현황" + s + ".docx");
+            Report.SaveAs(path);
+            App.Shown(() => App.Click("btnSaveRpt"));
+
+            var text = File.ReadAllText(path);
+            Assert.Contains("2026-10-09", text.Split('\n')[0]);
+            Assert.Contains("[일일생산량]", text);
+            Assert.Contains("[직출하량]", text);
+            Assert.Contains("일지워품" + s + "\t300\t100\t200", text);
+        }
+
+        [Fact]
+        public void CopyPutsTheDaysIntakeOnTheClipboard()
+        {
+            var s = Report.Sfx();
+            Report.Intake("인천", "2026-10-10 09:00", "2026-10-10 10:00", "일지복사" + s, "일지복품" + s, 200, 0);
+            App.Ui(() => App.Click("btnDailyRpt"));
+            Report.ClickRow("dGvRptDate", "2026-10-10");
+            App.Ui(() => App.Click("btnCopyDailyInput"));
+            Assert.Contains("일지복사" + s, Report.ClipboardText());
+        }
+    }
+
+    public class DashboardTests
+    {
+        /// <summary>The value of the chart's "입고" column whose label is the given period (0 when there is none).</summary>
+        static double Column(string chart, string label)
+        {
+            double value = 0;
+            App.Ui(() =>
+            {
+                var series = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(chart).Series["입고"];
+                value = series.Points.Where(p => p.AxisLabel == label).Select(p => p.YValues[0]).FirstOrDefault();
+            });
+            return value;
+        }
+
+        [Fact]
+        public void TheIntakeChartsAddUpTheDaysWeeksAndMonthsIntakeButNotRegrindWaiting()
+        {
+            var s = Report.Sfx();
+            var now = DateTime.Now;
+            string day = now.ToString("yyyy-MM-dd"), month = now.ToString("yy") + "년" + now.Month + "월";
+            Report.Open("대시보드");
+            double dayBefore = Column("chartDay", day), monthBefore = Column("chartMonth", month);
+            int weeks = 0;
+            App.Ui(() => weeks = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartWeek").Series["입고"].Points.Count);
+
+            Report.Intake("인천", now.ToString("yyyy-MM-dd HH:mm"), null, "대시공급" + s, "대시품목" + s, 777, 0);
+            Report.Intake("인천", now.ToString("yyyy-MM-dd HH:mm"), null, "재파쇄대기", "대시재파" + s, 55, 0);
+            Report.Open("대시보드");
+
+            Assert.Equal(dayBefore + 777, Column("chartDay", day));
+            Assert.Equal(monthBefore + 777, Column("chartMonth", month));
+            App.Ui(() =>
+            {
+                var points = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartWeek").Series["입고"].Points;
+                Assert.True(points.Count >= Math.Max(1, weeks));
+                Assert.StartsWith(now.Year + "-" + now.Month + "-", points.Last().AxisLabel);
+                Assert.EndsWith("주간", points.Last().AxisLabel);
+            });
+        }
+
+        [Fact]
+        public void TheSiteButtonShowsTheNextSitesBoard()
+        {
+            var now = DateTime.Now;
+            Report.Intake("TEST", now.ToString("yyyy-MM-dd HH:mm"), null, "대시TEST", "대시TEST품목", 4321, 0);
+            try
+            {
+                Report.Open("대시보드");
+                Assert.Equal("인천", App.Get<Button>("btnBoard").Text);
+                App.Ui(() => App.Click("btnBoard"));
+                Assert.Equal("TEST", Login.gStrSite);
+                Assert.Equal("TEST", App.Get<Button>("btnBoard").Text);
+                var today = App.Rows("TEST", "SELECT SUM(CONVERT(int, weight)) FROM TB_Weight WHERE date LIKE @p0 AND supplier != '재파쇄대기'", now.ToString("yyyy-MM-dd") + "%");
+                Assert.Equal(Convert.ToDouble(today.Rows[0][0]), Column("chartDay", now.ToString("yyyy-MM-dd")));
+            }
+            finally { Report.BackToIncheon(); }
+        }
+
+        [Fact]
+        public void CopyButtonsPutTheChartsAndTablesOnTheClipboard()
+        {
+            Report.Open("대시보드");
+            foreach (var control in new[] { "button9", "button10", "button11", "chartProdDay", "chartProdWeek", "chartProdMonth" })
+            {
+                App.Ui(() => Clipboard.Clear());
+                App.Ui(() => App.Click(control));
+                App.Ui(() => Assert.True(Clipboard.ContainsImage(), control));
+            }
+            App.Ui(() => App.Click("btnCopyTblSpec"));
+            Assert.Contains("합계", Report.ClipboardText());
+            App.Ui(() => Clipboard.Clear());
+            App.Ui(() => App.Click("btnCopyTblShip"));
+            Assert.False(string.IsNullOrEmpty(Report.ClipboardText()));
+        }
+    }
+
+    public class ItemMasterTests
+    {
+        static void Set(string box, string text) => App.Ui(() => App.Get<TextBox>(box).Text = text);
+        static int Count(string sql, params object[] args) => Convert.ToInt32(App.Rows("인천", sql, args).Rows[0][0]);
+
+        [Fact]
+        public void CategoriesAreRegisteredOnceRenamedAndDeleted()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            for (int i = 0; i < 2; i++)
+            {
+                Set("textMtrlCat", "분류" + s);
+                App.Ui(() => App.Click("btnCatReg"));
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "분류" + s));
+            Assert.Contains("분류" + s, Report.Text("dGvMrtlCat"));
+
+            Report.ClickRow("dGvMrtlCat", "분류" + s);
+            Set("textMtrlCat", "새분류" + s);
+            App.Ui(() => App.Click("btnCatUpdate"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "분류" + s));
+            Assert.Contains("새분류" + s, Report.Text("dGvMrtlCat"));
+
+            Report.ClickRow("dGvMrtlCat", "새분류" + s);
+            App.Ui(() => App.Click("btnCatDel"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "새분류" + s));
+            Assert.DoesNotContain("새분류" + s, Report.Text("dGvMrtlCat"));
+        }
+
+        [Fact]
+        public void ItemsAreRegisteredOnceUpdatedAndDeleted()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            Set("tBxCat1", "품목분류" + s);
+            Set("tBxName1", "품명" + s);
+            Set("tBxSpec1", "스펙");
+            Set("tBxUnit1", "kg");
+            Set("tBxPrice1", "15");
+            Set("tBxLabelHeader", "Q");
+            App.Ui(() => App.Get<RadioButton>("radioButton6").Checked = true);
+            App.Ui(() => App.Click("btnRegProd1"));
+            App.Ui(() => App.Click("btnRegProd1"));
+            var rows = App.Rows("인천", "SELECT spec, gubun, unit, price, domeinter, label, [use] FROM TB_Rawmtrl WHERE category = @p0 AND name = @p1", "품목분류" + s, "품명" + s);
+            Assert.Equal(1, rows.Rows.Count);
+            Assert.Equal(new object[] { "스펙", "원자재", "kg", "15", "국내외", "Q", "Y" }, rows.Rows[0].ItemArray);
+            Assert.Contains("품목분류" + s + "\t품명" + s, Report.Text("dGvMtrlProduct"));
+
+            Set("tBxName1", "");
+            Report.ClickRow("dGvMtrlProduct", "품명" + s, 1);
+            Assert.Equal("품명" + s, App.Get<TextBox>("tBxName1").Text);
+            Set("tBxName1", "새품명" + s);
+            Set("tBxPrice1", "20");
+            App.Ui(() => App.Get<RadioButton>("radioButton4").Checked = true);
+            App.Ui(() => App.Click("btnUpdProd1"));
+            rows = App.Rows("인천", "SELECT gubun, price FROM TB_Rawmtrl WHERE category = @p0 AND name = @p1", "품목분류" + s, "새품명" + s);
+            Assert.Equal(new object[] { "반제품", "20" }, rows.Rows[0].ItemArray);
+
+            Report.ClickRow("dGvMtrlProduct", "새품명" + s, 1);
+            App.Ui(() => App.Click("btnDelProd1"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE category = @p0", "품목분류" + s));
+            Assert.DoesNotContain("새품명" + s, Report.Text("dGvMtrlProduct"));
+        }
+
+        [Fact]
+        public void AnItemNeedsACategoryANameAndAKind()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            Set("tBxCat1", "");
+            Set("tBxName1", "빈칸" + s);
+            Assert.Contains(App.Shown(() => App.Click("btnRegProd1")), m => m.Contains("분류를 먼저 선택해주세요"));
+            Set("tBxCat1", "빈칸분류" + s);
+            Set("tBxName1", " ");
+            Assert.Contains(App.Shown(() => App.Click("btnRegProd1")), m => m.Contains("품명을 입력해 주세요"));
+            Set("tBxName1", "빈칸" + s);
+            App.Ui(() => { foreach (var r in App.Get<GroupBox>("gBxGubun1").Controls.OfType<RadioButton>()) r.Checked = false; });
+            Assert.Contains(App.Shown(() => App.Click("btnRegProd1")), m => m.Contains("제품 구분을 해주세요"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE category = @p0", "빈칸분류" + s));
+            App.Ui(() => App.Get<RadioButton>("radioButton5").Checked = true);
+        }
+
+        [Fact]
+        public void TheListFiltersByCategoryAndByTheInUseFlag()
+        {
+            var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_CatRawmtrl (name) VALUES (@p0)", "거래분류" + s);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, domeinter, [use]) VALUES (@p0, @p1, '원자재', '국내외', 'Y')", "거래분류" + s, "거래품명" + s);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, domeinter, [use]) VALUES (@p0, @p1, '원자재', '국내외', 'N')", "다른분류" + s, "다른품명" + s);
+            Report.Open("기준정보품목");
+            Report.ClickRow("dGvMrtlCat", "거래분류" + s);
+            var list = Report.Text("dGvMtrlProduct");
+            Assert.Contains("거래품명" + s, list);
+            Assert.DoesNotContain("다른품명" + s, list);
+            try
+            {
+                Report.ClickRow("dGvMtrlProduct", "거래품명" + s, 1);
+                App.Ui(() => App.Click("btnNonUse2"));
+                Assert.Equal("N", App.Rows("인천", "SELECT [use] FROM TB_Rawmtrl WHERE name = @p0", "거래품명" + s).Rows[0][0]);
+                list = Report.Text("dGvMtrlProduct");
+                Assert.Contains("거래품명" + s, list);
+                Assert.Contains("다른품명" + s, list);
+                Assert.All(list.Split('\n'), r => Assert.EndsWith("\tN", r));
+
+                Report.ClickRow("dGvMtrlProduct", "거래품명" + s, 1);
+                App.Ui(() => App.Click("btnUse2"));
+                Assert.Equal("Y", App.Rows("인천", "SELECT [use] FROM TB_Rawmtrl WHERE name = @p0", "거래품명" + s).Rows[0][0]);
+                list = Report.Text("dGvMtrlProduct");
+                Assert.Contains("거래품명" + s, list);
+                Assert.DoesNotContain("다른품명" + s, list);
+            }
+            finally
+            {
+                App.Ui(() => { App.Get<CheckBox>("cBxUse2").Checked = false; App.Get<CheckBox>("cBxNonUse2").Checked = false; });
+            }
+        }
+
+        [Fact]
+        public void APlainUserMayNotChangeItemsOrCategoriesOnAWorkSite()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보품목");
+            Set("textMtrlCat", "권한분류" + s);
+            Set("tBxCat1", "권한분류" + s);
+            Set("tBxName1", "권한품명" + s);
+            var shown = Report.AsUser(() => { App.Click("btnCatReg"); App.Click("btnRegProd1"); App.Click("btnUse2"); });
+            Assert.Equal(3, shown.Count(m => m.Contains("권한이 없습니다")));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "권한분류" + s));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE name = @p0", "권한품명" + s));
+        }
+    }
+
+    public class CustomerMasterTests
+    {
+        static void Set(string box, string text) => App.Ui(() => App.Get<TextBox>(box).Text = text);
+        static DataRowCollection Customer(string name) =>
+            App.Rows("인천", "SELECT president, gubun, [use] FROM TB_Customer WHERE customer = @p0", name).Rows;
+
+        [Fact]
+        public void CustomersAreAddedOnceRenamedDeletedAndTheInputsCleared()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보고객");
+            Set("tBxCusName", "고객" + s);
+            Set("tBxCusBoss", "대표" + s);
+            App.Ui(() => App.Get<RadioButton>("radioButton7").Checked = true);
+            App.Ui(() => App.Click("btnCusAdd"));
+            App.Ui(() => App.Click("btnCusAdd"));
+            Assert.Equal(1, Customer("고객" + s).Count);
+            Assert.Equal(new object[] { "대표" + s, "매입처", DBNull.Value }, Customer("고객" + s)[0].ItemArray);
+            Assert.Contains("고객" + s + "\t대표" + s + "\t매입처", Report.Text("dGvAllCus"));
+
+            Set("tBxCusName", "");
+            App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
+            Report.ClickRow("dGvAllCus", "고객" + s);
+            Assert.Equal("고객" + s, App.Get<TextBox>("tBxCusName").Text);
+            Assert.True(App.Get<RadioButton>("radioButton7").Checked);
+
+            Set("tBxCusName", "새고객" + s);
+            App.Ui(() => App.Click("btnCusUpd"));
+            Assert.Equal(0, Customer("고객" + s).Count);
+            Assert.Equal("대표" + s, Customer("새고객" + s)[0][0]);
+
+            Report.ClickRow("dGvAllCus", "새고객" + s);
+            App.Ui(() => App.Click("btnCusDel"));
+            Assert.Equal(0, Customer("새고객" + s).Count);
+            Assert.DoesNotContain("새고객" + s, Report.Text("dGvAllCus"));
+
+            App.Ui(() => App.Click("btnCusInit"));
+            Assert.Equal("", App.Get<TextBox>("tBxCusName").Text);
+            Assert.Equal("", App.Get<TextBox>("tBxCusBoss").Text);
+        }
+
+        [Fact]
+        public void ACustomerIsMarkedNotInUseAndInUseAndTheListFiltersOnIt()
+        {
+            var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_Customer (customer, president, gubun, [use]) VALUES (@p0, '대표', '매출처', 'Y')", "거래고객" + s);
+            Report.Open("기준정보고객");
+            try
+            {
+                Report.ClickRow("dGvAllCus", "거래고객" + s);
+                App.Ui(() => App.Click("btnNonUse"));
+                Assert.Equal("N", Customer("거래고객" + s)[0][2]);
+                var list = Report.Text("dGvAllCus");
+                Assert.Contains("거래고객" + s, list);
+                Assert.All(list.Split('\n'), r => Assert.EndsWith("\tN", r));
+
+                Report.ClickRow("dGvAllCus", "거래고객" + s);
+                App.Ui(() => App.Click("btnUse"));
+                Assert.Equal("Y", Customer("거래고객" + s)[0][2]);
+
+                App.Ui(() => { App.Get<CheckBox>("cBxUse").Checked = false; App.Get<CheckBox>("cBxNonUse").Checked = true; });
+                App.Ui(() => App.Click("btnInquiry"));
+                Assert.DoesNotContain("거래고객" + s, Report.Text("dGvAllCus"));
+            }
+            finally
+            {
+                App.Ui(() => { App.Get<CheckBox>("cBxUse").Checked = false; App.Get<CheckBox>("cBxNonUse").Checked = false; });
+            }
+        }
+
+        [Fact]
+        public void AddingNeedsAKindAndAnAdminOnAWorkSiteButAnyUserOnTest()
+        {
+            var s = Report.Sfx();
+            Report.Open("기준정보고객");
+            Set("tBxCusName", "구분없음" + s);
+            App.Ui(() => { App.Get<RadioButton>("radioButton7").Checked = false; App.Get<RadioButton>("radioButton8").Checked = false; });
+            Assert.Contains(App.Shown(() => App.Click("btnCusAdd")), m => m.Contains("매입처/매출처를 선택 해주세요"));
+            App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
+            Assert.Contains(Report.AsUser(() => App.Click("btnCusAdd")), m => m.Contains("권한이 없습니다"));
+            Assert.Equal(0, Customer("구분없음" + s).Count);
+            // On TEST a plain user may.
+            Login.connectDB("TEST");
+            Login.gStrSite = "TEST";
+            try { Assert.Empty(Report.AsUser(() => App.Click("btnCusAdd"))); }
+            finally { Report.BackToIncheon(); }
+            Assert.Equal(1, App.Rows("TEST", "SELECT COUNT(*) FROM TB_Customer WHERE customer = @p0", "구분없음" + s).Rows[0][0]);
+        }
+    }
+
+    public class PageTests
+    {
+        [Fact]
+        public void EveryPageOpensWithItsControlsInsideThePage()
+        {
+            var tab = App.Get<TabControl>("tabControl");
+            int pages = 0;
+            App.Ui(() => pages = tab.TabPages.Count);
+            Assert.Equal(27, pages);
+            for (int i = 0; i < pages; i++)
+            {
+                int index = i;
+                App.Shown(() => tab.SelectedIndex = index);
+                App.Ui(() =>
+                {
+                    var page = tab.SelectedTab;
+                    var shown = page.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+                    Assert.True(shown.Count > 0, page.Text + " shows no controls");
+                    foreach (var c in shown)
+                        Assert.True(page.ClientRectangle.Contains(c.Bounds), page.Text + ": " + c.Name + " " + c.Bounds + " lies outside the page");
+                });
+            }
+        }
+    }
+}
