@@ -302,25 +302,27 @@ namespace DORDENOR.Tests
 
         static string Printed => File.Exists(Path.Combine(App.Work, "label-printer.txt")) ? File.ReadAllText(Path.Combine(App.Work, "label-printer.txt")) : "";
 
-        /// <summary>
-        /// The lot a new supplier gets: today's highest lot plus one, or the day's first. Bags other
-        /// tests left today under lots not numbered as receipt lots are passed by an empty bag of
-        /// the day's first receipt lot, so the program numbers on from a receipt lot.
-        /// </summary>
+        static string Header { get { string header = null; App.Ui(() => header = App.Get<string>("gLblHeader")); return header; } }
+
+        /// <summary>The lot a new supplier gets: today's highest lot plus one, or the day's first.</summary>
         static string NextLot()
         {
-            string header = null;
-            App.Ui(() => header = App.Get<string>("gLblHeader"));
-            const string top = "SELECT TOP 1 lot FROM TB_Weight WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23) ORDER BY lot DESC";
-            var last = App.Rows("인천", top).Rows;
-            string first = header + DateTime.Now.ToString("yyyyMMdd") + "01";
-            if (last.Count > 0 && !System.Text.RegularExpressions.Regex.IsMatch((string)last[0][0], "^" + header + DateTime.Now.ToString("yyyyMMdd") + "[0-9]{2}$"))
-            {
-                Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), first, first + "01", "기준입고처", "기준품목", 0, 0);
-                last = App.Rows("인천", top).Rows;
-            }
-            return last.Count == 0 ? first
-                : header + (long.Parse(System.Text.RegularExpressions.Regex.Replace((string)last[0][0], "[^0-9]", "")) + 1);
+            var last = App.Rows("인천", "SELECT TOP 1 lot FROM TB_Weight WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23) ORDER BY lot DESC").Rows;
+            return last.Count == 0 ? Header + DateTime.Now.ToString("yyyyMMdd") + "01"
+                : Header + (long.Parse(System.Text.RegularExpressions.Regex.Replace((string)last[0][0], "[^0-9]", "")) + 1);
+        }
+
+        /// <summary>
+        /// Runs a test that numbers lots. The program numbers on from today's highest lot, so bags
+        /// that other tests left today under lots that are not today's receipt lots are dated
+        /// elsewhere ('X' for the year's first digit) while the test runs, and put back after it.
+        /// </summary>
+        static void OnReceiptLots(Action test)
+        {
+            App.Exec("인천", "UPDATE TB_Weight SET date = 'X' + SUBSTRING(date, 2, 30) WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23) AND lot NOT LIKE @p0",
+                Header + DateTime.Now.ToString("yyyyMMdd") + "%");
+            try { test(); }
+            finally { App.Exec("인천", "UPDATE TB_Weight SET date = '2' + SUBSTRING(date, 2, 30) WHERE date LIKE 'X%'"); }
         }
 
         /// <summary>Opens 입고등록 and picks a new supplier and item through their Selectors.</summary>
@@ -343,97 +345,109 @@ namespace DORDENOR.Tests
         [Fact]
         public void SavingAWeighingStoresTheBagPrintsItsLabelAndTakesTheCameraPhoto()
         {
-            string lot = NextLot();
-            var (sup, item) = Start();
-            string sack = null;
-            App.Ui(() =>
+            OnReceiptLots(() =>
             {
-                Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
-                Assert.Equal("1500", Intake.Text("textPrice"));
-                Intake.Set("textPrice", "1700");
-                Intake.Set("txtInWeight", "1234");
-                Intake.Set("tbxInDeduct", "34");
-                sack = Intake.Text("tBxSack");
-            });
-            int printed = Printed.Length;
-            // the side camera is configured and playing, so its frame is the bag's photo
-            App.Ui(() => { Intake.Field("gStrRtsp", "rtsp://127.0.0.1:1935/live/side.stream"); App.Click("btnReConSide"); Intake.Field("gStrRtsp", ""); });
-            var shown = App.Shown(() => App.Click("btnWeightSave"));
+                string lot = NextLot();
+                var (sup, item) = Start();
+                string sack = null;
+                App.Ui(() =>
+                {
+                    Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
+                    Assert.Equal("1500", Intake.Text("textPrice"));
+                    Intake.Set("textPrice", "1700");
+                    Intake.Set("txtInWeight", "1234");
+                    Intake.Set("tbxInDeduct", "34");
+                    sack = Intake.Text("tBxSack");
+                });
+                int printed = Printed.Length;
+                // the side camera is configured and playing, so its frame is the bag's photo
+                App.Ui(() => { Intake.Field("gStrRtsp", "rtsp://127.0.0.1:1935/live/side.stream"); App.Click("btnReConSide"); Intake.Field("gStrRtsp", ""); });
+                var shown = App.Shown(() => App.Click("btnWeightSave"));
 
-            Assert.Empty(shown);
-            var bag = Bags(sup).Single();
-            Assert.Equal(lot, bag["lot"]);
-            Assert.Equal(lot + "01", bag["label"]);
-            Assert.Equal("1200", bag["weight"]);
-            Assert.Equal("1200", bag["stock"]);
-            Assert.Equal("1700", bag["price"]);
-            Assert.Equal("인천", bag["site"]);
-            Assert.Equal(item, bag["item"]);
-            Assert.Equal(sack, bag["sacklabel"]);
-            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, ((byte[])bag["photo"]).Take(4));
-            Assert.Equal(File.ReadAllBytes(Path.Combine(App.Work, "nophoto.jpg")), (byte[])bag["photo2"]);
-            Assert.Equal("1700", App.Rows("인천", "SELECT price FROM TB_Rawmtrl WHERE name = @p0", item).Rows[0][0]);
-            string label = Printed.Substring(printed);
-            Assert.Contains("업체 : " + sup, label);
-            Assert.Contains("중량 : 1200 Kg 단가 : 1,700", label);
-            Assert.Contains("BARCODE " + lot + "01", label);
-            App.Ui(() =>
-            {
-                Assert.Equal("0", Intake.Text("txtInWeight"));
-                Assert.Contains(Intake.Rows("dGvMtrl"), r => Intake.Cell(r, 3) == lot + "01");
-                Assert.Equal(sack.Substring(0, 1) + (int.Parse(sack.Substring(1)) + 1), Intake.Text("tBxSack"));
+                Assert.Empty(shown);
+                var bag = Bags(sup).Single();
+                Assert.Equal(lot, bag["lot"]);
+                Assert.Equal(lot + "01", bag["label"]);
+                Assert.Equal("1200", bag["weight"]);
+                Assert.Equal("1200", bag["stock"]);
+                Assert.Equal("1700", bag["price"]);
+                Assert.Equal("인천", bag["site"]);
+                Assert.Equal(item, bag["item"]);
+                Assert.Equal(sack, bag["sacklabel"]);
+                Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, ((byte[])bag["photo"]).Take(4));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(App.Work, "nophoto.jpg")), (byte[])bag["photo2"]);
+                Assert.Equal("1700", App.Rows("인천", "SELECT price FROM TB_Rawmtrl WHERE name = @p0", item).Rows[0][0]);
+                string label = Printed.Substring(printed);
+                Assert.Contains("업체 : " + sup, label);
+                Assert.Contains("중량 : 1200 Kg 단가 : 1,700", label);
+                Assert.Contains("BARCODE " + lot + "01", label);
+                App.Ui(() =>
+                {
+                    Assert.Equal("0", Intake.Text("txtInWeight"));
+                    Assert.Contains(Intake.Rows("dGvMtrl"), r => Intake.Cell(r, 3) == lot + "01");
+                    Assert.Equal(sack.Substring(0, 1) + (int.Parse(sack.Substring(1)) + 1), Intake.Text("tBxSack"));
+                });
             });
         }
 
         [Fact]
         public void SaveOnlyPrintsNothingAndTheNextBagOfTheLotTakesTheNextLabel()
         {
-            string lot = NextLot();
-            var (sup, _) = Start();
-            int printed = Printed.Length;
-            foreach (var kg in new[] { "500", "600" })
+            OnReceiptLots(() =>
             {
-                App.Ui(() => Intake.Set("txtInWeight", kg));
-                App.Shown(() => App.Click("btnOnlySave"));
-            }
+                string lot = NextLot();
+                var (sup, _) = Start();
+                int printed = Printed.Length;
+                foreach (var kg in new[] { "500", "600" })
+                {
+                    App.Ui(() => Intake.Set("txtInWeight", kg));
+                    App.Shown(() => App.Click("btnOnlySave"));
+                }
 
-            Assert.Equal(new[] { lot + "01", lot + "02" }, Bags(sup).Select(r => (string)r["label"]));
-            Assert.Equal(printed, Printed.Length);
+                Assert.Equal(new[] { lot + "01", lot + "02" }, Bags(sup).Select(r => (string)r["label"]));
+                Assert.Equal(printed, Printed.Length);
+            });
         }
 
         [Fact]
         public void ANewSupplierStartsTheNextLotAndTheSameSupplierKeepsIt()
         {
-            string lot = NextLot();
-            var (sup, _) = Start();
-            App.Ui(() => { Intake.Set("txtInWeight", "100"); Intake.Set("tBxInvoiceNum2", "INV1"); });
-            App.Shown(() => App.Click("btnOnlySave"));
-
-            Intake.Choose(sup);
-            App.Ui(() => App.Click("btnSupplier"));
-            App.Ui(() =>
+            OnReceiptLots(() =>
             {
-                Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
-                Assert.Equal("", Intake.Text("tBxInvoiceNum2"));
+                string lot = NextLot();
+                var (sup, _) = Start();
+                App.Ui(() => { Intake.Set("txtInWeight", "100"); Intake.Set("tBxInvoiceNum2", "INV1"); });
+                App.Shown(() => App.Click("btnOnlySave"));
+
+                Intake.Choose(sup);
+                App.Ui(() => App.Click("btnSupplier"));
+                App.Ui(() =>
+                {
+                    Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
+                    Assert.Equal("", Intake.Text("tBxInvoiceNum2"));
+                });
+                var (other, _) = Start();
+                App.Ui(() => Assert.Equal(lot.Substring(0, 1) + (long.Parse(lot.Substring(1)) + 1), Intake.Text("tBxCurtInpuLot")));
             });
-            var (other, _) = Start();
-            App.Ui(() => Assert.Equal(lot.Substring(0, 1) + (long.Parse(lot.Substring(1)) + 1), Intake.Text("tBxCurtInpuLot")));
         }
 
         [Fact]
         public void AWeighingNeedsSupplierItemAndWeightAndTheAdmin()
         {
-            var (sup, item) = Start();
-            App.Ui(() => Intake.Set("txtInWeight", "0"));
-            Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("계근중량을 입력해 주세요."));
-            App.Ui(() => { Intake.Set("txtInWeight", "10"); Intake.Set("textItem", ""); });
-            Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("입고품목을 선택해 주세요."));
-            App.Ui(() => { Intake.Set("textItem", item); Intake.Set("textSupplier", ""); });
-            Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("공급업체를 선택해 주세요."));
-            App.Ui(() => Intake.Set("textSupplier", sup));
-            foreach (var button in new[] { "btnWeightSave", "btnOnlySave" })
-                Assert.Contains(Intake.As("user", "인천", () => App.Click(button)), m => m.Contains("권한이 없습니다."));
-            Assert.Empty(Bags(sup));
+            OnReceiptLots(() =>
+            {
+                var (sup, item) = Start();
+                App.Ui(() => Intake.Set("txtInWeight", "0"));
+                Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("계근중량을 입력해 주세요."));
+                App.Ui(() => { Intake.Set("txtInWeight", "10"); Intake.Set("textItem", ""); });
+                Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("입고품목을 선택해 주세요."));
+                App.Ui(() => { Intake.Set("textItem", item); Intake.Set("textSupplier", ""); });
+                Assert.Contains(App.Shown(() => App.Click("btnWeightSave")), m => m.Contains("공급업체를 선택해 주세요."));
+                App.Ui(() => Intake.Set("textSupplier", sup));
+                foreach (var button in new[] { "btnWeightSave", "btnOnlySave" })
+                    Assert.Contains(Intake.As("user", "인천", () => App.Click(button)), m => m.Contains("권한이 없습니다."));
+                Assert.Empty(Bags(sup));
+            });
         }
 
         [Fact]
@@ -599,7 +613,7 @@ namespace DORDENOR.Tests
         {
             var (sup, lot, _) = SeedLots("2025-06-10");
             // a bag just weighed has no fed weight yet
-            App.Exec("인천", "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock) VALUES ('2025-06-10 11:00', '인천', @p0, @p1, @p2, 'N', '70', '70')", "N" + lot, "N" + lot + "01", sup);
+            App.Exec("인천", "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, price) VALUES ('2025-06-10 11:00', '인천', @p0, @p1, @p2, 'N', '70', '70', '1000')", "N" + lot, "N" + lot + "01", sup);
             Intake.Open("입고내역");
             Search("2025-06-10");
             App.Ui(() =>
