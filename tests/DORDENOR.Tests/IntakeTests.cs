@@ -99,8 +99,6 @@ namespace DORDENOR.Tests
 
     public class InvoiceTests
     {
-        public InvoiceTests() { App.Main.GetType(); }
-
         static void Fill(string sup, string item, string inv, string cont, string hour, string plt, string gross, string net, string usd, string krw, string exch) => App.Ui(() =>
         {
             App.Get<DateTimePicker>("dTpInvoice").Value = DateTime.Today;
@@ -298,8 +296,6 @@ namespace DORDENOR.Tests
 
     public class WeighingTests
     {
-        public WeighingTests() { App.Main.GetType(); }
-
         static string Printed => File.Exists(Path.Combine(App.Work, "label-printer.txt")) ? File.ReadAllText(Path.Combine(App.Work, "label-printer.txt")) : "";
 
         static string Header { get { string header = null; App.Ui(() => header = App.Get<string>("gLblHeader")); return header; } }
@@ -580,8 +576,6 @@ namespace DORDENOR.Tests
 
     public class IntakeHistoryTests
     {
-        public IntakeHistoryTests() { App.Main.GetType(); }
-
         /// <summary>Two bags of lot H… on the day (the first with a photo), and a bag of lot G… two days later.</summary>
         static (string sup, string lot, string item) SeedLots(string day)
         {
@@ -670,7 +664,8 @@ namespace DORDENOR.Tests
                 Intake.Pick("dGvLabels", 1, lot + "02");
                 App.Click("dGvLabels");
                 Assert.NotEqual(8, pb1.Image.Width);
-                App.Call("dGvLabels_KeyDown", null, new KeyEventArgs(Keys.Down));
+                // the arrow key as the grid raises it, before it moves to the next bag
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(App.Get<DataGridView>("dGvLabels"), new object[] { new KeyEventArgs(Keys.Down) });
                 Assert.Equal(8, pb1.Image.Width);
                 Assert.Equal(8, pb2.Image.Width);
                 Intake.Pick("dGvItems", 0, Intake.Cell(Intake.Rows("dGvItems")[0], 0));
@@ -766,8 +761,6 @@ namespace DORDENOR.Tests
 
     public class RawStockTests
     {
-        public RawStockTests() { App.Main.GetType(); }
-
         static List<string[]> Stock(string item) => Intake.Rows("dGvRmInventory").Where(r => Intake.Cell(r, 0) == item)
             .Select(r => new[] { Intake.Cell(r, 3), Intake.Cell(r, 5) }).ToList();
 
