@@ -461,6 +461,10 @@ namespace DORDENOR.Tests
             App.Ui(() => Assert.DoesNotContain(Intake.Rows("dGvMtrl"), r => Intake.Cell(r, 3) == label));
         }
 
+        /// <summary>A key released in the box, as the box raises it.</summary>
+        static void KeyUp(string box) =>
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(App.Get<TextBox>(box), new object[] { new KeyEventArgs(Keys.D) });
+
         [Fact]
         public void TypingASupplierOrItemListsMatchesByInitialConsonant()
         {
@@ -471,15 +475,15 @@ namespace DORDENOR.Tests
             App.Ui(() =>
             {
                 var list = App.Get<ListBox>("lbResult");
-                App.Call("textSupplier_Click", null, EventArgs.Empty);
+                App.Click("textSupplier");
                 Intake.Set("textSupplier", "탐색ㅇ");
-                App.Call("textSupplier_KeyUp", App.Get<TextBox>("textSupplier"), new KeyEventArgs(Keys.D));
+                KeyUp("textSupplier");
                 Assert.Contains(((DataTable)list.DataSource).Rows.Cast<DataRow>(), r => (string)r["customer"] == "탐색업체" + u);
                 Assert.DoesNotContain(((DataTable)list.DataSource).Rows.Cast<DataRow>(), r => (string)r["customer"] == "탐색품목" + u);
 
-                App.Call("textItem_Click", null, EventArgs.Empty);
+                App.Click("textItem");
                 Intake.Set("textItem", "탐색품");
-                App.Call("textItem_KeyUp", App.Get<TextBox>("textItem"), new KeyEventArgs(Keys.D));
+                KeyUp("textItem");
                 Assert.Contains(((DataTable)list.DataSource).Rows.Cast<DataRow>(), r => (string)r["customer"] == "탐색품목" + u);
                 list.Hide();
             });
