@@ -31,14 +31,14 @@ namespace DORDENOR
                                        lot
                                 FROM   TB_Shipment ";
 
-                // The first two branches build the same filter. A non-empty date only changes
-                // which date branch below applies, not this one.
+                // A non-empty date (the yyyy-MM-dd of a day row in the list) narrows the customer
+                // and product to that day, and then no date range below applies.
                 if (!string.IsNullOrWhiteSpace(cust) &&
                     !string.IsNullOrWhiteSpace(prod) &&
                     !string.IsNullOrWhiteSpace(date))
                 {
 
-                    qry += "WHERE customer = @cust AND product  = @prod ";
+                    qry += "WHERE customer = @cust AND product  = @prod AND date LIKE @date + '%' ";
                 }
                 else if (!string.IsNullOrWhiteSpace(cust) &&
                          !string.IsNullOrWhiteSpace(prod))
@@ -102,6 +102,7 @@ namespace DORDENOR
                 sqlCmd.Parameters.AddWithValue("@prod", prod ?? string.Empty);
                 sqlCmd.Parameters.AddWithValue("@sdate", sdate ?? string.Empty);
                 sqlCmd.Parameters.AddWithValue("@edate", edate ?? string.Empty);
+                sqlCmd.Parameters.AddWithValue("@date", date ?? string.Empty);
                 SqlDataReader sqlDR = sqlCmd.ExecuteReader();
                 int i = 0;
                 int wgt = 0;
