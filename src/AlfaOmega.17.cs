@@ -875,8 +875,8 @@ namespace DORDENOR
         #region 출하
         private void btnOQC_Click(object sender, EventArgs e)
         {
-            // These dates are computed from the pickers, but the load call below passes its own
-            // fixed range.
+            // These dates are computed from the pickers, but the load call below passes the range
+            // the tab opens with, from 2024-01-01 to tomorrow.
             string sStartDate = dateTimePicker4.Value.AddDays(0).ToString("yyyy-MM-dd");
             string sEndDate = dateTimePicker3.Value.AddDays(1).ToString("yyyy-MM-dd");
 
@@ -885,7 +885,7 @@ namespace DORDENOR
             // With no result selected, an empty string is passed as the result filter.
             if (cbxOQC.SelectedItem != null) result = cbxOQC.SelectedItem.ToString();
             gridOQCInit();
-            gridOQCLoad(vendor, "2024-01-01", "2026-01-01",result);
+            gridOQCLoad(vendor, "2024-01-01", DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"),result);
         }
         #endregion
 

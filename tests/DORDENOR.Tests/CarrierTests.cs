@@ -154,7 +154,7 @@ namespace DORDENOR.Tests
             Carrier.Ship(customer, "전지", "트럭" + s, "X-001", "10", Carrier.Now);
             Carrier.Fill("textTruck", "");
             Carrier.Pick(customer);
-            App.Ui(() => App.Click("btnCustomer"));
+            App.Click("btnCustomer");
             Assert.Equal(customer, Carrier.Text("textCustomer"));
             Assert.Equal("트럭" + s, Carrier.Text("textTruck"));
         }
@@ -167,14 +167,14 @@ namespace DORDENOR.Tests
             Carrier.Ship("고객" + s, product, "트럭", "P" + s + "-004", "10", Carrier.Now);
 
             Carrier.Pick(product);
-            App.Ui(() => App.Click("btnProduct"));
+            App.Click("btnProduct");
             Assert.Equal(product, Carrier.Text("textProduct"));
             Assert.Equal("P" + s, Carrier.Text("textCarrierHeader"));
             Assert.Equal("005", Carrier.Text("textCarrier"));
 
             // A product never shipped starts at 001.
             Carrier.Pick(fresh);
-            App.Ui(() => App.Click("btnProduct"));
+            App.Click("btnProduct");
             Assert.Equal("N" + s, Carrier.Text("textCarrierHeader"));
             Assert.Equal("001", Carrier.Text("textCarrier"));
         }
@@ -185,7 +185,7 @@ namespace DORDENOR.Tests
             string storage = "창고" + Carrier.Suffix();
             Carrier.Exec("INSERT INTO TB_Storage(name) VALUES(@p0)", storage);
             Carrier.Pick(storage);
-            App.Ui(() => App.Click("btnStorage"));
+            App.Click("btnStorage");
             Assert.Equal(storage, Carrier.Text("textStorage"));
         }
 
@@ -223,7 +223,7 @@ namespace DORDENOR.Tests
             Carrier.Exec("INSERT INTO TB_Customer(customer, gubun) VALUES(@p0, '매입처')", supplier);
             Carrier.Exec("INSERT INTO TB_Rawmtrl(category, name, price) VALUES('2차전지', @p0, '100')", f.product);
             Carrier.Pick(supplier);
-            App.Ui(() => App.Click("btnDirectShip"));
+            App.Click("btnDirectShip");
             Assert.Equal(supplier, Carrier.Text("tBxDirectShip"));
             bool ticked = false;
             App.Ui(() => ticked = App.Get<CheckBox>("cBxDirectShip").Checked);
@@ -307,10 +307,10 @@ namespace DORDENOR.Tests
         public void ClearingEmptiesTheFormAndTheTruckButtonOnlyTheTruck()
         {
             var f = Prepare();
-            App.Ui(() => App.Click("btnTruck"));
+            App.Click("btnTruck");
             Assert.Equal("", Carrier.Text("textTruck"));
             Assert.Equal(f.customer, Carrier.Text("textCustomer"));
-            App.Ui(() => App.Click("btnInit"));
+            App.Click("btnInit");
             foreach (var field in new[] { "textCustomer", "textProduct", "textCarrier", "txtOutWeight", "textStorage", "textCarrierHeader" })
                 Assert.Equal("", Carrier.Text(field));
         }
@@ -386,7 +386,7 @@ namespace DORDENOR.Tests
             });
             Assert.Equal(new[] { f.truck.Replace("트럭", "L") + "-002", f.truck.Replace("트럭", "L") + "-001", "2" }, Carriers());
 
-            App.Ui(() => App.Click("btnRefresh"));
+            App.Click("btnRefresh");
             var today = Carrier.Grid("dGvShipment").Where(r => r[0] == f.customer).ToArray();
             Assert.Equal(2, today.Length);
         }
@@ -410,7 +410,7 @@ namespace DORDENOR.Tests
             string title = null;
             Image enlarged = null;
             Carrier.On("ShowPhoto", form => { title = form.Text; enlarged = ((ShowPhoto)form).punchPhoto.Image; });
-            App.Ui(() => App.Click("picMaterial"));
+            App.Click("picMaterial");
             Carrier.Checked();
             Assert.Equal("출하 사진", title);
             Assert.Equal(8, enlarged.Width);
@@ -430,13 +430,13 @@ namespace DORDENOR.Tests
             // The truck changes on all of that day's shipments of the truck.
             Carrier.ClickRow("dGvShipment", 3, "L" + s + "-001");
             Carrier.Fill("tBxNewCarrier", "새트럭" + s);
-            App.Ui(() => App.Click("btnVehicle"));
+            App.Click("btnVehicle");
             Assert.Equal(new[] { "새트럭" + s, "새트럭" + s, f.truck }, trucks());
 
             // Carrier and weight change on the shipment of that time.
             Carrier.ClickRow("dGvShipment", 3, "L" + s + "-001");
             Carrier.Fill("tBxDSLabel", "L" + s + "-101", "tBxDSWeight", "555");
-            App.Ui(() => App.Click("btnUpdateDS"));
+            App.Click("btnUpdateDS");
             var changed = Carrier.Rows("SELECT carrier, weight FROM TB_Shipment WHERE customer = @p0 AND date = @p1", f.customer, Carrier.Today + " 08:00:01").Rows[0];
             Assert.Equal(new object[] { "L" + s + "-101", "555" }, changed.ItemArray);
             Assert.Contains("L" + s + "-101", Carriers());
@@ -462,7 +462,7 @@ namespace DORDENOR.Tests
             var f = Listed();
             string carrier = f.truck.Replace("트럭", "L") + "-002";
             Carrier.ClickRow("dGvShipment", 3, carrier);
-            App.Ui(() => App.Click("btnDelShip"));
+            App.Click("btnDelShip");
             Assert.Equal(0, Carrier.Rows("SELECT * FROM TB_Shipment WHERE carrier = @p0", carrier).Rows.Count);
             Assert.DoesNotContain(carrier, Carriers());
         }
@@ -529,6 +529,128 @@ namespace DORDENOR.Tests
                 App.Click("btnCopyShip");
                 Assert.Contains(f.customer + "\t" + f.product, Clipboard.GetText());
             });
+        }
+    }
+}
+
+namespace DORDENOR.Tests
+{
+    public class CarrierReportTests
+    {
+        [Fact]
+        public void FilteringTheAssayListByProductShowsOnlyItsAssayedShipments()
+        {
+            string s = Carrier.Suffix(), product = "품위" + s, plain = "무품위" + s;
+            Carrier.Ship("고객" + s, product, "트럭", "Q" + s + "-001", "10", Carrier.Now, null, "1");
+            Carrier.Ship("고객" + s, product, "트럭", "Q" + s + "-002", "10", Carrier.Now, null, "0");
+            Carrier.Ship("고객" + s, plain, "트럭", "Q" + s + "-003", "10", Carrier.Now);
+            Carrier.Enter("품위OQC");
+            Assert.Contains(Carrier.Grid("dGvOQC"), r => r[3] == "Q" + s + "-001");
+            App.Ui(() =>
+            {
+                var products = App.Get<ComboBox>("cbxOQC");
+                Assert.Contains(product, products.Items.Cast<object>());
+                Assert.DoesNotContain(plain, products.Items.Cast<object>());
+                products.SelectedItem = product;
+            });
+            App.Click("btnOQC");
+            Assert.Equal(new[] { "Q" + s + "-001" }, Carrier.Grid("dGvOQC").Select(r => r[3]));
+        }
+
+        [Fact]
+        public void TheAssayListGoesToExcel()
+        {
+            string s = Carrier.Suffix();
+            Carrier.Ship("고객" + s, "품위" + s, "트럭", "Q" + s + "-001", "10", Carrier.Now, null, "2");
+            Carrier.Enter("품위OQC");
+            string path = Path.Combine(App.Work, "품위" + s + ".xlsx");
+            Carrier.SaveAs(path);
+            Assert.Contains("엑셀로 저장되었습니다.!!!", App.Shown(() => App.Click("btnOCQExcel")));
+            var lines = File.ReadAllLines(path);
+            Assert.StartsWith("고객\t제품\t운반\t번호\t무게\t직출고\t상태\t상부사진\t옆면사진\tLOT\t계근일\tCu", lines[0]);
+            Assert.Contains(lines, l => l.StartsWith("고객" + s + "\t품위" + s + "\t트럭\tQ" + s + "-001\t10\t"));
+        }
+
+        [Fact]
+        public void DoubleClickingATruckLoadGivesTheReportItsShipmentsWithPhotos()
+        {
+            string s = Carrier.Suffix(), customer = "사진" + s, truck = "트럭" + s;
+            var photo = Carrier.Png(Color.Blue);
+            Carrier.Ship(customer, "전지" + s, truck, "R" + s + "-002", "300", Carrier.Today + " 09:00:02", photo);
+            Carrier.Ship(customer, "전지" + s, truck, "R" + s + "-001", "200", Carrier.Today + " 09:00:01", photo);
+            Carrier.Ship(customer, "전지" + s, "다른" + truck, "R" + s + "-003", "100", Carrier.Today + " 09:00:03", photo);
+            Carrier.Enter("출하사진");
+            Assert.Contains(new[] { customer, Carrier.Today, "전지" + s, truck, "2", "500" }, Carrier.Grid("dgvShipList"));
+
+            Carrier.ClickRow("dgvShipList", 3, truck, doubleClick: true);
+            App.Ui(() =>
+            {
+                var viewer = App.Get<Microsoft.Reporting.WinForms.ReportViewer>("BatteryShipment");
+                var source = viewer.LocalReport.DataSources.Single();
+                Assert.Equal("BatteryShipment", source.Name);
+                var rows = ((DataTable)source.Value).Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { "R" + s + "-001", "R" + s + "-002" }, rows.Select(r => (string)r["carrier"]));
+                Assert.Equal(photo, (byte[])rows[0]["photomater"]);
+                var shown = viewer.Controls.OfType<TextBox>().Single().Lines;
+                Assert.Equal(2, shown.Length);
+                Assert.Contains("[" + photo.Length + " bytes]", shown[0]);
+            });
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(AlfaOmega).Assembly.Location), "BatteryShipment.rdlc")));
+        }
+    }
+
+    public class WeighingCertificateTests
+    {
+        static (string customer, string date, byte[] pdf) Certificate(byte[] png)
+        {
+            string s = Carrier.Suffix();
+            var f = (customer: "계근" + s, date: Carrier.Now + "." + s, pdf: System.Text.Encoding.ASCII.GetBytes("%PDF-" + s));
+            Carrier.Exec("INSERT INTO TB_PDF(date, wdate, gubun, customer, png, pdf) VALUES(@p0, @p1, '출하', @p2, @p3, @p4)", f.date, Carrier.Today, f.customer, png, f.pdf);
+            return f;
+        }
+
+        /// <summary>Where the program keeps a downloaded certificate (C:\temp\customer\stamp.pdf, one file name under Mono).</summary>
+        static string Cached((string customer, string date, byte[] pdf) f) =>
+            Path.Combine(App.Work, @"C:\temp\" + f.customer + @"\" + f.date.Replace("-", "").Replace(" ", "").Replace(":", "").Replace(".", "") + ".pdf");
+
+        [Fact]
+        public void RefreshListsANewCertificate()
+        {
+            Carrier.Enter("차량계근");
+            var f = Certificate(null);
+            Assert.DoesNotContain(Carrier.Grid("dGvWeightCJ"), r => r[3] == f.customer);
+            App.Click("btnRefreshWeight");
+            var row = Carrier.Grid("dGvWeightCJ").Single(r => r[3] == f.customer);
+            Assert.Equal(new[] { f.date, Carrier.Today, "출하", f.customer }, row.Take(4));
+        }
+
+        [Fact]
+        public void ClickingACertificateShowsItsPictureAndKeepsItsPdf()
+        {
+            var f = Certificate(Carrier.Png(Color.Green));
+            Carrier.Enter("차량계근");
+            Carrier.ClickRow("dGvWeightCJ", 3, f.customer);
+            App.Ui(() => Assert.Equal(8, App.Get<PictureBox>("pBxWeight").Image.Width));
+            Assert.Equal(f.pdf, File.ReadAllBytes(Cached(f)));
+
+            // Without a picture the placeholder shows and no PDF is kept.
+            var bare = Certificate(null);
+            Carrier.Enter("차량계근");
+            Carrier.ClickRow("dGvWeightCJ", 3, bare.customer);
+            App.Ui(() => Assert.EndsWith("nophoto.jpg", App.Get<PictureBox>("pBxWeight").ImageLocation));
+            Assert.False(File.Exists(Cached(bare)));
+        }
+
+        [Fact]
+        public void DoubleClickingACertificateDownloadsItsPdfAndShowsThePictureBesideIt()
+        {
+            var f = Certificate(null);
+            string png = Cached(f).Replace(".pdf", ".png");
+            File.WriteAllBytes(png, Carrier.Png(Color.Yellow));
+            Carrier.Enter("차량계근");
+            Carrier.ClickRow("dGvWeightCJ", 3, f.customer, doubleClick: true);
+            Assert.Equal(f.pdf, File.ReadAllBytes(Cached(f)));
+            App.Ui(() => Assert.Equal(png, App.Get<PictureBox>("pBxWeight").ImageLocation));
         }
     }
 }
