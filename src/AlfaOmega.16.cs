@@ -910,9 +910,11 @@ namespace DORDENOR
             {
                 // The progress dialog runs its own message loop on a background thread, so it
                 // keeps painting while this thread fills the report.
+                ShowProcessBar p1 = new ShowProcessBar();
+                ManualResetEvent shown = new ManualResetEvent(false);
+                p1.Shown += (s, a) => shown.Set();
                 Thread t = new Thread(() =>
                 {
-                    ShowProcessBar p1 = new ShowProcessBar();
                     p1.ShowDialog();
                 });
                 t.Start();
@@ -958,9 +960,10 @@ namespace DORDENOR
                 BatteryShipment.ZoomMode = ZoomMode.PageWidth;
                 BatteryShipment.RefreshReport();
 
-                // The progress thread is aborted only on success. If an exception is thrown, that
-                // thread keeps running.
-                t.Abort();
+                // The progress dialog is closed on its own thread, and only on success. If an
+                // exception is thrown, it stays open. Aborting that thread instead ends the whole
+                // program under Mono, whose message loop reports the abort as an unhandled error.
+                if (shown.WaitOne(5000)) p1.Invoke(new Action(p1.Close));
             }
             catch (Exception ex)
             {

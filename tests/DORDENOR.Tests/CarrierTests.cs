@@ -122,9 +122,9 @@ namespace DORDENOR.Tests
             else App.Click(view);
         });
 
-        public static void AsUser(Action action)
+        public static void AsUser(Action action, string id = "user")
         {
-            Login.mng_id = "user";
+            Login.mng_id = id;
             try { action(); }
             finally { Login.mng_id = "admin"; }
         }
@@ -288,6 +288,20 @@ namespace DORDENOR.Tests
                 Assert.Contains("권한이 없습니다.", App.Shown(() => App.Click("btnShowLabel")));
             });
             Assert.Equal(0, Carrier.Rows("SELECT * FROM TB_Shipment WHERE truck = @p0", f.truck).Rows.Count);
+        }
+
+        [Fact]
+        public void OnTheTestSiteAnyUserMayRegisterIntoTheTestDatabase()
+        {
+            var f = Prepare("021");
+            try
+            {
+                App.Ui(() => { Login.mng_id = "user"; Login.connectDB("TEST"); Login.gStrSite = "TEST"; });
+                Assert.Empty(App.Shown(() => App.Click("btnSave")));
+            }
+            finally { App.Ui(() => { Login.mng_id = "admin"; Login.connectDB("인천"); Login.gStrSite = "인천"; }); }
+            Assert.Single(App.Rows("TEST", "SELECT * FROM TB_Shipment WHERE carrier = @p0", f.header + "-021").Rows);
+            Assert.Empty(Carrier.Rows("SELECT * FROM TB_Shipment WHERE carrier = @p0", f.header + "-021").Rows);
         }
 
         [Fact]
@@ -497,7 +511,8 @@ namespace DORDENOR.Tests
                 row.Cells["H2O"].Value = "3";
                 App.Click(form.Controls.OfType<Button>().First(b => b.Text == "저장"));
             });
-            Assert.Contains("1 건 저장되었습니다.", App.Shown(() => App.Click("btnMineral")));
+            // The lab enters the results.
+            Carrier.AsUser(() => Assert.Contains("1 건 저장되었습니다.", App.Shown(() => App.Click("btnMineral"))), "lab");
             Carrier.Checked();
             var saved = Carrier.Rows("SELECT Cu, H2O, Ni FROM TB_Shipment WHERE lot = @p0", lot).Rows[0];
             Assert.Equal(new object[] { "12.5", "3", DBNull.Value }, saved.ItemArray);
@@ -594,6 +609,7 @@ namespace DORDENOR.Tests
                 var shown = viewer.Controls.OfType<TextBox>().Single().Lines;
                 Assert.Equal(2, shown.Length);
                 Assert.Contains("[" + photo.Length + " bytes]", shown[0]);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form is ShowProcessBar);
             });
             Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(AlfaOmega).Assembly.Location), "BatteryShipment.rdlc")));
         }
