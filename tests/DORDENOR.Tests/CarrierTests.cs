@@ -43,19 +43,23 @@ namespace DORDENOR.Tests
         });
 
         static Exception formError;
+        static readonly System.Collections.Generic.List<Form> handled = new System.Collections.Generic.List<Form>();
 
         /// <summary>Handles the next form of the type once the harness saw it, outside its watch so that
         /// the message boxes the form shows are answered; closes the form if still open.</summary>
         public static void On(string type, Action<Form> handle) => App.OnForm[type] = f => f.BeginInvoke(new Action(() =>
         {
+            handled.Add(f);
             try { handle(f); }
             catch (Exception e) { formError = e; }
             if (!f.IsDisposed && f.Visible) f.Close();
         }));
 
-        /// <summary>Throws what went wrong in a form handler.</summary>
+        /// <summary>Disposes the forms handled (under Mono a form left to the finalizer lays out its
+        /// owner when the test domain unloads, and fails there); throws what went wrong in a handler.</summary>
         public static void Checked()
         {
+            App.Ui(() => { handled.ForEach(f => f.Dispose()); handled.Clear(); });
             var e = formError;
             formError = null;
             if (e != null) throw new Exception(e.Message, e);
@@ -130,8 +134,10 @@ namespace DORDENOR.Tests
         }
     }
 
-    public class CarrierRegisterTests
+    public class CarrierRegisterTests : IDisposable
     {
+        public void Dispose() => Carrier.Checked();
+
         /// <summary>The 직출하등록 tab open, its output camera at an address, the form filled for one carrier.</summary>
         static (string customer, string product, string header, string truck) Prepare(string carrier = "007")
         {
@@ -346,8 +352,10 @@ namespace DORDENOR.Tests
 
 namespace DORDENOR.Tests
 {
-    public class CarrierHistoryTests
+    public class CarrierHistoryTests : IDisposable
     {
+        public void Dispose() => Carrier.Checked();
+
         /// <summary>Two shipments of a new customer and product today, one the day before; the history
         /// tab open on today's row of the customer.</summary>
         static (string customer, string product, string truck) Listed(byte[] photo = null)
@@ -550,8 +558,10 @@ namespace DORDENOR.Tests
 
 namespace DORDENOR.Tests
 {
-    public class CarrierReportTests
+    public class CarrierReportTests : IDisposable
     {
+        public void Dispose() => Carrier.Checked();
+
         [Fact]
         public void FilteringTheAssayListByProductShowsOnlyItsAssayedShipments()
         {
@@ -615,8 +625,10 @@ namespace DORDENOR.Tests
         }
     }
 
-    public class WeighingCertificateTests
+    public class WeighingCertificateTests : IDisposable
     {
+        public void Dispose() => Carrier.Checked();
+
         static (string customer, string date, byte[] pdf) Certificate(byte[] png)
         {
             string s = Carrier.Suffix();
