@@ -19,7 +19,9 @@ namespace DORDENOR.Tests
         public static string Today => DateTime.Now.ToString("yyyy-MM-dd");
         public static string Now => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
-        public static string Suffix() => (DateTime.Now.Ticks / 10000 % 10000000).ToString("0000000");
+        static int count;
+
+        public static string Suffix() => (DateTime.Now.Ticks / 10000 % 1000000).ToString("000000") + (++count % 100).ToString("00");
 
         public static DataTable Rows(string sql, params object[] args)
         {
@@ -186,7 +188,7 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
-        public void ChoosingTheStorageListsTheStorages()
+        public void ChoosingTheStorageFillsItFromTheStorageList()
         {
             string storage = "창고" + Carrier.Suffix();
             Carrier.Exec("INSERT INTO TB_Storage(name) VALUES(@p0)", storage);
