@@ -12,7 +12,7 @@ CREATE TABLE TB_Weight (
     item        nvarchar(100),
     weight      varchar(20),
     stock       varchar(20),
-    lotinweight varchar(20),
+    lotinweight varchar(20) DEFAULT '0',
     price       varchar(20),
     photo       varbinary(max),
     photo2      varbinary(max),
