@@ -297,7 +297,7 @@ namespace DORDENOR.Tests
                 App.Ui(() => App.Click("btnBoard"));
                 Assert.Equal("TEST", Login.gStrSite);
                 Assert.Equal("TEST", App.Get<Button>("btnBoard").Text);
-                var today = App.Rows("TEST", "SELECT SUM(CONVERT(int, weight)) FROM TB_Weight WHERE date LIKE @p0 AND supplier != '재파쇄대기'", now.ToString("yyyy-MM-dd") + "%");
+                var today = App.Rows("TEST", "SELECT SUM(CONVERT(int, weight)) FROM TB_Weight WHERE date LIKE @p0 AND ISNULL(supplier, '') != '재파쇄대기'", now.ToString("yyyy-MM-dd") + "%");
                 Assert.Equal(Convert.ToDouble(today.Rows[0][0]), Column("chartDay", now.ToString("yyyy-MM-dd")));
             }
             finally { Report.BackToIncheon(); }
