@@ -99,6 +99,10 @@ namespace DORDENOR.Tests
             Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300);
             App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, spec, weight, truck, bag, label, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', 'BM1', '45', '12가3456', '1', 'S1', '40', '5')", "배터리고객" + s);
             App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date) VALUES (@p0, @p1, @p2, 'Y', '70', '2026-10-05 14:00')", "직출품" + s, "직출고객" + s, "직출공급" + s);
+            App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-05 11:00', 'PCB', '고철', '30', '34나5678', '2', 'PL')", "PCB고객" + s);
+            App.Exec("인천", "INSERT INTO TB_Weight (date, outdate, site, lot, label, supplier, item, weight, stock, lotinweight, price, direct, forwarding) VALUES ('2026-10-05 12:00', '2026-10-05 12:00', '인천', @p0, @p0, @p1, @p2, '25', '0', '0', '10', 'Y', @p3)",
+                "D" + s, "직매입" + s, "직매품" + s, "직매출" + s);
+            App.Exec("인천", "INSERT INTO TB_ProductSum (item, date, site, fe) VALUES (@p0, '2026-10-05 15:00', '인천', 12)", "현황제품" + s);
             App.Ui(() => App.Click("btnDayProd"));
             Report.ClickRow("dGvRpt", "2026-10-05");
 
@@ -107,6 +111,9 @@ namespace DORDENOR.Tests
             Assert.Contains("배터리고객" + s + "\t40\t5\t0", Report.Text("dGvRptShipB"));
             Assert.Contains("직출품" + s + "\t직출고객" + s + "\t직출공급" + s + "\t70", Report.Text("dGvDirShipB"));
             App.Ui(() => Assert.Equal("출하처", Report.Grid("dGvDirShipB").Columns[1].Name));
+            Assert.Contains("PCB고객" + s + "\t10-05 11:00\t고철\t30\tPL\t2\t34나5678", Report.Text("dGvRptShip"));
+            Assert.Contains("직매품" + s + "\t직매입" + s + "\t직매출" + s + "\t25", Report.Text("dGvDirShip"));
+            Assert.Contains("현황제품" + s + "\t\t\t\t\t\t12\t", Report.Text("dGvRptProdStock2"));
         }
 
         [Fact]
@@ -152,14 +159,17 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
-        public void CopyPutsTheRawStockOnTheClipboard()
+        public void CopyPutsTheRawStockAndTheProductStockOnTheClipboard()
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-07 09:00", "2026-10-07 10:00", "복사공급" + s, "복사품목" + s, 600, 100);
+            App.Exec("인천", "INSERT INTO TB_ProductSum (item, date, site, fe) VALUES (@p0, '2026-10-07 11:00', '인천', 3)", "복사제품" + s);
             App.Ui(() => App.Click("btnDayProd"));
             Report.ClickRow("dGvRpt", "2026-10-07");
             App.Ui(() => App.Click("btnCopyDailyMtrlStock"));
             Assert.Contains("복사품목" + s, Report.ClipboardText());
+            App.Ui(() => App.Click("btnCopyPDDailyPS"));
+            Assert.Contains("복사제품" + s, Report.ClipboardText());
         }
 
         [Fact]
@@ -234,29 +244,67 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
-        public void CopyPutsTheDaysIntakeOnTheClipboard()
+        public void EachCopyButtonPutsItsTableOfTheDayOnTheClipboard()
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-10 09:00", "2026-10-10 10:00", "일지복사" + s, "일지복품" + s, 200, 0);
+            App.Exec("인천", "INSERT INTO TB_ProductList (plot, date, item, site, fe) VALUES ('CP2026101001', '2026-10-10 11:00', @p0, '인천', '40')", "일지생산" + s);
+            App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-10 12:00', 'PCB', '고철', '20', '트럭', '1', 'L')", "일지출하" + s);
+            App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date, outdate) VALUES ('직품', @p0, '직공급', 'Y', '15', '2026-10-10 13:00', '2026-10-10 13:00')", "일지직출" + s);
             App.Ui(() => App.Click("btnDailyRpt"));
             Report.ClickRow("dGvRptDate", "2026-10-10");
-            App.Ui(() => App.Click("btnCopyDailyInput"));
-            Assert.Contains("일지복사" + s, Report.ClipboardText());
+            // 투입 (dGvRptLotIn) is never filled: its button copies nothing.
+            foreach (var (button, text) in new[] { ("btnCopyDailyInput", "일지복사" + s), ("btnCopyPDDailyP", "일지생산" + s), ("btnCopyPDDailyLM", ""),
+                ("btnCopyPDDailyMS", "일지복품" + s), ("btnCopyPDDailyShip", "일지출하" + s), ("btnCopyPDDailyDS", "일지직출" + s) })
+            {
+                App.Ui(() => Clipboard.Clear());
+                App.Ui(() => App.Click(button));
+                if (text == "") Assert.True(string.IsNullOrEmpty(Report.ClipboardText()), button);
+                else Assert.Contains(text, Report.ClipboardText());
+            }
         }
     }
 
     public class DashboardTests
     {
-        /// <summary>The value of the chart's "입고" column whose label is the given period (0 when there is none).</summary>
-        static double Column(string chart, string label)
+        /// <summary>The value of the chart's column of the series whose label is the given period (0 when there is none).</summary>
+        static double Column(string chart, string label, string name = "입고")
         {
             double value = 0;
             App.Ui(() =>
             {
-                var series = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(chart).Series["입고"];
+                var series = App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(chart).Series[name];
                 value = series.Points.Where(p => p.AxisLabel == label).Select(p => p.YValues[0]).FirstOrDefault();
             });
             return value;
+        }
+
+        /// <summary>The number in a cell of the grid's row whose first cell is the key (0 when there is none).</summary>
+        static double Cell(string grid, string key, int column)
+        {
+            string text = null;
+            App.Ui(() => text = Report.Grid(grid).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == key)
+                .Select(r => Convert.ToString(r.Cells[column].Value)).FirstOrDefault());
+            return string.IsNullOrEmpty(text) ? 0 : double.Parse(text);
+        }
+
+        [Fact]
+        public void TheBoardAddsTheDaysInputProductionAndShipmentAndTheStocks()
+        {
+            var s = Report.Sfx();
+            var now = DateTime.Now;
+            string day = now.ToString("yyyy-MM-dd"), time = now.ToString("yyyy-MM-dd HH:mm"), month = now.ToString("yyyy-MM");
+            Func<double[]> read = () => new[] { Column("chartProdDay", day, "투입PCB"), Column("chartProdDay", day, "생산PCB"), Column("chartProdDay", day, "출하PCB"),
+                Cell("dGvDashShip", "고철", 1), Cell("dGvDashProd", "고철", 1), Cell("dGvDashMrtl", month, 2) };
+            Report.Open("대시보드");
+            var before = read();
+            App.Exec("인천", "INSERT INTO TB_LotinHis (date, lot, label, item, weight, lotinweight, stock, site, lotindate) VALUES (@p0, 'L', @p1, '대시투입', '11', '11', '0', '인천', @p0)", time, "B" + s);
+            App.Exec("인천", "INSERT INTO TB_ProductList (plot, date, item, site, fe) VALUES (@p0, @p1, '대시생산', '인천', '13')", "CP" + s, time);
+            App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, @p1, 'PCB', '고철', '17', '트럭', '1', 'L')", "대시출하" + s, time);
+            App.Exec("인천", "INSERT INTO TB_ProductSum (item, date, site, fe) VALUES (@p0, @p1, '인천', 19)", "대시재고" + s, time);
+            Report.Intake("인천", time, null, "대시원료" + s, "대시원품" + s, 23, 0);
+            Report.Open("대시보드");
+            Assert.Equal(new double[] { 11, 13, 17, 17, 19, 23 }, read().Zip(before, (a, b) => a - b));
         }
 
         [Fact]
@@ -416,6 +464,10 @@ namespace DORDENOR.Tests
             var list = Report.Text("dGvMtrlProduct");
             Assert.Contains("거래품명" + s, list);
             Assert.DoesNotContain("다른품명" + s, list);
+            App.Ui(() => App.Click("btnInit100"));
+            list = Report.Text("dGvMtrlProduct");
+            Assert.Contains("거래품명" + s, list);
+            Assert.Contains("다른품명" + s, list);
             try
             {
                 Report.ClickRow("dGvMtrlProduct", "거래품명" + s, 1);
