@@ -495,14 +495,21 @@ namespace DORDENOR.Tests
         public void APlainUserMayNotChangeItemsOrCategoriesOnAWorkSite()
         {
             var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_CatRawmtrl (name) VALUES (@p0)", "있는분류" + s);
+            App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, gubun, price, domeinter, [use]) VALUES (@p0, @p1, '원자재', '5', '국내외', 'Y')", "있는분류" + s, "있는품명" + s);
             Report.Open("기준정보품목");
+            Report.ClickRow("dGvMrtlCat", "있는분류" + s);
+            Report.ClickRow("dGvMtrlProduct", "있는품명" + s, 1);
             Set("textMtrlCat", "권한분류" + s);
-            Set("tBxCat1", "권한분류" + s);
             Set("tBxName1", "권한품명" + s);
-            var shown = Report.AsUser(() => { App.Click("btnCatReg"); App.Click("btnRegProd1"); App.Click("btnUse2"); });
-            Assert.Equal(3, shown.Count(m => m.Contains("권한이 없습니다")));
+            Set("tBxPrice1", "9");
+            var buttons = new[] { "btnCatReg", "btnCatUpdate", "btnCatDel", "btnRegProd1", "btnUpdProd1", "btnDelProd1", "btnUse2", "btnNonUse2" };
+            var shown = Report.AsUser(() => { foreach (var b in buttons) App.Click(b); });
+            Assert.Equal(buttons.Length, shown.Count(m => m.Contains("권한이 없습니다")));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "권한분류" + s));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TB_CatRawmtrl WHERE name = @p0", "있는분류" + s));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE name = @p0", "권한품명" + s));
+            Assert.Equal(new object[] { "5", "Y" }, App.Rows("인천", "SELECT price, [use] FROM TB_Rawmtrl WHERE name = @p0", "있는품명" + s).Rows[0].ItemArray);
         }
     }
 
@@ -574,6 +581,22 @@ namespace DORDENOR.Tests
             {
                 App.Ui(() => { App.Get<CheckBox>("cBxUse").Checked = false; App.Get<CheckBox>("cBxNonUse").Checked = false; });
             }
+        }
+
+        [Fact]
+        public void APlainUserMayNotRenameDeleteClearOrMarkCustomersOnAWorkSite()
+        {
+            var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_Customer (customer, president, gubun, [use]) VALUES (@p0, '대표', '매입처', 'Y')", "권한고객" + s);
+            Report.Open("기준정보고객");
+            Report.ClickRow("dGvAllCus", "권한고객" + s);
+            Set("tBxCusName", "권한새이름" + s);
+            var buttons = new[] { "btnCusUpd", "btnCusDel", "btnCusInit", "btnUse", "btnNonUse" };
+            var shown = Report.AsUser(() => { foreach (var b in buttons) App.Click(b); });
+            Assert.Equal(buttons.Length, shown.Count(m => m.Contains("권한이 없습니다")));
+            Assert.Equal(new object[] { "대표", "매입처", "Y" }, Customer("권한고객" + s)[0].ItemArray);
+            Assert.Equal(0, Customer("권한새이름" + s).Count);
+            Assert.Equal("권한새이름" + s, App.Get<TextBox>("tBxCusName").Text);
         }
 
         [Fact]
