@@ -73,7 +73,7 @@ namespace DORDENOR
             // date is matched with LIKE against today's yyyy-MM-dd, so every row whose date text
             // contains today's date is listed. The site, sdate and edate parameters are not used
             // in this query.
-            string str = "SELECT date, supplier, item, label, weight, price FROM TB_Weight WHERE date LIKE '%' + @date + '%' ORDER BY date DESC, lot DESC, label DESC ";
+            string str = "SELECT date, supplier, item, label, weight, price, gubun FROM TB_Weight WHERE date LIKE '%' + @date + '%' ORDER BY date DESC, lot DESC, label DESC ";
 
             var cmd = new SqlCommand(str, Login.Conn);
             cmd = new SqlCommand(str, Login.Conn);
@@ -81,7 +81,7 @@ namespace DORDENOR
             var reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                string[] arr = { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString() };
+                string[] arr = { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString(), string.Empty, reader[6].ToString() };
                 dGvMtrl.Rows.Add(arr);
             }
             // The reader is closed only when the loop ends normally. An exception while reading

@@ -228,6 +228,50 @@ namespace DORDENOR.Tests
             App.Ui(() => Assert.DoesNotContain(Intake.Rows("dGvInvoice"), r => Intake.Cell(r, 2) == "품목A" + inv));
         }
 
+        /// <summary>A bag weighed for the invoice's container, as 입고등록 stores it.</summary>
+        static void SeedBag(string inv, string item, string sup, int kg, string label) =>
+            App.Exec("인천", "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, price, invoice, container) VALUES (@p0, '인천', @p1, @p1, @p2, @p3, @p4, @p4, '1000', @p5, 'CONT1')",
+                Intake.Today + " 10:00", label, sup, item, kg.ToString(), inv);
+
+        [Fact]
+        public void OpeningAnInvoiceShowsItsContainerTotalsAndComparesTheWeighedBagsPerItem()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U(), sup = "공급" + inv, item = "품목A" + inv;
+            SeedInvoice(inv, item, sup, 11000, "2025-02-03 10:11:12");
+            SeedInvoice(inv, "품목B" + inv, sup, 9000, "2025-02-03 10:11:12");
+            SeedBag(inv, item, sup, 5000, "A" + inv + "1");
+            SeedBag(inv, item, sup, 5250, "A" + inv + "2");
+            PickInvoice(inv, item);
+            App.Ui(() =>
+            {
+                Assert.Equal(new[] { "24,000", "20,000", "20" }, new[] { "tBxGross", "tBxNet", "tBxPallete" }.Select(Intake.Text));
+                Assert.Equal(new[] { Intake.Today + " " + sup + " " + item + " 2 10 10,250 11,000 -750", "합계   2 10 10,250 11,000 -750" },
+                    Intake.Rows("dGvInvoiceWeight").Select(r => string.Join(" ", Enumerable.Range(0, 8).Select(i => Intake.Cell(r, i)))));
+            });
+        }
+
+        [Fact]
+        public void TheInvoiceAndComparisonGridsAreCopiedAndSavedAsExcel()
+        {
+            Intake.Open("입고예정");
+            string inv = "INV" + Intake.U(), item = "품목" + inv;
+            SeedInvoice(inv, item, "공급" + inv, 11000, "2025-02-03 10:11:12");
+            SeedBag(inv, item, "공급" + inv, 700, "A" + inv + "1");
+            PickInvoice(inv, item);
+            var copied = new List<string>();
+            App.Ui(() => { foreach (var button in new[] { "btnCopyInvoiceInfo", "btnCopyInvoiceWeight" }) { App.Click(button); copied.Add(Clipboard.GetText()); } });
+            Assert.Contains(item + "\t" + inv + "\t", copied[0]);
+            Assert.Contains(item + "\t1\t10\t700\t11,000\t-10300", copied[1]);
+            foreach (var button in new[] { "btnExcelInvoiceInfo", "btnExcelInvoiceWeight" })
+            {
+                string file = Path.Combine(App.Work, button + inv + ".xlsx");
+                Intake.SaveAs(file);
+                Assert.Contains(App.Shown(() => App.Click(button)), m => m.Contains("엑셀로 저장되었습니다."));
+                Assert.Contains(File.ReadAllLines(file), l => l.Contains(button == "btnExcelInvoiceInfo" ? item + "\t" + inv : item + "\t1\t10"));
+            }
+        }
+
         [Fact]
         public void InvoicesAreFoundByDaySupplierAndItem()
         {
@@ -459,6 +503,80 @@ namespace DORDENOR.Tests
             App.Ui(() => App.Click("btnDelIn"));
             Assert.Empty(App.Rows("인천", "SELECT * FROM TB_Weight WHERE label = @p0", label).Rows);
             App.Ui(() => Assert.DoesNotContain(Intake.Rows("dGvMtrl"), r => Intake.Cell(r, 3) == label));
+        }
+
+        [Fact]
+        public void StartingFromAPlannedInvoiceFillsTheWeighingAndKeepsTheLotOfTheSameShipment()
+        {
+            OnReceiptLots(() =>
+            {
+                string u = Intake.U(), inv = "PLAN" + u, sup = "예정처" + u, item = "예정품목" + u;
+                App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, lot, item, supplier, pallet, gross, net, krw) VALUES (@p0, @p1, @p2, '0', @p3, @p4, 5, 1000, 900, 1800)",
+                    Intake.Today + " 08:00", inv, "C" + u, item, sup);
+                string lot = NextLot();
+                Intake.Open("입고등록");
+                Action pick = () => App.Ui(() => { Intake.Pick("dGvInvoiceList", 3, inv); App.Click("dGvInvoiceList"); });
+                pick();
+                App.Ui(() => Assert.Equal(new[] { sup, item, "1800", inv, "C" + u, lot },
+                    new[] { "textSupplier", "textItem", "textPrice", "tBxInvoiceNum2", "tBxInvoiceCon2", "tBxCurtInpuLot" }.Select(Intake.Text)));
+                App.Ui(() => Intake.Set("txtInWeight", "250"));
+                App.Shown(() => App.Click("btnOnlySave"));
+                pick();
+
+                App.Ui(() => Assert.Equal(lot, Intake.Text("tBxCurtInpuLot")));
+                Assert.Equal(new[] { inv + " C" + u + " " + lot + "01" }, Bags(sup).Select(r => r["invoice"] + " " + r["container"] + " " + r["label"]));
+            });
+        }
+
+        [Fact]
+        public void ClickingATodaysBagCopiesItsSupplierItemPriceLotAndKind()
+        {
+            string u = Intake.U(), lot = ("Q" + u + "0000000000").Substring(0, 11);
+            Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), lot, lot + "01", "재사용처" + u, "재사용품목" + u, 100, 100, "1300");
+            App.Exec("인천", "UPDATE TB_Weight SET gubun = 'B' WHERE label = @p0", lot + "01");
+            Intake.Open("입고등록");
+            App.Ui(() =>
+            {
+                var kinds = App.Get<GroupBox>("gBxInGubun").Controls.OfType<RadioButton>().ToList();
+                kinds.First(r => r.Text == "PCB").Checked = true;
+                Intake.Pick("dGvMtrl", 3, lot + "01");
+                App.Click("dGvMtrl");
+                Assert.Equal(new[] { "재사용처" + u, "재사용품목" + u, "1300", lot }, new[] { "textSupplier", "textItem", "textPrice", "tBxCurtInpuLot" }.Select(Intake.Text));
+                Assert.Equal("배터리", kinds.Single(r => r.Checked).Text);
+            });
+        }
+
+        [Fact]
+        public void ReprintingPrintsTheChosenBagsLabelAgain()
+        {
+            string u = Intake.U(), label = "R" + u;
+            Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), "R" + u, label, "재발행처" + u, "재발행품목" + u, 321, 321, "1200");
+            Intake.Open("입고등록");
+            App.Ui(() => App.Get<DataGridView>("dGvMtrl").ClearSelection());
+            Assert.Contains(App.Shown(() => App.Click("btnReprint")), m => m.Contains("라벨 재발행할 라벨을 클릭해 주세요"));
+            int printed = Printed.Length;
+            App.Ui(() => { Intake.Pick("dGvMtrl", 3, label); App.Click("btnReprint"); });
+
+            string text = Printed.Substring(printed);
+            Assert.Contains("업체 : 재발행처" + u, text);
+            Assert.Contains("중량 : 321 Kg 단가 : 1,200", text);
+            Assert.Contains("BARCODE " + label, text);
+        }
+
+        [Fact]
+        public void TheTruckButtonStartsTheNextLotAndCancelStepsBackForTheAdminOnly()
+        {
+            Intake.Open("입고등록");
+            string lot = Header + "2025010305";
+            string next = Header + "2025010306";
+            App.Ui(() => { Intake.Set("tBxCurtInpuLot", lot); App.Click("btnChangeCar"); });
+            App.Ui(() => Assert.Equal(next, Intake.Text("tBxCurtInpuLot")));
+            App.Ui(() => App.Click("btnCancelCar"));
+            App.Ui(() => Assert.Equal(lot, Intake.Text("tBxCurtInpuLot")));
+            foreach (var button in new[] { "btnChangeCar", "btnCancelCar" })
+                Assert.Contains(Intake.As("user", "인천", () => App.Click(button)), m => m.Contains("권한이 없습니다."));
+            App.Ui(() => Assert.Equal(lot, Intake.Text("tBxCurtInpuLot")));
+            Intake.Open("입고등록");
         }
 
         /// <summary>A key released in the box, as the box raises it.</summary>
