@@ -369,6 +369,38 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
+        public void AllBagsListsEveryBagAlsoThoseWithoutStock()
+        {
+            string lot = SeedLot("인천", "기판S", "100", "0");
+            string[] Shown() => App.Get<DataGridView>("dGvLotIn").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).Where(l => l.StartsWith(lot)).OrderBy(l => l).ToArray();
+            ShowBags(lot, "기판S", "반제품S");
+            App.Ui(() => Assert.Equal(new[] { lot + "01" }, Shown()));
+            Click("btnSup");
+            App.Ui(() => Assert.Equal(new[] { lot + "01", lot + "02" }, Shown()));
+        }
+
+        [Fact]
+        public void ChangingTheFeedDateShowsThatDaysLastProductionLotOrItsFirst()
+        {
+            string product = "제품" + Unique();
+            App.Exec("인천", "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES('2019-03-04 10:00', '공급사', 'L2019030407', '기판', '100', '100', '0', '2019-03-04 10:00:00', '인천', 'CP2019030407')");
+            App.Exec("인천", "INSERT INTO TB_ProductList(plot, date, item, site) VALUES('CP2019030407', '2019-03-04 10:00:00', @p0, '인천')", product);
+            Open("투입등록");
+            var shown = new[] { new DateTime(2019, 3, 4), new DateTime(2019, 3, 5) }.Select(day =>
+            {
+                string plot = null, prod = null;
+                App.Ui(() =>
+                {
+                    App.Get<DateTimePicker>("dTPLotIn").Value = day;
+                    (plot, prod) = (App.Get<TextBox>("tBxCurrentPLot").Text, App.Get<TextBox>("tBxLotinProd").Text);
+                });
+                return (plot, prod);
+            }).ToList();
+            App.Ui(() => App.Get<DateTimePicker>("dTPLotIn").Value = DateTime.Now);
+            Assert.Equal(new[] { ("CP2019030407", product), ("CP2019030501", "") }, shown);
+        }
+
+        [Fact]
         public void CancellingAFeedPutsTheBagBackInStockAndTakesItOutOfTheLot()
         {
             string lot = SeedLot("인천", "기판Q", "0");
@@ -446,6 +478,23 @@ namespace DORDENOR.Tests
         {
             Open("제품등록");
             App.Ui(() => { Pick("dGvProducts", 1, plot); Click("dGvProducts"); });
+        }
+
+        [Fact]
+        public void SelectingAProductionLotShowsItsInputItsGradesAndItsBags()
+        {
+            string product = "제품" + Unique();
+            string plot = SeedProductionLot("인천", product);
+            App.Exec("인천", "UPDATE TB_ProductList SET fe = '30' WHERE plot = @p0", plot);
+            App.Exec("인천", "INSERT INTO TB_ProductBag(date, plot, category, item, weight, label, site) VALUES('2020-01-01 10:00', @p0, @p1, '고철', 30, @p2, '인천')", plot, product, "CBF" + plot);
+            SelectProductionLot(plot);
+            string Row(DataGridViewRow r, int n) => string.Join(" ", Enumerable.Range(0, n).Select(i => r.Cells[i].FormattedValue));
+            App.Ui(() =>
+            {
+                Assert.Equal(new[] { "공급사 기판 1,000 100", " 합계 1,000" }, App.Get<DataGridView>("dGvProductDetail").Rows.Cast<DataGridViewRow>().Select((r, i) => Row(r, i == 0 ? 4 : 3)));
+                Assert.Equal("30", App.Get<TextBox>("tBxFe").Text);
+                Assert.Equal(new[] { plot + " 고철 30 CBF" + plot }, App.Get<DataGridView>("dGvProductBag").Rows.Cast<DataGridViewRow>().Select(r => Row(r, 4)));
+            });
         }
 
         [Fact]

@@ -576,6 +576,19 @@ namespace DORDENOR.Tests
             foreach (var button in new[] { "btnChangeCar", "btnCancelCar" })
                 Assert.Contains(Intake.As("user", "인천", () => App.Click(button)), m => m.Contains("권한이 없습니다."));
             App.Ui(() => Assert.Equal(lot, Intake.Text("tBxCurtInpuLot")));
+
+            // with no lot in the box the truck change follows today's newest bag
+            OnReceiptLots(() =>
+            {
+                string last = Header + DateTime.Now.ToString("yyyyMMdd") + "90", u = Intake.U();
+                Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), last, last + "01", "차량처" + u, "차량품목" + u, 10, 10);
+                try
+                {
+                    App.Ui(() => { Intake.Set("tBxCurtInpuLot", ""); App.Click("btnChangeCar"); });
+                    App.Ui(() => Assert.Equal(last.Substring(0, 9) + "91", Intake.Text("tBxCurtInpuLot")));
+                }
+                finally { App.Exec("인천", "DELETE FROM TB_Weight WHERE label = @p0", last + "01"); }
+            });
             Intake.Open("입고등록");
         }
 
