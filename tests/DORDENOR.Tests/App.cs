@@ -54,7 +54,15 @@ namespace DORDENOR.Tests
             Environment.CurrentDirectory = Work;
             File.WriteAllBytes(@"C:\Program Files (x86)\VideoLAN\VLC\libvlc.dll", new byte[0]);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nophoto.jpg"), Path.Combine(Work, "nophoto.jpg"), true);
-            EventHandler stop = (s, e) => servers.ForEach(p => { try { p.Kill(); } catch { } });
+            EventHandler stop = (s, e) =>
+            {
+                // When the run ends, Mono exits the UI thread's message loop through Application.Exit;
+                // the program's FormClosing handler would call it again, then kill the runner itself.
+                if (main != null)
+                    typeof(Form).GetEvent("FormClosing").RemoveEventHandler(main,
+                        Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "ListWareHouse_FormClosing"));
+                servers.ForEach(p => { try { p.Kill(); } catch { } });
+            };
             AppDomain.CurrentDomain.ProcessExit += stop;
             AppDomain.CurrentDomain.DomainUnload += stop;
 
