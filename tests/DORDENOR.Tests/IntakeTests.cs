@@ -30,6 +30,21 @@ namespace DORDENOR.Tests
             else App.Select(tab);
         });
 
+        /// <summary>A tab's site button goes 인천 → TEST → 충주 → 인천, each on its own server and catalog.</summary>
+        public static void SiteButtonCycles(string tab, string button)
+        {
+            Open(tab);
+            try
+            {
+                var sites = new List<string>();
+                for (int i = 0; i < 3; i++)
+                    App.Ui(() => { App.Click(button); sites.Add(Text(button) + "/" + Login.gStrSite + "/" + Login.Conn.Database); });
+                Assert.Equal(new[] { "TEST/TEST/TEST", "충주/충주/VELVIVIO", "인천/인천/VELVIVIO" }, sites);
+                Assert.Equal(App.Servers["인천"], Login.Conn.DataSource);
+            }
+            finally { Login.connectDB("인천"); Login.gStrSite = "인천"; }
+        }
+
         public static void Field(string name, object value) =>
             typeof(AlfaOmega).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(App.Main, value);
 
@@ -325,16 +340,7 @@ namespace DORDENOR.Tests
         [Fact]
         public void TheSiteButtonCyclesInchonTestChungju()
         {
-            Intake.Open("입고예정");
-            try
-            {
-                var sites = new List<string>();
-                for (int i = 0; i < 3; i++)
-                    App.Ui(() => { App.Click("btnSchSite"); sites.Add(Intake.Text("btnSchSite") + "/" + Login.gStrSite + "/" + Login.Conn.Database); });
-                Assert.Equal(new[] { "TEST/TEST/TEST", "충주/충주/VELVIVIO", "인천/인천/VELVIVIO" }, sites);
-                Assert.Equal(App.Servers["인천"], Login.Conn.DataSource);
-            }
-            finally { Login.connectDB("인천"); Login.gStrSite = "인천"; }
+            Intake.SiteButtonCycles("입고예정", "btnSchSite");
         }
     }
 
@@ -882,15 +888,7 @@ namespace DORDENOR.Tests
         [Fact]
         public void TheSiteButtonCyclesTheSites()
         {
-            Intake.Open("입고내역");
-            try
-            {
-                var sites = new List<string>();
-                for (int i = 0; i < 3; i++)
-                    App.Ui(() => { App.Click("btnInComeHis"); sites.Add(Intake.Text("btnInComeHis") + "/" + Login.gStrSite + "/" + Login.Conn.Database); });
-                Assert.Equal(new[] { "TEST/TEST/TEST", "충주/충주/VELVIVIO", "인천/인천/VELVIVIO" }, sites);
-            }
-            finally { Login.connectDB("인천"); Login.gStrSite = "인천"; }
+            Intake.SiteButtonCycles("입고내역", "btnInComeHis");
         }
     }
 
