@@ -241,9 +241,10 @@ namespace DORDENOR
                     string sDate = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd HH:mm:ss").Substring(0, 10);
                     string date1 = DateTime.Now.AddDays(0).ToString("yyyyMMdd");
 
-                    sql = "SELECT COUNT(*) FROM TB_Weight WHERE plot LIKE  '%' + @date + '%'  AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ";
+                    sql = "SELECT COUNT(*) FROM TB_Weight WHERE plot LIKE  '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ";
                     SqlCommand cmd = new SqlCommand(sql, Login.Conn);
                     cmd.Parameters.AddWithValue("@date", date1);
+                    cmd.Parameters.AddWithValue("@plot", plot2);
                     string temp = string.Empty;
                                     
                     if (cmd.ExecuteScalar().ToString()== "0" )
@@ -252,6 +253,9 @@ namespace DORDENOR
                     }
                     else
                     {
+                        // Today's top lot of this kind + 1, as the other branch does.
+                        cmd.CommandText = "SELECT top 1 plot FROM TB_Weight WHERE plot LIKE '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ORDER BY plot DESC";
+                        temp = System.Text.RegularExpressions.Regex.Replace(cmd.ExecuteScalar().ToString(), "\\D", "");
                         int plot = 1 + int.Parse(temp.ToString());
                         plot2 = plot2 + plot.ToString("00");
                     }
@@ -768,7 +772,7 @@ namespace DORDENOR
             tCost = dtBm1 + dtBm2 + dtBm3 + dtBm4 + dtBm5 + dtBm6 + dtAl + dtCu + dtMix + dtSep + dtFE + dtDust;
 
             float prodCost = gProdCost / gLotinWeight / (tCost / gLotinWeight);
-            tBxProdCost.Text = prodCost.ToString();
+            textProdCostB.Text = prodCost.ToString();
 
             dtAl1 = string.IsNullOrWhiteSpace(tBxAL.Text) ? "0" : tBxAL.Text;
             dtCu1 = string.IsNullOrWhiteSpace(tBxCU.Text) ? "0" : tBxCU.Text;
@@ -857,7 +861,6 @@ namespace DORDENOR
                 var date1 = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd");
                 date1 = "2025-01-01";
                 var date2 = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
-                date2 = "2025-12-31";
 
                 gridProductBInit();
                 gridProductBLoad(string.Empty, date1, date2);

@@ -878,6 +878,8 @@ namespace DORDENOR
 
             gridProdRawStock(null, null, null);
 
+            gridRptProd(null, strDate, null);
+            gridRptProdStock(null, strDate, null);
             gridRptProdStock2(null, strDate, null);
             gridRptProdRaw(gStrPlot, strDate, string.Empty);
 

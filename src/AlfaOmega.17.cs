@@ -291,8 +291,6 @@ namespace DORDENOR
             string sEndDate;
             sEndDate = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
 
-            sEndDate = "2025-12-31";
-
             gridProdRpt(sStartDate, sEndDate);
         }
 
@@ -330,7 +328,6 @@ namespace DORDENOR
             sStartDate = "2025-01-01";
             string sEndDate = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
 
-            sEndDate = "2025-12-31";
             gridProdRpt(sStartDate, sEndDate);
         }
 

@@ -261,15 +261,9 @@ namespace DORDENOR
             }
             else
             {
-                // Rows are removed from the end toward the start so removal never shifts the index
-                // of a row not yet checked.
-                for (int i = dGvMix.Rows.Count - 1; i >= 0; i--)
-                {
-                    if (dGvMix.Rows[i].Selected == true)
-                    {
-                        dGvMix.Rows.Remove(dGvMix.Rows[i]);
-                    }
-                }
+                // The selected rows are collected first, so a row the grid selects after a removal
+                // is not removed too.
+                removeSelectedRows(dGvMix);
             }
         }
 
@@ -341,11 +335,10 @@ namespace DORDENOR
             }
 
             string strLabel = dGvLotinHis.Rows[rowCount].Cells[8].FormattedValue.ToString();
-            string strWeight = dGvLotinHis.Rows[rowCount].Cells[5].FormattedValue.ToString();
+            string strWeight = dGvLotinHis.Rows[rowCount].Cells[5].FormattedValue.ToString().Replace(",", "");
             string strPlot = dGvLotinHis.Rows[rowCount].Cells[2].FormattedValue.ToString();
 
-            // Throws if the weight cell is not a plain integer, for example when it shows
-            // thousands separators, before any table is changed.
+            // The grid shows thousands separators, which are removed above before parsing.
             int weight = int.Parse(strWeight);
             
             // Cancelling an input restores the bag's full weight as stock and detaches it from its
@@ -383,7 +376,6 @@ namespace DORDENOR
             }
             else
             {
-                string item = tBxProdName1.Text;
                 // Blank composition fields are stored as "0" rather than empty text.
                 string pi12up = string.IsNullOrWhiteSpace(tBxUpdProd12high.Text) ? "0" : tBxUpdProd12high.Text;
                 string pi12down = string.IsNullOrWhiteSpace(tBxUpdProd12down.Text) ? "0" : tBxUpdProd12down.Text;
@@ -397,7 +389,7 @@ namespace DORDENOR
                 
                 string strSql = "UPDATE TB_ProductList SET pi12up = @pi12up, pi12down = @pi12down, pi12downdrum = @pi12drum"
                               + ", allow = @allow, alhigh = @alhigh, fe = @fe, magnetfe = @magnetfe"
-                              + ",capacitor = @capacitor, zinc = @zinc WHERE item = @item ";
+                              + ",capacitor = @capacitor, zinc = @zinc WHERE plot = @plot ";
 
                 SqlCommand cmdSql = new SqlCommand(strSql, Login.Conn);
                 cmdSql.Parameters.AddWithValue("@pi12up", pi12up);
@@ -409,7 +401,8 @@ namespace DORDENOR
                 cmdSql.Parameters.AddWithValue("@magnetfe", magnetfe);
                 cmdSql.Parameters.AddWithValue("@capacitor", capacitor);
                 cmdSql.Parameters.AddWithValue("@zinc", zinc);
-                cmdSql.Parameters.AddWithValue("@item", item);
+                // Only the selected lot is corrected; its plot is in cell 1 of the history row.
+                cmdSql.Parameters.AddWithValue("@plot", dGvProdHistory.SelectedRows[0].Cells[1].FormattedValue.ToString());
                 cmdSql.ExecuteNonQuery();
 
                 string dtp1, dtp2;
@@ -514,8 +507,6 @@ namespace DORDENOR
             dt = dt.AddDays(+1);
             string dtp2 = dt.ToString("yyyy-MM-dd");
 
-            // The weekly report ends at a fixed year-end date instead of tomorrow.
-            dtp2 = "2025-12-31";
             gridProdRpt2(dtp1, dtp2);
         }
 

@@ -329,17 +329,18 @@ namespace DORDENOR
                 decimal decUsd = 0;
                 decimal decExch = 0;
                 int nKrw = 0;
-                // A non-zero KRW amount entered by hand wins. Otherwise KRW is derived as USD
-                // times the exchange rate and written back into the box. For example, 1500.25 ×
-                // 1350 = 2025337.5, and Math.Round (round-half-to-even) gives 2025338.
+                // USD and the rate are kept as typed. A non-zero KRW amount entered by hand wins.
+                // Otherwise KRW is derived as USD times the exchange rate and written back into
+                // the box. For example, 1500.25 × 1350 = 2025337.5, and Math.Round
+                // (round-half-to-even) gives 2025338.
+                decimal.TryParse(strUsd, out decUsd);
+                decimal.TryParse(strExch, out decExch);
                 if (strKrw != "0" && !string.IsNullOrWhiteSpace(strKrw))
                 {
                     int.TryParse(strKrw, out nKrw);
                 }
                 else
                 {
-                    decimal.TryParse(strUsd, out decUsd);
-                    decimal.TryParse(strExch, out decExch);
                     // USD with no exchange rate is refused. USD of 0 is allowed and gives KRW 0.
                     if (decUsd != 0M && decExch == 0M)
                     {
@@ -507,14 +508,14 @@ namespace DORDENOR
             int nKrw = 0;
             try
             {
+                decimal.TryParse(strUsd, out decUsd);
+                decimal.TryParse(strExch, out decExch);
                 if (strKrw != "0" && !string.IsNullOrWhiteSpace(strKrw))
                 {
                     int.TryParse(strKrw, out nKrw);
                 }
                 else
                 {
-                    decimal.TryParse(strUsd, out decUsd);
-                    decimal.TryParse(strExch, out decExch);
                     if (decUsd != 0M && decExch == 0M)
                     {
                         MessageBox.Show("환율과 USD를 입력해 주세요.");

@@ -369,7 +369,7 @@ namespace DORDENOR
         {
             if (dgvIvtryCus.SelectedRows.Count == 0) return;
 
-            string strItem = string.Empty, strDatetime = string.Empty;
+            string strItem = string.Empty;
             int strRow = -1;
             string strQuery = string.Empty;
 
@@ -388,20 +388,18 @@ namespace DORDENOR
             {
                 strRow = item.Index;
                 strItem = dgvIvtryCus.Rows[strRow].Cells[0].FormattedValue.ToString();
-                strDatetime = dgvIvtryCus.Rows[strRow].Cells[1].FormattedValue.ToString();
 
-                // Cell 0 of this grid is bound as the supplier and cell 1 as the date; both must
-                // equal the stored text.
-                strQuery += "UPDATE TB_Weight SET lotinweight = weight, stock = '0' where date = @date" + paramIndex + " AND supplier = @supplier" + paramIndex + ";";
-                cmd.Parameters.AddWithValue("@date" + paramIndex, strDatetime);
+                // Cell 0 of this grid is the supplier; its bags of the selected item (@item, added
+                // below) that are still in stock are written off.
+                strQuery += "UPDATE TB_Weight SET lotinweight = weight, stock = '0' where item = @item AND supplier = @supplier" + paramIndex + " AND stock != '0';";
                 cmd.Parameters.AddWithValue("@supplier" + paramIndex, strItem);
                 paramIndex++;
             }
             cmd.CommandText = strQuery;
             cmd.Connection = Login.Conn;
 
-            // The item row selected before the update is remembered so the detail grid can be
-            // reloaded for it.
+            // The item row selected before the update is the item written off, and is remembered so
+            // the detail grid can be reloaded for it.
             strRow = -1;
             string strRowItem = string.Empty;
             DataGridViewSelectedRowCollection selecteditem1 = dGvRmInventory.SelectedRows;
@@ -410,6 +408,7 @@ namespace DORDENOR
                 strRow = item.Index;
                 strRowItem = dGvRmInventory.Rows[strRow].Cells[0].FormattedValue.ToString();
             }
+            cmd.Parameters.AddWithValue("@item", strRowItem);
 
             if (cmd.ExecuteNonQuery() > 0)
             {

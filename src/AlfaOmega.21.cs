@@ -284,12 +284,12 @@ namespace DORDENOR
                         case "AH":
                             strAssayTmp = "CAH";
                             strHalfProd = "륨고가";
-                            strProdWeightFile = "allow";
+                            strProdWeightFile = "alhigh";
                             break;
                         case "AL":
                             strAssayTmp = "CAL";
                             strHalfProd = "륨저가";
-                            strProdWeightFile = "alhigh";
+                            strProdWeightFile = "allow";
                             break;
                         case "FE":
                             strAssayTmp = "CBF";
@@ -645,7 +645,7 @@ namespace DORDENOR
             }
 
             if (id == -1) return;
-            this.dGvShipment.Rows.Clear();
+            gridShipmentInit();
             string strCategory = this.dGvDirectBatShip.Rows[id].Cells[0].FormattedValue.ToString();
             string strSupplier = this.dGvDirectBatShip.Rows[id].Cells[1].FormattedValue.ToString();
             string strDate = this.dGvDirectBatShip.Rows[id].Cells[2].FormattedValue.ToString();

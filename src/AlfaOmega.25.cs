@@ -326,7 +326,8 @@ namespace DORDENOR
         #endregion
 
         /// <summary>
-        /// Pie of the day's output per grade for the small 생산일지 chart (chartDailyProd). Unlike
+        /// Pie per grade for the small charts: the day's output on 생산일지 (chartDailyProd), and
+        /// the stock and shipments on 생산현황 (chartDailyProdStock, chartDailyShipment). Unlike
         /// DrawPieProdChart, the keys already end in " : ", grades with no output are left out, and
         /// the chart's own area, title and a legend on the right are kept for the small panel.
         /// </summary>

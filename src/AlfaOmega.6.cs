@@ -265,6 +265,7 @@ namespace DORDENOR
                 item_kind.Add("아연 : ", int.Parse(sData[8] == DBNull.Value ? "0" : sData[8].ToString()));
             }
             sData.Close();
+            DrawPieProdChart2(chartDailyProdStock, "제품스펙별 : 재고량", item_kind);
         }
 
 

@@ -348,6 +348,7 @@ namespace DORDENOR
         }
       }
       rd2.Close();
+      DrawPieProdChart2(chartDailyShipment, "제품스펙별 : 출하량", props);
     }
     #endregion
 

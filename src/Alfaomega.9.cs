@@ -303,12 +303,10 @@ namespace DORDENOR
                     gridProdSpecBStock();
                     break;
                 case "생산현황":
-                    // Both of these values are replaced right away. The production status view
-                    // always covers the fixed calendar year.
+                    // The start is replaced right away by a fixed date; the view runs to tomorrow.
                     start_dt = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd");
                     start_dt = "2025-01-01";
                     end_dt = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
-                    end_dt = "2025-12-31";
                     gridProdRpt(start_dt, end_dt);
                     break;
 

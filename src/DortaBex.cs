@@ -369,8 +369,7 @@ namespace DORDENOR
                     AddSqlParam(command, "@plot", strPLot);
                     if (command.ExecuteNonQuery() > 0)
                     {
-                        // updateProducts receives this feed's amount. The barcode path passes the
-                        // bag's received weight instead.
+                        // updateProducts receives this feed's amount, as on the barcode path.
                         updateProducts(d_strDate, strPLot, d_strInPut);
                         addProduct(strPLot, strHalfProduct);
                     }
@@ -526,9 +525,9 @@ namespace DORDENOR
                 if (cmd.ExecuteNonQuery() > 0)
                 {
                     // addProduct runs before updateProducts here, which is the reverse of the grid
-                    // path.
+                    // path. The lot's input grows by the amount fed: the slice, or the whole stock.
                     addProduct(strPLot, strHalfProduct);
-                    updateProducts(d_strDate, strPLot, d_strWeight);
+                    updateProducts(d_strDate, strPLot, wSlice == string.Empty ? d_strInStock : wSlice);
                 }
             }
 

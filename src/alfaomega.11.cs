@@ -375,9 +375,9 @@ namespace DORDENOR
 
             string sql = string.Empty;
             string spltSql = "SUM(IIF(bm1 IS NULL, 0, CONVERT(int, bm1)) + IIF(bm2 IS NULL, 0, CONVERT(int, bm2)) + IIF(bm3 IS NULL, 0, CONVERT(int, bm3)) + IIF(bm4 IS NULL, 0, CONVERT(int, bm4)) + IIF(bm5 IS NULL, 0, CONVERT(int, bm5)) + IIF(bm6 IS NULL, 0, CONVERT(int, bm6)) + IIF(al IS NULL, 0, CONVERT(int, al)) + IIF(cu IS NULL, 0, CONVERT(int, cu)) + IIF(mix IS NULL, 0, CONVERT(int, mix)) + IIF(sep IS NULL, 0, CONVERT(int, sep)) + IIF(fe IS NULL, 0, CONVERT(int, fe)) + IIF(dust IS NULL, 0, CONVERT(int, dust))) 'SUM' ";
-            // Battery output is read from TB_ProductB and dated by lotindate, while circuit-board
-            // output is read from TB_ProductList and dated by date.
-            sql = "SELECT CONCAT(SUBSTRING(CONVERT(varchar(10),DATEPART(YYYY,lotindate)),3,2),'년' , DATEPART(mm,lotindate),'월') Month, " + spltSql + "FROM TB_ProductB WHERE plot LIKE '%BP%' AND lotindate between @startDate AND @endDate GROUP BY DATEPART(YYYY, lotindate),DATEPART(mm, lotindate)ORDER BY Month ";
+            // Battery output is read from TB_ProductBList, where 등록 writes it, and circuit-board
+            // output from TB_ProductList; both are dated by date.
+            sql = "SELECT CONCAT(SUBSTRING(CONVERT(varchar(10),DATEPART(YYYY,date)),3,2),'년' , DATEPART(mm,date),'월') Month, " + spltSql + "FROM TB_ProductBList WHERE plot LIKE '%BP%' AND date between @startDate AND @endDate GROUP BY DATEPART(YYYY, date),DATEPART(mm, date)ORDER BY Month ";
             SqlCommand cmd = new SqlCommand(sql, Login.Conn);
             cmd.Parameters.AddWithValue("@startDate", startDate);
             cmd.Parameters.AddWithValue("@endDate", endDateYear);

@@ -22,7 +22,7 @@ CREATE TABLE TB_Weight (
     sacklabel   varchar(20),
     plot        varchar(20),
     lotindate   varchar(20),
-    direct      varchar(1),
+    direct      varchar(1) DEFAULT 'N',
     forwarding  nvarchar(100),
     outdate     varchar(21),
     process     varchar(1)
@@ -94,7 +94,7 @@ CREATE TABLE TB_Customer (
     customer  nvarchar(100),
     president nvarchar(50),
     gubun     nvarchar(10),
-    [use]     varchar(1)
+    [use]     varchar(1) DEFAULT 'Y'
 );
 
 CREATE TABLE TB_Rawmtrl (

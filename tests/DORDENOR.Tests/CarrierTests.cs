@@ -554,6 +554,11 @@ namespace DORDENOR.Tests
                 App.Click("btnCopyShip");
                 Assert.Contains(f.customer + "\t" + f.product, Clipboard.GetText());
             });
+            // Clicking the day again lists its shipments in the full grid.
+            var shown = App.Shown(() => App.Click("dGvDirectBatShip"));
+            Assert.Empty(shown);
+            App.Ui(() => Assert.Equal(16, App.Get<DataGridView>("dGvShipment").ColumnCount));
+            Assert.Equal(3, Carrier.Grid("dGvShipment").Length);
         }
     }
 }

@@ -38,14 +38,15 @@ namespace DORDENOR.Tests
 
         static string Unique() => DateTime.Now.ToString("HHmmss") + (++count).ToString("00");
 
-        /// <summary>A receipt lot of bags on a site, one bag per stock given (weight 100, 200, …); returns the lot.</summary>
+        /// <summary>A receipt lot of bags on a site, one bag per stock given (weight 100, 200, …); returns the lot.
+        /// Like the intake, it leaves `direct` to the table.</summary>
         static string SeedLot(string site, string item, params string[] stocks)
         {
             string lot = "I" + Unique();
             string date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             for (int i = 0; i < stocks.Length; i++)
-                App.Exec(site, "INSERT INTO TB_Weight(date, site, lot, label, supplier, item, weight, stock, lotinweight, price, direct, plot) " +
-                               "VALUES(@p0, @p1, @p2, @p3, '공급사', @p4, @p5, @p6, '0', '100', 'N', '')",
+                App.Exec(site, "INSERT INTO TB_Weight(date, site, lot, label, supplier, item, weight, stock, lotinweight, price, plot) " +
+                               "VALUES(@p0, @p1, @p2, @p3, '공급사', @p4, @p5, @p6, '0', '100', '')",
                          date, site, lot, lot + (i + 1).ToString("00"), item, ((i + 1) * 100).ToString(), stocks[i]);
             return lot;
         }
@@ -334,11 +335,14 @@ namespace DORDENOR.Tests
         public void FeedingPartOfOneBagLeavesTheRestInStockButNeverMoreThanItHolds()
         {
             string lot = SeedLot("인천", "기판M", "100");
+            int before = ProductsInput();
             ShowBags(lot, "기판M", "반제품M");
             App.Ui(() => { Pick("dGvLotIn", 3, lot + "01"); Click("dGvLotIn"); App.Get<TextBox>("tBxLotinSlice").Text = "30"; });
             Click("btnLotinSlice");
             var bag = Bag("인천", lot + "01");
             Assert.Equal(("70", "30"), ((string)bag["stock"], (string)bag["lotinweight"]));
+            // The lot's input grows by the amount fed, not by the whole bag.
+            Assert.Equal(30, ProductsInput() - before);
 
             ShowBags(lot, "기판M", "반제품M");
             App.Ui(() => { Pick("dGvLotIn", 3, lot + "01"); Click("dGvLotIn"); App.Get<TextBox>("tBxLotinSlice").Text = "80"; });
@@ -405,9 +409,10 @@ namespace DORDENOR.Tests
         {
             string lot = SeedLot("인천", "기판Q", "0");
             string plot = "CP2020" + Unique();
-            App.Exec("인천", "UPDATE TB_Weight SET lotinweight = '100', plot = @p0 WHERE lot = @p1", plot, lot);
-            App.Exec("인천", "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES('2020-01-01 10:00', '공급사', @p0, '기판Q', '100', '100', '0', '2020-01-01 10:00:00', '인천', @p1)", lot + "01", plot);
-            App.Exec("인천", "INSERT INTO TB_Products(date, plot, lotinweight, site) VALUES('2020-01-01', @p0, '500', '인천')", plot);
+            // A feed of 1,200 kg: the history grid shows it with a thousands separator.
+            App.Exec("인천", "UPDATE TB_Weight SET weight = '1200', lotinweight = '1200', plot = @p0 WHERE lot = @p1", plot, lot);
+            App.Exec("인천", "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES('2020-01-01 10:00', '공급사', @p0, '기판Q', '1200', '1200', '0', '2020-01-01 10:00:00', '인천', @p1)", lot + "01", plot);
+            App.Exec("인천", "INSERT INTO TB_Products(date, plot, lotinweight, site) VALUES('2020-01-01', @p0, '5000', '인천')", plot);
             Open("투입등록");
             App.Ui(() => { App.Get<TextBox>("tBxCurrentPLot").Text = plot; App.Call("gridLotInHisLoad", "", "", ""); });
             Assert.Contains("먼저 투입내역 목록에서 취소한 마대를 선택(클릭)해 주세요!!!", App.Shown(() => Click("btnCancel")));
@@ -415,9 +420,9 @@ namespace DORDENOR.Tests
             Click("btnCancel");
 
             var bag = Bag("인천", lot + "01");
-            Assert.Equal(("100", "0", ""), ((string)bag["stock"], (string)bag["lotinweight"], (string)bag["plot"]));
+            Assert.Equal(("1200", "0", ""), ((string)bag["stock"], (string)bag["lotinweight"], (string)bag["plot"]));
             Assert.Empty(App.Rows("인천", "SELECT * FROM TB_LotinHis WHERE label = @p0", lot + "01").Rows);
-            Assert.Equal("400", App.Rows("인천", "SELECT lotinweight FROM TB_Products WHERE plot = @p0", plot).Rows[0][0]);
+            Assert.Equal("3800", App.Rows("인천", "SELECT lotinweight FROM TB_Products WHERE plot = @p0", plot).Rows[0][0]);
         }
 
         [Fact]
@@ -437,6 +442,30 @@ namespace DORDENOR.Tests
                 finally { App.Get<CheckBox>("chkBoxBattery").Checked = false; }
             });
             Assert.StartsWith("BP", battery);
+        }
+
+        [Fact]
+        public void ANewLotWhileTheShownHistoryIsEmptyFollowsTodaysTopLotOfItsKind()
+        {
+            // A battery lot fed today whose feed history is not shown.
+            string top = "BP" + DateTime.Now.ToString("yyyyMMdd") + "90";
+            App.Exec("인천", "INSERT INTO TB_Weight(date, site, lot, label, supplier, item, weight, stock, lotinweight, price, plot, lotindate) VALUES(@p1, '인천', 'B', @p0, '공급사', '폐전지', '100', '0', '100', '1', @p0, @p1)", top, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Open("투입등록");
+            string created = null;
+            var shown = App.Shown(() =>
+            {
+                try
+                {
+                    App.Get<CheckBox>("chkBoxBattery").Checked = true;
+                    Assert.Equal(0, App.Get<DataGridView>("dGvLotinHis").RowCount);
+                    App.Click("btnCreateLot");
+                    created = App.Get<TextBox>("tBxCurrentPLot").Text;
+                }
+                finally { App.Get<CheckBox>("chkBoxBattery").Checked = false; }
+            });
+            App.Exec("인천", "DELETE FROM TB_Weight WHERE label = @p0", top);
+            Assert.Empty(shown);
+            Assert.Equal("BP" + DateTime.Now.ToString("yyyyMMdd") + "91", created);
         }
 
         [Fact]
@@ -469,7 +498,8 @@ namespace DORDENOR.Tests
         static string SeedProductionLot(string site, string product)
         {
             string plot = "CP2020" + Unique();
-            App.Exec(site, "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot, price) VALUES('2020-01-01 10:00', '공급사', @p0, '기판', '1000', '1000', '0', '2020-01-01 10:00:00', @p1, @p0, '100')", plot, site);
+            App.Exec(site, "INSERT INTO TB_Weight(date, site, lot, label, supplier, item, weight, stock, lotinweight, price, plot, lotindate) VALUES('2020-01-01 10:00', @p1, 'L', @p0, '공급사', '기판', '1000', '0', '1000', '100', @p0, '2020-01-01 10:00:00')", plot, site);
+            App.Exec(site, "INSERT INTO TB_LotinHis(date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES('2020-01-01 10:00', '공급사', @p0, '기판', '1000', '1000', '0', '2020-01-01 10:00:00', @p1, @p0)", plot, site);
             App.Exec(site, "INSERT INTO TB_ProductList(plot, date, lotindate, item, site) VALUES(@p0, '2020-01-01 10:00:00', '2020-01-01 10:00:00', @p1, @p2)", plot, product, site);
             return plot;
         }
@@ -498,6 +528,29 @@ namespace DORDENOR.Tests
         }
 
         [Fact]
+        public void AFedLotsInputCostComesFromItsBagsPricesAndIsSavedWithTheOutput()
+        {
+            string lot = SeedLot("인천", "기판U", "100", "200");
+            App.Exec("인천", "UPDATE TB_Weight SET price = CASE label WHEN @p0 THEN '1500' ELSE '1300' END WHERE lot = @p1", lot + "01", lot);
+            ShowBags(lot, "기판U", "반제품U");
+            Click("btnCreateLot");
+            Text("tBxLotinProd", "반제품U");
+            App.Ui(() => App.Get<DataGridView>("dGvLotIn").Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells[3].Value).StartsWith(lot)).ToList().ForEach(r => r.Selected = true));
+            Click("btnLotin3");
+            string plot = (string)Bag("인천", lot + "01")["plot"];
+            SelectProductionLot(plot);
+            App.Ui(() => Assert.Equal(new[] { "공급사 기판U 100 1,500", "공급사 기판U 200 1,300", " 합계 300" },
+                App.Get<DataGridView>("dGvProductDetail").Rows.Cast<DataGridViewRow>().Select((r, i) => string.Join(" ", Enumerable.Range(0, i < 2 ? 4 : 3).Select(c => r.Cells[c].FormattedValue)))));
+            Click("btnProductInit");
+            Text("tBx12piup", "300");
+            Click("btnSaveProducts");
+            // (100 × 1,500 + 200 × 1,300) / 300 kg of output
+            // The save also books a priceless rework bag, which 전체마대 cannot list.
+            App.Exec("인천", "DELETE FROM TB_Weight WHERE supplier = '재파쇄대기' AND item = '반제품U'");
+            Assert.Equal("1,366.67", App.Rows("인천", "SELECT prodcost FROM TB_ProductList WHERE plot = @p0", plot).Rows[0][0]);
+        }
+
+        [Fact]
         public void ProductBagLabelsArePrintedNumberedAndAddedToTheLotAndProductStock()
         {
             string product = "제품" + Unique();
@@ -511,15 +564,18 @@ namespace DORDENOR.Tests
             Click("btnBag12H");
             Click("btnBag12H");
             Click("btnBagAL");
+            Text("tBxBagProdWeight", "32");
+            Click("btnBagAH");
 
             string today = DateTime.Now.ToString("yyyyMMdd");
             var bags = App.Rows("인천", "SELECT item, weight, label FROM TB_ProductBag WHERE plot = @p0 ORDER BY label", plot).Rows.Cast<DataRow>()
                 .Select(r => ((string)r[0], Convert.ToInt32(r[1]), (string)r[2])).ToArray();
-            Assert.Equal(new[] { ("륨저가", 50, "CAL" + today + "01"), ("12Ø이상", 50, "CXH" + today + "01"), ("12Ø이상", 50, "CXH" + today + "02") }, bags);
-            var list = App.Rows("인천", "SELECT pi12up, alhigh FROM TB_ProductList WHERE plot = @p0", plot).Rows[0];
-            Assert.Equal(("100", "50"), ((string)list[0], (string)list[1]));
-            var sum = App.Rows("인천", "SELECT pi12up, alhigh FROM TB_ProductSum WHERE item = @p0", product).Rows[0];
-            Assert.Equal((100, 50), (Convert.ToInt32(sum[0]), Convert.ToInt32(sum[1])));
+            Assert.Equal(new[] { ("륨고가", 30, "CAH" + today + "01"), ("륨저가", 50, "CAL" + today + "01"), ("12Ø이상", 50, "CXH" + today + "01"), ("12Ø이상", 50, "CXH" + today + "02") }, bags);
+            // 륨저가 goes to allow and 륨고가 to alhigh.
+            var list = App.Rows("인천", "SELECT pi12up, allow, alhigh FROM TB_ProductList WHERE plot = @p0", plot).Rows[0];
+            Assert.Equal(("100", "50", "30"), ((string)list[0], (string)list[1], (string)list[2]));
+            var sum = App.Rows("인천", "SELECT pi12up, allow, alhigh FROM TB_ProductSum WHERE item = @p0", product).Rows[0];
+            Assert.Equal((100, 50, 30), (Convert.ToInt32(sum[0]), Convert.ToInt32(sum[1]), Convert.ToInt32(sum[2])));
             string label;
             using (var f = new System.IO.FileStream(printer, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
             using (var r = new System.IO.StreamReader(f)) { f.Seek(printed, System.IO.SeekOrigin.Begin); label = r.ReadToEnd(); }
@@ -623,7 +679,7 @@ namespace DORDENOR.Tests
         // ---------------------------------------------------------------- S08 제품재고
 
         [Fact]
-        public void CorrectingAProductionRecordChangesEveryLotOfThatProduct()
+        public void CorrectingAProductionRecordChangesOnlyThatLot()
         {
             string product = "제품" + Unique();
             string date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -639,7 +695,7 @@ namespace DORDENOR.Tests
                 App.Get<TextBox>("tBxUpdProd12high").Text = "77";
             });
             Click("btnUpdProd");
-            Assert.Equal(new[] { "77", "77" }, App.Rows("인천", "SELECT pi12up FROM TB_ProductList WHERE item = @p0", product).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(new[] { "77", "10" }, App.Rows("인천", "SELECT pi12up FROM TB_ProductList WHERE item = @p0 ORDER BY plot", product).Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
 
         [Fact]

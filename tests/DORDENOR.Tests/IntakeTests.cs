@@ -161,6 +161,11 @@ namespace DORDENOR.Tests
             Assert.Equal(125, Convert.ToInt32(row["avgdiff"]));
             Assert.StartsWith(Intake.Today, row["regdate"].ToString());
             App.Ui(() => Assert.Contains(Intake.Rows("dGvInvoice"), r => Intake.Cell(r, 3) == inv && Intake.Cell(r, 8) == "11,000"));
+
+            // KRW typed by hand wins, and USD and the rate are kept as typed.
+            Fill("공급" + inv, "품목" + inv, inv + "K", "C" + inv, "09:00", "8", "12000", "11000", "1500.25", "2000000", "1350");
+            App.Shown(() => App.Click("btnRegInvoice"));
+            Assert.Equal("1500.25/1350/2000000", string.Join("/", App.Rows("인천", "SELECT usd, exchange, krw FROM TB_Invoice WHERE invoice = @p0", inv + "K").Rows.Cast<DataRow>().Single().ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
         }
 
         [Fact]
@@ -196,6 +201,7 @@ namespace DORDENOR.Tests
             Intake.Open("입고예정");
             string inv = "INV" + Intake.U(), item = "품목" + inv;
             SeedInvoice(inv, item, "공급" + inv, 11000, "2025-02-03 10:11:12");
+            App.Exec("인천", "UPDATE TB_Invoice SET usd = 1500.25, exchange = 1350, krw = 2025338 WHERE invoice = @p0", inv);
             PickInvoice(inv, item);
             App.Ui(() =>
             {
@@ -206,8 +212,9 @@ namespace DORDENOR.Tests
             var shown = App.Shown(() => App.Click("btnUpdInvoice"));
 
             Assert.Contains(shown, m => m.Contains("저장되었습니다."));
-            var row = App.Rows("인천", "SELECT net, avgdiff, adate, rpallet, regdate FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Single();
+            var row = App.Rows("인천", "SELECT net, avgdiff, adate, rpallet, regdate, usd, exchange FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Single();
             Assert.Equal(10000, Convert.ToInt32(row["net"]));
+            Assert.Equal((1500.25m, 1350m), (Convert.ToDecimal(row["usd"]), Convert.ToDecimal(row["exchange"])));
             Assert.Equal(200, Convert.ToInt32(row["avgdiff"]));
             Assert.Equal("", row["adate"]);
             Assert.Equal(0, Convert.ToInt32(row["rpallet"]));
@@ -955,6 +962,26 @@ namespace DORDENOR.Tests
             var bags = App.Rows("인천", "SELECT label, weight, stock, lotinweight FROM TB_Weight WHERE item = @p0 ORDER BY label", item).Rows.Cast<DataRow>()
                 .Select(r => string.Join(" ", r.ItemArray));
             Assert.Equal(new[] { "S" + u + "01 500 0 500", "S" + u + "02 300 0 300", "S" + u + "03 400 400 0" }, bags);
+        }
+
+        [Fact]
+        public void WritingOffASupplierEmptiesItsBagsOfTheSelectedItemInStock()
+        {
+            string u = Intake.U(), item = "차감품목" + u, supplier = "차감처" + u;
+            Intake.Seed("2025-05-01 10:00", "S" + u, "S" + u + "01", supplier, item, 500, 200);
+            Intake.Seed("2025-05-01 10:01", "S" + u, "S" + u + "02", supplier, "다른품목" + u, 300, 300);
+            Intake.Seed("2025-05-01 10:02", "S" + u, "S" + u + "03", "다른처" + u, item, 400, 400);
+            Intake.Open("원자재");
+            App.Ui(() =>
+            {
+                Intake.Pick("dGvRmInventory", 0, item);
+                App.Click("dGvRmInventory");
+                Intake.Pick("dgvIvtryCus", 0, supplier);
+                App.Click("btnMinusStock2");
+            });
+            var bags = App.Rows("인천", "SELECT label, stock, lotinweight FROM TB_Weight WHERE lot = @p0 ORDER BY label", "S" + u).Rows.Cast<DataRow>()
+                .Select(r => string.Join(" ", r.ItemArray));
+            Assert.Equal(new[] { "S" + u + "01 0 500", "S" + u + "02 300 0", "S" + u + "03 400 0" }, bags);
         }
 
         [Fact]

@@ -120,12 +120,15 @@ namespace DORDENOR.Tests
         public void TheWeeklyListShowsTheWeekAndItsInput()
         {
             var s = Report.Sfx();
-            Report.Intake("인천", "2025-06-11 09:00", "2025-06-11 10:00", "주간공급" + s, "주간품목" + s, 800, 250);
+            string today = DateTime.Now.ToString("yyyy-MM-dd");
+            Report.Intake("인천", today + " 00:01", today + " 00:02", "주간공급" + s, "주간품목" + s, 800, 250);
             try
             {
                 App.Ui(() => App.Click("btnWeekProd"));
-                var week = Report.Text("dGvRpt").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], "2025-06-11") <= 0 && string.CompareOrdinal(r.Split('\t')[2], "2025-06-11") >= 0);
-                Assert.StartsWith("06월", week);
+                // This week is listed, also when the page is entered again.
+                Report.Open("생산현황");
+                var week = Report.Text("dGvRpt").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], today) <= 0 && string.CompareOrdinal(r.Split('\t')[2], today) >= 0);
+                Assert.StartsWith(week.Split('\t')[1].Substring(5, 2) + "월", week);
                 Report.ClickRow("dGvRpt", week.Split('\t')[1], 1);
                 Assert.Contains("주간공급" + s + "\t주간품목" + s + "\t250", Report.Text("dGvRptProdRaw"));
             }
@@ -137,6 +140,7 @@ namespace DORDENOR.Tests
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-06 09:00", "2026-10-06 10:00", "워드공급" + s, "워드품목" + s, 700, 200);
+            App.Exec("인천", "INSERT INTO TB_ProductList (plot, date, item, site, fe, zinc) VALUES ('CP2026100601', '2026-10-06 11:00', @p0, '인천', '21', '4')", "워드제품" + s);
             App.Ui(() => App.Click("btnDayProd"));
             Report.ClickRow("dGvRpt", "2026-10-06");
             var path = Path.Combine(App.Work, "생산일지" + s + ".docx");
@@ -148,6 +152,27 @@ namespace DORDENOR.Tests
             Assert.Contains("[원자재 재고]", text);
             Assert.Contains("워드품목" + s + "\t700\t200\t500", text);
             Assert.Contains("워드공급" + s + "\t워드품목" + s + "\t200", text);
+            // The day's production and the product stock.
+            var lines = File.ReadAllLines(path);
+            string[] Table(string title) => lines.SkipWhile(l => l != title).Skip(1).TakeWhile(l => !l.StartsWith("[")).Where(l => l != "").ToArray();
+            string grades = "12Ø이상\t12Ø이하\t12Ø이하드럼\t륨저가\t륨고가\t고철\t와류고철\t콘덴서\t아연";
+            Assert.Equal(new[] { grades, "\t\t\t\t\t21\t\t\t4" }, Table("[일일생산량]"));
+            Assert.Equal(grades, Table("[제품재고]").First());
+        }
+
+        [Fact]
+        public void ThePiesShowTheProductStockAndTheShipmentsPerGrade()
+        {
+            var s = Report.Sfx();
+            App.Exec("인천", "INSERT INTO TB_ProductSum (item, date, site, fe) VALUES (@p0, '2026-10-11 11:00', '인천', 8)", "파이제품" + s);
+            App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-11 12:00', 'PCB', '고철', '9', '트럭', '1', 'L')", "파이출하" + s);
+            App.Ui(() => App.Click("btnDayProd"));
+            App.Ui(() => App.Click("btnDailyRpt"));
+            double Pie(string chart) => App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(chart).Series[0].Points
+                .Where(p => p.AxisLabel.StartsWith("고철 : ")).Select(p => p.YValues[0]).Single();
+            App.Ui(() => Assert.Equal(
+                (Convert.ToDouble(App.Rows("인천", "SELECT SUM(CONVERT(int, fe)) FROM TB_ProductSum").Rows[0][0]), Convert.ToDouble(App.Rows("인천", "SELECT SUM(CONVERT(int, weight)) FROM TB_ShipNonBat WHERE spec = '고철'").Rows[0][0])),
+                (Pie("chartDailyProdStock"), Pie("chartDailyShipment"))));
         }
 
         [Fact]
@@ -210,13 +235,14 @@ namespace DORDENOR.Tests
         public void ClickingAWeekShowsTheIntakeOfThatWeek()
         {
             var s = Report.Sfx();
-            Report.Intake("인천", "2025-07-09 09:00", "2025-07-09 10:00", "일지주간" + s, "일지주품" + s, 400, 0);
+            string today = DateTime.Now.ToString("yyyy-MM-dd");
+            Report.Intake("인천", today + " 00:03", today + " 00:04", "일지주간" + s, "일지주품" + s, 400, 0);
             try
             {
                 // The status screen's week list has no selection: the journal reads its own.
                 App.Ui(() => Report.Grid("dGvRpt").ClearSelection());
                 App.Ui(() => App.Click("btnWeeklyRpt"));
-                var week = Report.Text("dGvRptDate").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], "2025-07-09") <= 0 && string.CompareOrdinal(r.Split('\t')[2], "2025-07-09") >= 0);
+                var week = Report.Text("dGvRptDate").Split('\n').First(r => string.CompareOrdinal(r.Split('\t')[1], today) <= 0 && string.CompareOrdinal(r.Split('\t')[2], today) >= 0);
                 Report.ClickRow("dGvRptDate", week.Split('\t')[1], 1);
 
                 Assert.Contains("일지주간" + s + "\tL일지주품" + s + "\t400", Report.Text("dGvRptCus"));
@@ -530,8 +556,12 @@ namespace DORDENOR.Tests
             App.Ui(() => App.Click("btnCusAdd"));
             App.Ui(() => App.Click("btnCusAdd"));
             Assert.Equal(1, Customer("고객" + s).Count);
-            Assert.Equal(new object[] { "대표" + s, "매입처", DBNull.Value }, Customer("고객" + s)[0].ItemArray);
+            Assert.Equal(new object[] { "대표" + s, "매입처", "Y" }, Customer("고객" + s)[0].ItemArray);
             Assert.Contains("고객" + s + "\t대표" + s + "\t매입처", Report.Text("dGvAllCus"));
+            // A new customer is listed under 거래 (in use).
+            App.Ui(() => { App.Get<CheckBox>("cBxUse").Checked = true; App.Click("btnInquiry"); });
+            try { Assert.Contains("고객" + s + "\t대표" + s + "\t매입처", Report.Text("dGvAllCus")); }
+            finally { App.Ui(() => App.Get<CheckBox>("cBxUse").Checked = false); }
 
             Set("tBxCusName", "");
             App.Ui(() => App.Get<RadioButton>("radioButton8").Checked = true);
