@@ -486,8 +486,8 @@ namespace DORDENOR
             string sCommand = string.Empty;
 
             // This mirrors gridProductsLoad for the BP side. Input comes from TB_Weight, and
-            // output sums the twelve TB_ProductBList columns that 등록 writes, with nulls as 0. Rows go into dGvProductB
-            // unformatted, even though the method clears dGvProducts first.
+            // output sums the twelve TB_ProductBList columns that 등록 writes, with nulls as 0.
+            // Rows go into dGvProductB unformatted, even though the method clears dGvProducts first.
             sCommand = "SELECT SUBSTRING(lotindate, 0, 11) 투입일, A.plot 생산로트, SUM(CONVERT(int,lotinweight)) 투입량, IIF(B.생산량 IS NULL, 0, CONVERT(int,B.생산량)) FROM TB_Weight AS A LEFT OUTER JOIN (SELECT plot, (IIF(bm1 IS NULL, 0, CONVERT(int,bm1)) + IIF(bm2 IS NULL, 0, CONVERT(int,bm2)) + IIF(bm3 IS NULL, 0, CONVERT(int,bm3)) + IIF(bm4 IS NULL, 0, CONVERT(int,bm4)) + IIF(bm5 IS NULL, 0, CONVERT(int,bm5)) + IIF(bm6 IS NULL, 0, CONVERT(int,bm6)) + IIF(al IS NULL, 0, CONVERT(int,al)) + IIF(cu IS NULL, 0, CONVERT(int,cu)) + IIF(mix IS NULL, 0, CONVERT(int,mix)) + IIF(sep IS NULL, 0, CONVERT(int,sep)) + IIF(fe IS NULL, 0, CONVERT(int,fe)) + IIF(dust IS NULL, 0, CONVERT(int,dust))) 생산량 FROM TB_ProductBList WHERE plot LIKE '%BP%') AS B ON A.plot = B.plot WHERE A.plot LIKE '%BP%' GROUP BY A.plot, SUBSTRING(lotindate, 0, 11), B.생산량 ORDER BY 생산로트 DESC";
 
             SqlCommand cmd = new SqlCommand(sCommand, Login.Conn);

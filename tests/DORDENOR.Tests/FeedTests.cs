@@ -544,9 +544,9 @@ namespace DORDENOR.Tests
             Click("btnProductInit");
             Text("tBx12piup", "300");
             Click("btnSaveProducts");
-            // (100 × 1,500 + 200 × 1,300) / 300 kg of output
             // The save also books a priceless rework bag, which 전체마대 cannot list.
             App.Exec("인천", "DELETE FROM TB_Weight WHERE supplier = '재파쇄대기' AND item = '반제품U'");
+            // (100 × 1,500 + 200 × 1,300) / 300 kg of output
             Assert.Equal("1,366.67", App.Rows("인천", "SELECT prodcost FROM TB_ProductList WHERE plot = @p0", plot).Rows[0][0]);
         }
 
