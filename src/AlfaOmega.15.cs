@@ -236,50 +236,23 @@ namespace DORDENOR
 
             try
             {
-                if (dGvLotinHis.RowCount == 0)
-                {
-                    string sDate = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd HH:mm:ss").Substring(0, 10);
-                    string date1 = DateTime.Now.AddDays(0).ToString("yyyyMMdd");
+                string sDate = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd HH:mm:ss").Substring(0, 10);
+                string date1 = DateTime.Now.AddDays(0).ToString("yyyyMMdd");
+                sql = "SELECT top 1 plot 생산로트 FROM TB_Weight WHERE plot LIKE '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ORDER BY plot DESC";
+                SqlCommand cmd = new SqlCommand(sql, Login.Conn);
+                cmd.Parameters.AddWithValue("@date", date1);
+                cmd.Parameters.AddWithValue("@plot", plot2);
+                string temp = string.Empty;
 
-                    sql = "SELECT COUNT(*) FROM TB_Weight WHERE plot LIKE  '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ";
-                    SqlCommand cmd = new SqlCommand(sql, Login.Conn);
-                    cmd.Parameters.AddWithValue("@date", date1);
-                    cmd.Parameters.AddWithValue("@plot", plot2);
-                    string temp = string.Empty;
-                                    
-                    if (cmd.ExecuteScalar().ToString()== "0" )
-                    {
-                        plot2 = plot2 + sDate.Replace("-", "") + "01";
-                    }
-                    else
-                    {
-                        // Today's top lot of this kind + 1, as the other branch does.
-                        cmd.CommandText = "SELECT top 1 plot FROM TB_Weight WHERE plot LIKE '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ORDER BY plot DESC";
-                        temp = System.Text.RegularExpressions.Regex.Replace(cmd.ExecuteScalar().ToString(), "\\D", "");
-                        int plot = 1 + int.Parse(temp.ToString());
-                        plot2 = plot2 + plot.ToString("00");
-                    }
+                if (cmd.ExecuteScalar() == null)
+                {
+                    plot2 = plot2 + sDate.Replace("-", "") + "01";
                 }
                 else
                 {
-                    string sDate = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd HH:mm:ss").Substring(0, 10);
-                    string date1 = DateTime.Now.AddDays(0).ToString("yyyyMMdd");
-                    sql = "SELECT top 1 plot 생산로트 FROM TB_Weight WHERE plot LIKE '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ORDER BY plot DESC";
-                    SqlCommand cmd = new SqlCommand(sql, Login.Conn);
-                    cmd.Parameters.AddWithValue("@date", date1);
-                    cmd.Parameters.AddWithValue("@plot", plot2);
-                    string temp = string.Empty;
-
-                    if (cmd.ExecuteScalar() == null)
-                    {
-                        plot2 = plot2 + sDate.Replace("-", "") + "01";
-                    }
-                    else
-                    {
-                        string temp2= System.Text.RegularExpressions.Regex.Replace(cmd.ExecuteScalar().ToString(), "\\D", "");
-                        int plot = 1 + int.Parse(temp2);
-                        plot2 = plot2 + plot.ToString("00");
-                    }
+                    string temp2= System.Text.RegularExpressions.Regex.Replace(cmd.ExecuteScalar().ToString(), "\\D", "");
+                    int plot = 1 + int.Parse(temp2);
+                    plot2 = plot2 + plot.ToString("00");
                 }
 
                 tBxCurrentPLot.Text = plot2;
