@@ -504,6 +504,9 @@ namespace DORDENOR.Tests
             return plot;
         }
 
+        /// <summary>The first n cells of a grid row as shown, separated by spaces.</summary>
+        static string Row(DataGridViewRow r, int n) => string.Join(" ", Enumerable.Range(0, n).Select(i => r.Cells[i].FormattedValue));
+
         static void SelectProductionLot(string plot)
         {
             Open("제품등록");
@@ -518,7 +521,6 @@ namespace DORDENOR.Tests
             App.Exec("인천", "UPDATE TB_ProductList SET fe = '30' WHERE plot = @p0", plot);
             App.Exec("인천", "INSERT INTO TB_ProductBag(date, plot, category, item, weight, label, site) VALUES('2020-01-01 10:00', @p0, @p1, '고철', 30, @p2, '인천')", plot, product, "CBF" + plot);
             SelectProductionLot(plot);
-            string Row(DataGridViewRow r, int n) => string.Join(" ", Enumerable.Range(0, n).Select(i => r.Cells[i].FormattedValue));
             App.Ui(() =>
             {
                 Assert.Equal(new[] { "공급사 기판 1,000 100", " 합계 1,000" }, App.Get<DataGridView>("dGvProductDetail").Rows.Cast<DataGridViewRow>().Select((r, i) => Row(r, i == 0 ? 4 : 3)));
@@ -540,7 +542,7 @@ namespace DORDENOR.Tests
             string plot = (string)Bag("인천", lot + "01")["plot"];
             SelectProductionLot(plot);
             App.Ui(() => Assert.Equal(new[] { "공급사 기판U 100 1,500", "공급사 기판U 200 1,300", " 합계 300" },
-                App.Get<DataGridView>("dGvProductDetail").Rows.Cast<DataGridViewRow>().Select((r, i) => string.Join(" ", Enumerable.Range(0, i < 2 ? 4 : 3).Select(c => r.Cells[c].FormattedValue)))));
+                App.Get<DataGridView>("dGvProductDetail").Rows.Cast<DataGridViewRow>().Select((r, i) => Row(r, i < 2 ? 4 : 3))));
             Click("btnProductInit");
             Text("tBx12piup", "300");
             Click("btnSaveProducts");
