@@ -568,8 +568,9 @@ namespace DORDENOR
             while (MyReader.Read())
             {
                 // The leading false fills the checkbox column, and the empty string leaves a blank
-                // column between weight and input. int.Parse on price throws for decimals or
-                // nulls, and this method has no try.
+                // column between weight and input. int.Parse on price throws for decimals, and this
+                // method has no try. TB_Weight.price defaults to '0', so a bag booked without a price
+                // is listed at 0.
                 object[] row = { false, MyReader[0].ToString(), MyReader[1].ToString(), MyReader[2].ToString(), MyReader[3].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[4].ToString())), "", string.Format("{0:#,###}", int.Parse(MyReader[5].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[6].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[7].ToString())) };
                 dGvLotIn.Rows.Add(row);
             }

@@ -115,14 +115,9 @@ namespace DORDENOR
             }
             else
             {
-                // Removes from the bottom up so earlier indexes stay valid while rows are deleted.
-                for (int i = dGvBMix.Rows.Count - 1; i >= 0; --i)
-                {
-                    if (dGvBMix.Rows[i].Selected)
-                    {
-                        dGvBMix.Rows.Remove(dGvBMix.Rows[i]);
-                    }
-                }
+                // The selected rows are collected first, so a row the grid selects after a removal
+                // is not removed too.
+                removeSelectedRows(dGvBMix);
             }
         }
         #endregion

@@ -13,7 +13,7 @@ CREATE TABLE TB_Weight (
     weight      varchar(20),
     stock       varchar(20),
     lotinweight varchar(20) DEFAULT '0',
-    price       varchar(20),
+    price       varchar(20) DEFAULT '0',
     photo       varbinary(max),
     photo2      varbinary(max),
     invoice     nvarchar(50),

@@ -546,10 +546,24 @@ namespace DORDENOR.Tests
             Click("btnProductInit");
             Text("tBx12piup", "300");
             Click("btnSaveProducts");
-            // The save also books a priceless rework bag, which 전체마대 cannot list.
-            App.Exec("인천", "DELETE FROM TB_Weight WHERE supplier = '재파쇄대기' AND item = '반제품U'");
             // (100 × 1,500 + 200 × 1,300) / 300 kg of output
             Assert.Equal("1,366.67", App.Rows("인천", "SELECT prodcost FROM TB_ProductList WHERE plot = @p0", plot).Rows[0][0]);
+        }
+
+        [Fact]
+        public void TheReworkBagThatSavingOutputBooksCanBeFed()
+        {
+            string product = "제품" + Unique();
+            SelectProductionLot(SeedProductionLot("인천", product));
+            Text("tBx12piup", "100");
+            Text("tBxReWork", "50");
+            Click("btnSaveProducts");
+            string label = (string)App.Rows("인천", "SELECT label FROM TB_Weight WHERE supplier = '재파쇄대기' AND item = @p0", product).Rows[0][0];
+
+            ShowBags("R2025123101", product, "반제품R");
+            App.Ui(() => App.Get<DataGridView>("dGvLotIn").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[3].Value == label).Selected = true);
+            Click("btnLotin3");
+            Assert.Equal(("0", "50"), ((string)Bag("인천", label)["stock"], (string)Bag("인천", label)["lotinweight"]));
         }
 
         [Fact]
