@@ -563,7 +563,8 @@ namespace DORDENOR.Tests
             ShowBags("R2025123101", product, "반제품R");
             App.Ui(() => App.Get<DataGridView>("dGvLotIn").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[3].Value == label).Selected = true);
             Click("btnLotin3");
-            Assert.Equal(("0", "50"), ((string)Bag("인천", label)["stock"], (string)Bag("인천", label)["lotinweight"]));
+            var bag = Bag("인천", label);
+            Assert.Equal(("0", "50"), ((string)bag["stock"], (string)bag["lotinweight"]));
         }
 
         [Fact]
