@@ -101,10 +101,17 @@ namespace DORDENOR
             {
                 txtOutDeduct.Text = "0";
             }
-            // Net weight is gross minus deduction. Example: 1250 - 30 gives "1220". Int32.Parse
-            // throws on non-numeric text. The KeyPress filter allows digits only, but pasted text
+            // Net weight is gross minus deduction. Example: 1250 - 30 gives "1220". Non-numeric
+            // text stops the save. The KeyPress filter allows digits only, but pasted text
             // can bypass it.
-            string lStrWeight = (Int32.Parse(txtOutWeight.Text) - Int32.Parse(txtOutDeduct.Text)).ToString();
+            int lIntWeight, lIntDeduct;
+            if (!Int32.TryParse(txtOutWeight.Text, out lIntWeight) || !Int32.TryParse(txtOutDeduct.Text, out lIntDeduct))
+            {
+                MessageBox.Show("중량을 입력해 주세요 !!!");
+                txtOutWeight.Focus();
+                return;
+            }
+            string lStrWeight = (lIntWeight - lIntDeduct).ToString();
             string lStrStatus = "출하";
             string lStrStorage = textStorage.Text;
             gStrTruck = textTruck.Text;            
@@ -201,10 +208,9 @@ namespace DORDENOR
                 MessageBox.Show(ex.Message);
             }
 
-            // This runs even when the shipment insert above failed, because that catch only shows
-            // a message. A failed shipment can therefore still produce a direct raw-material
-            // record, with imgbytes null.
-            if (lIsBat)
+            // This runs only when the shipment row was inserted and its photo was read above, so
+            // imgbytes is not null here.
+            if (lIsBat && imgbytes != null)
             {
                 try 
                 {
@@ -308,8 +314,8 @@ namespace DORDENOR
                 SqlDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
-                    // Dictionary.Add throws on a duplicate name, which aborts the whole selection.
-                    dic.Add(reader[0].ToString(), reader[1].ToString());
+                    // A duplicate name keeps the label read last.
+                    dic[reader[0].ToString()] = reader[1].ToString();
                 }
                 reader.Close();
 
@@ -564,11 +570,12 @@ namespace DORDENOR
 
                 //입고계근사진 출력
                 Bitmap bitmap;
-                // The bitmap is created inside a using block whose stream is disposed. GDI+ needs
-                // a Bitmap's stream to stay open.
+                // The bitmap is copied from one read inside a using block, so it does not depend
+                // on the stream once that is disposed.
                 using (var ms = new MemoryStream(bytes))
+                using (var src = new Bitmap(ms))
                 {
-                    bitmap = new Bitmap(ms);
+                    bitmap = new Bitmap(src);
                 }
                 picMaterial.SizeMode = PictureBoxSizeMode.StretchImage;
                 picMaterial.Image = bitmap;
@@ -578,8 +585,9 @@ namespace DORDENOR
                 if (bytes1.Length != 0)
                 {
                     using (var ms = new MemoryStream(bytes1))
+                    using (var src = new Bitmap(ms))
                     {
-                        bitmap = new Bitmap(ms);
+                        bitmap = new Bitmap(src);
                     }
                     picLabel.SizeMode = PictureBoxSizeMode.StretchImage;
                     picLabel.Image = bitmap;
