@@ -175,10 +175,10 @@ namespace DORDENOR
                 tbxInDeduct.Text = "0";
             }
 
-            // A non-numeric deduction ends the save silently, before anything is printed or
-            // written.
+            // A non-numeric or fractional deduction ends the save silently, before anything is
+            // printed or written.
             bool b = decimal.TryParse(tbxInDeduct.Text.ToString(), out nCnt_1);
-            if (!b)
+            if (!b || nCnt_1 != decimal.Truncate(nCnt_1))
             {
                 return;
             }
@@ -193,7 +193,7 @@ namespace DORDENOR
             }
 
             // 차감중량 계산후 계산중량 0
-            weight = (int.Parse(txtInWeight.Text) - int.Parse(tbxInDeduct.Text)).ToString();
+            weight = (int.Parse(txtInWeight.Text) - (int)nCnt_1).ToString();
 
             bool bResult = false;
 
@@ -864,9 +864,10 @@ namespace DORDENOR
                 return;
             }
             // Save-only reuses the full save with printing turned off. bPrint is set back to true
-            // after a successful save.
+            // after the save returns.
             bPrint = false;
             btnWeightSave_Click(null, null);
+            bPrint = true;
         }
 
         private void textStorage_TextChanged(object sender, EventArgs e)
@@ -878,9 +879,10 @@ namespace DORDENOR
         private void btnInRtsp_Click(object sender, EventArgs e)
         {
             VLCInput.Stop();
-            if (!string.IsNullOrWhiteSpace(input_RTSP1.Text))
+            Uri inputUri;
+            if (!string.IsNullOrWhiteSpace(input_RTSP1.Text) && Uri.TryCreate(input_RTSP1.Text, UriKind.Absolute, out inputUri))
             {
-                VLCInput.SetMedia(new Uri(input_RTSP1.Text), new string[] { string.Empty });
+                VLCInput.SetMedia(inputUri, new string[] { string.Empty });
                 VLCInput.Play();
             }
         }
@@ -942,8 +944,7 @@ namespace DORDENOR
                 bResult = true;
             }
 
-            // If a save-only left bPrint false after a failure, the reprint connects but prints
-            // nothing.
+            // bPrint is false only while a save-only is running.
             if (bResult == true && bPrint == true)
             {
                 int nTrpTimes               = 1;
@@ -1014,7 +1015,7 @@ namespace DORDENOR
                 string sDate = string.Empty;
                 string sSupplier = string.Empty;
                 string sLabel = string.Empty;
-                int iColumnIndex = this.dGvMix.CurrentCell.ColumnIndex;
+                int iColumnIndex = this.dGvLotIn.CurrentCell.ColumnIndex;
                 int iRowIdx = this.dGvLotIn.CurrentCell.RowIndex;
                 if (dGvLotIn.Columns[iColumnIndex].HeaderText == "현투입")
                 {
@@ -1040,25 +1041,25 @@ namespace DORDENOR
                     string iLotInWeightAccCulate = (int.Parse(iLotInWeightCurrent) + int.Parse(iTransferKind3_Weight)).ToString();//총투입량
                     iStock = (int.Parse(iWeight) - int.Parse(iLotInWeightAccCulate)).ToString();
 
-                    // An entry larger than the stock left after it is ignored without a message.
-                    if (int.Parse(iLotInWeightCurrent) > int.Parse(iStock))
+                    // An entry larger than the stock left before it is ignored without a message.
+                    if (int.Parse(iStock) < 0)
                     {
                         return;
                     }
 
                     sql = "UPDATE TB_Weight SET lotinweight = @lotinweight, stock = @stock where label = @label";
                     SqlCommand cmd = new SqlCommand(sql, Login.Conn);
-                    cmd.Parameters.AddWithValue("@lotinweight", iLotInWeightCurrent);
+                    cmd.Parameters.AddWithValue("@lotinweight", iLotInWeightAccCulate);
                     cmd.Parameters.AddWithValue("@stock", iStock);
                     cmd.Parameters.AddWithValue("@label", sLabel);
                     // The grid and history change only when a row with this label was updated.
                     if (cmd.ExecuteNonQuery() > 0)
                     {
-                        // The indexer is [column, row], so these writes go to the columns after
-                        // iRowIdx in row iColumnIndex.
-                        dGvLotIn[iRowIdx, iColumnIndex].Value = iLotInWeightCurrent;
-                        dGvLotIn[iRowIdx + 1, iColumnIndex].Value = iLotInWeightAccCulate;
-                        dGvLotIn[iRowIdx + 2, iColumnIndex].Value = iStock;
+                        // The indexer is [column, row], so these writes go to the current column
+                        // and the two after it in row iRowIdx.
+                        dGvLotIn[iColumnIndex, iRowIdx].Value = iLotInWeightCurrent;
+                        dGvLotIn[iColumnIndex + 1, iRowIdx].Value = iLotInWeightAccCulate;
+                        dGvLotIn[iColumnIndex + 2, iRowIdx].Value = iStock;
 
                         sql = "INSERT INTO TB_LotinHis (date, supplier, label, item, weight, lotinweight, stock, lotindate, site) VALUES(@date, @supplier, @label, @item, @weight, @lotinweight, @stock, @lotindate, @site);";
                         cmd = new SqlCommand(sql, Login.Conn);
