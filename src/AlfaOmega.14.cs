@@ -475,7 +475,7 @@ namespace DORDENOR
                 string strPrice1 = tBxPrice1.Text;
                 string strSpec = tBxSpec1.Text;
                 string strLabel = tBxLabelHeader.Text;
-                strQuery = "UPDATE TB_Rawmtrl SET name = @newName, gubun = @gubun, spec = @spec, unit = @unit, price = @price, label = @label WHERE name = @oldName";
+                strQuery = "UPDATE TB_Rawmtrl SET name = @newName, gubun = @gubun, spec = @spec, unit = @unit, price = @price, label = @label WHERE name = @oldName AND category = @category";
                 commnad = new SqlCommand(strQuery, Login.Conn);
                 commnad.Parameters.AddWithValue("@newName", strName2);
                 commnad.Parameters.AddWithValue("@gubun", strGubun1 ?? string.Empty);
@@ -484,6 +484,7 @@ namespace DORDENOR
                 commnad.Parameters.AddWithValue("@price", strPrice1 ?? string.Empty);
                 commnad.Parameters.AddWithValue("@label", strLabel ?? string.Empty);
                 commnad.Parameters.AddWithValue("@oldName", strName1);
+                commnad.Parameters.AddWithValue("@category", strCat1);
                 commnad.ExecuteNonQuery();
 
                 tBxName1.Text = string.Empty;
@@ -532,9 +533,10 @@ namespace DORDENOR
                 string strUnit = tBxUnit1.Text;
                 string strPrice1 = tBxPrice1.Text;
                 string strSpec = tBxSpec1.Text;
-                strQuery = "DELETE FROM TB_Rawmtrl WHERE name = @name";
+                strQuery = "DELETE FROM TB_Rawmtrl WHERE name = @name AND category = @category";
                 commnad = new SqlCommand(strQuery, Login.Conn);
                 commnad.Parameters.AddWithValue("@name", strName1);
+                commnad.Parameters.AddWithValue("@category", strCat1);
                 commnad.ExecuteNonQuery();
 
                 tBxName1.Text = string.Empty;
@@ -718,6 +720,8 @@ namespace DORDENOR
             string strBoss = dGvAllCus.Rows[index].Cells[1].FormattedValue.ToString();
 
             string strCus2 = tBxCusName.Text;
+
+            if (string.IsNullOrWhiteSpace(strCus2)) return;
 
             string strQuery = "UPDATE TB_Customer SET [customer] = @newCustomer where customer = @oldCustomer";
             SqlCommand commnad = new SqlCommand(strQuery, Login.Conn);
