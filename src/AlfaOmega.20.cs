@@ -240,7 +240,7 @@ namespace DORDENOR
                         int Num = int.Parse(Regex.Replace(strlot, "[^0-9]", "")) + 1;
                         tBxCurtInpuLot.Text = gLblHeader + Num.ToString();
                     }
-                    else if (str3 != strinvcnum && str4 != strinvccont)
+                    else
                     {
                         int Num = int.Parse(Regex.Replace(strlot, "[^0-9]", "")) + 1;
                         tBxCurtInpuLot.Text = gLblHeader + Num.ToString();
