@@ -155,7 +155,7 @@ namespace DORDENOR
                            supplier,
                            lot,
                            sum(CONVERT(int,weight)) 입고량,
-                           sum(CONVERT(int,lotinweight)) 투입량,
+                           ISNULL(sum(CONVERT(int,lotinweight)), 0) 투입량,
                            sum(CONVERT(int,stock)) 재고량,
                            count(label) 용기수 
                     FROM   TB_Weight ";
@@ -181,6 +181,8 @@ namespace DORDENOR
             sqlCmd.Parameters.AddWithValue("@edate", edate ?? string.Empty);
             sqlCmd.Parameters.AddWithValue("@supplier", strSupplier ?? string.Empty);
             SqlDataReader sqlDR = sqlCmd.ExecuteReader();
+            try
+            {
 
             while (sqlDR.Read())
             {
@@ -194,7 +196,11 @@ namespace DORDENOR
 
                 dGvWarehouse.Rows.Add(columnarr);
             }
-            sqlDR.Close();
+            }
+            finally
+            {
+                sqlDR.Close();
+            }
 
             dGvWarehouse.ClearSelection();
         }
@@ -211,7 +217,7 @@ namespace DORDENOR
                                   supplier,
                                   lot,
                                   sum(CONVERT(int,weight)) 입고량,
-                                  sum(CONVERT(int,lotinweight)) 투입량,
+                                  ISNULL(sum(CONVERT(int,lotinweight)), 0) 투입량,
                                   sum(CONVERT(int,stock)) 재고량,
                                   count(label) 용기수
                            FROM   TB_Weight 
@@ -270,7 +276,7 @@ namespace DORDENOR
         }
 
         /// <summary>
-        /// Lists lots grouped by day, supplier and lot that still have stock. Unlike
+        /// Lists lots grouped by day, supplier and lot that still have stock. As in
         /// gridWarehouseLoad, the input sum is never null here.
         /// </summary>
         private void gridbyDayLoad(string site, string sdate, string edate)
@@ -420,7 +426,7 @@ namespace DORDENOR
                                   price 
                            FROM   TB_Weight WHERE label LIKE @label 
                            AND    stock != '0'
-                           AND    direct != 'Y'
+                           AND    (direct != 'Y' OR direct IS NULL)
                            ORDER  BY item ASC ";
             }
             else if (!string.IsNullOrWhiteSpace(item))
@@ -471,7 +477,7 @@ namespace DORDENOR
                                                     sqlDR[1].ToString(),
                                                     sqlDR[2].ToString(),
                                                     String.Format("{0:#,###}",int.Parse(sqlDR[3].ToString())),
-                                                    String.Format("{0:#,###}",int.Parse(sqlDR[4].ToString())),
+                                                    sqlDR.IsDBNull(4) ? "" : String.Format("{0:#,###}",int.Parse(sqlDR[4].ToString())),
                                                     String.Format("{0:#,###}",int.Parse(sqlDR[5].ToString())),
                                                     sqlDR[6].ToString(),
                                                     String.Format("{0:#,###}",int.Parse(sqlDR[7].ToString()))};
@@ -807,6 +813,8 @@ namespace DORDENOR
             sqlCmd.Parameters.AddWithValue("@container", container);
             SqlDataReader sqlDR = sqlCmd.ExecuteReader();
             int sum1 = 0, sum2 = 0, sum3 = 0, sum4 = 0, sum5 = 0;
+            try
+            {
             while (sqlDR.Read())
             {
                 string[] columnarr = new string[] { sqlDR[0].ToString(),
@@ -830,7 +838,11 @@ namespace DORDENOR
             // The two weight totals use "{0:#,###}", so 0 shows as blank. The pallet and
             // difference totals are plain ToString, so a negative difference keeps its minus sign.
             dGvInvoiceWeight.Rows.Add("합계", "", "", sum5.ToString(), sum4.ToString(), String.Format("{0:#,###}", sum1), String.Format("{0:#,###}", sum2), sum3.ToString());
-            sqlDR.Close();
+            }
+            finally
+            {
+                sqlDR.Close();
+            }
 
             dGvInvoiceWeight.ClearSelection();
         }
