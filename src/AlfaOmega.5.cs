@@ -180,6 +180,8 @@ namespace DORDENOR
             SqlDataReader reader = cmd.ExecuteReader();
             Dictionary<string, int> dic = new Dictionary<string, int>();
             int iSum = 0;
+            try
+            {
             while (reader.Read())
             {
                 // Specs with a zero or negative total are skipped entirely, so they appear neither
@@ -211,7 +213,11 @@ namespace DORDENOR
                     dt.AcceptChanges();
                 }
             }
-            reader.Close();
+            }
+            finally
+            {
+                reader.Close();
+            }
 
             foreach (KeyValuePair<string, int> kvp in dic)
             {
@@ -245,13 +251,14 @@ namespace DORDENOR
 
 
             // SQL Server SUBSTRING with start 0 returns only the first four characters. Example:
-            // "2025-03-01" gives "2025", so only shipments dated in that year are summed.
+            // "2025-03-01" gives "2025", so only shipments dated in the current year are summed.
             query =
-    "SELECT product, SUM(CONVERT(int,weight)) sum FROM TB_Shipment WHERE SUBSTRING(date,0,5) = '2025' GROUP BY product ORDER BY product";
+    "SELECT product, SUM(CONVERT(int,weight)) sum FROM TB_Shipment WHERE SUBSTRING(date,0,5) = @year GROUP BY product ORDER BY product";
 
             // The reader from the direct-shipment query was closed above. Reusing the connection
             // while it was still open would throw.
             cmd = new SqlCommand(query, Login.Conn);
+            cmd.Parameters.AddWithValue("@year", DateTime.Now.Year.ToString());
             reader = cmd.ExecuteReader();
             int iResult = 0;
             while (reader.Read())
@@ -382,6 +389,7 @@ namespace DORDENOR
             }
             catch (Exception e1)
             {
+                reader.Close();
                 MessageBox.Show(e1.Message);
             }
 
@@ -463,6 +471,8 @@ namespace DORDENOR
             SqlDataReader reader = cmd.ExecuteReader();
             Dictionary<string, int> dic = new Dictionary<string, int>();
             int iSum = 0;
+            try
+            {
             while (reader.Read())
             {
                 // Only specs with a positive total are counted or shown.
@@ -486,7 +496,11 @@ namespace DORDENOR
                     iSum += int.Parse(reader[1].ToString());
                 }
             }
-            reader.Close();
+            }
+            finally
+            {
+                reader.Close();
+            }
 
             foreach (KeyValuePair<string, int> kvp in dic)
             {
