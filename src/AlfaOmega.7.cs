@@ -334,7 +334,7 @@ namespace DORDENOR
           // The filter "[x] <= 0 or [x] >= 0" is true for any non-null value, so it picks the
           // single row by naming the spec's column.
           string slct = string.Format("[{0}] <= 0 or [{0}] >= 0 ", specName);
-          DataRow[] foundRow = dt.Select(slct);
+          DataRow[] foundRow = dt.Columns.Contains(specName) ? dt.Select(slct) : new DataRow[0];
           if (foundRow.Length > 0)
           {
             foundRow[0][specName] = rd2[1].ToString();
