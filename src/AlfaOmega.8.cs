@@ -81,6 +81,8 @@ namespace DORDENOR
                 command.Parameters.AddWithValue("@date", date);
                 command.Parameters.AddWithValue("@customer", customer);
                 SqlDataReader rd = command.ExecuteReader();
+                try
+                {
                 while (rd.Read())
                 {
                     // Gives this product's share of the shipment as a whole percent. For example,
@@ -92,10 +94,14 @@ namespace DORDENOR
                     string[] rows = { rd[0].ToString(), rd[1].ToString(), rd[2].ToString(), y };
                     dGvShipDetail.Rows.Add(rows);
                 }
-                // Closed before returning because the form shares one connection, Login.Conn, and
-                // it cannot run another command while a reader is open. If an exception happens
-                // after ExecuteReader, this line is skipped.
-                rd.Close();
+                }
+                finally
+                {
+                    // Closed before returning because the form shares one connection, Login.Conn, and
+                    // it cannot run another command while a reader is open. Being in finally, this
+                    // also runs when an exception happens after ExecuteReader.
+                    rd.Close();
+                }
                 dGvShipDetail.ClearSelection();
 
             }
@@ -201,15 +207,21 @@ namespace DORDENOR
             // This method has no try/catch, so a query or conversion error goes up to the caller.
             SqlCommand command = new SqlCommand(sSql, Login.Conn);
             SqlDataReader rd = command.ExecuteReader();
-            while (rd.Read())
+            try
             {
-                object[] rows = {
-                                   rd[0].ToString(), rd[1].ToString(), rd[2].ToString(), rd[3].ToString(),
-                                   rd[4].ToString(), rd[5].ToString(), rd[6].ToString(), rd[7].ToString()
-                               };
-                dGbShipBat.Rows.Add(rows);
+                while (rd.Read())
+                {
+                    object[] rows = {
+                                       rd[0].ToString(), rd[1].ToString(), rd[2].ToString(), rd[3].ToString(),
+                                       rd[4].ToString(), rd[5].ToString(), rd[6].ToString(), rd[7].ToString()
+                                   };
+                    dGbShipBat.Rows.Add(rows);
+                }
             }
-            rd.Close();
+            finally
+            {
+                rd.Close();
+            }
             dGbShipBat.ClearSelection();
         }
         /// <summary>
