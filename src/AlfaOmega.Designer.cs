@@ -49,7 +49,8 @@ namespace DORDENOR
             SqlCommand command = new SqlCommand(sslect, Login.Conn);
             command.Parameters.AddWithValue("@sdate", sdate ?? string.Empty);
             command.Parameters.AddWithValue("@lot", sCarLot ?? string.Empty);
-            SqlDataReader reader = command.ExecuteReader();
+            using (SqlDataReader reader = command.ExecuteReader())
+            {
             int iSum1 = 0;
             int iSum2 = 0;
             int iSum3 = 0;
@@ -72,6 +73,7 @@ namespace DORDENOR
                                                                                                string.Format("{0:#,###}", iSum2),
                                                                                                string.Format("{0:#,###}", iSum3)});
             reader.Close();
+            }
             dGvRptProdRawStock.ClearSelection();
         }
 
@@ -530,7 +532,8 @@ namespace DORDENOR
                 SqlCommand command = new SqlCommand(sslect, Login.Conn);
                 command.Parameters.AddWithValue("@date", sdate);
                 command.Parameters.AddWithValue("@customer", scustomer);
-                SqlDataReader reader = command.ExecuteReader();
+                using (SqlDataReader reader = command.ExecuteReader())
+                {
 
                 while (reader.Read())
                 {
@@ -539,6 +542,7 @@ namespace DORDENOR
                     this.dGvShipDetail.Rows.Add(new[] { reader[0].ToString(), reader[1].ToString(), string.Format("{0:#,###}", int.Parse(reader[2].ToString())), sRate });
                 }
                 reader.Close();
+                }
                 dGvShipDetail.ClearSelection();
             }
             catch (System.Exception ex) { MessageBox.Show(ex.Message); }
@@ -591,7 +595,8 @@ namespace DORDENOR
                 SqlCommand command = new SqlCommand(sslect, Login.Conn);
                 command.Parameters.AddWithValue("@date", sdate);
                 command.Parameters.AddWithValue("@customer", scustomer);
-                SqlDataReader reader = command.ExecuteReader();
+                using (SqlDataReader reader = command.ExecuteReader())
+                {
 
                 while (reader.Read())
                 {
@@ -600,6 +605,7 @@ namespace DORDENOR
                     this.dGvShipBDetail.Rows.Add(new[] { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), sRate });
                 }
                 reader.Close();
+                }
                 dGvShipBDetail.ClearSelection();
             }
             catch (System.Exception ex) { MessageBox.Show(ex.Message); }
@@ -654,7 +660,8 @@ namespace DORDENOR
                 SqlCommand command = new SqlCommand(sslect, Login.Conn);
                 command.Parameters.AddWithValue("@date", sdate);
                 command.Parameters.AddWithValue("@customer", scustomer);
-                SqlDataReader reader = command.ExecuteReader();
+                using (SqlDataReader reader = command.ExecuteReader())
+                {
 
                 while (reader.Read())
                 {
@@ -663,6 +670,7 @@ namespace DORDENOR
                     this.dGvShipDetail.Rows.Add(new[] { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), sRate });
                 }
                 reader.Close();
+                }
                 dGvShipDetail.ClearSelection();
             }
             catch (System.Exception ex) { MessageBox.Show(ex.Message); }
