@@ -422,8 +422,8 @@ namespace DORDENOR
             int OffSetMaker = (int)Math.Round(double.Parse(howWeeks()) / INTERVAL_WEEK, MidpointRounding.AwayFromZero);
             // The code point is 64 plus the offset, so offset 1 maps to "A" and offset 26 maps to
             // "Z". Week 1 gives 0.5, which rounds to 1. Week 53 gives 26.5, which rounds to 27 and
-            // lands past "Z".
-            int maker = 64 + OffSetMaker;
+            // is held at 26, so it stays on "Z".
+            int maker = 64 + Math.Min(OffSetMaker, 26);
 
             string stringValue; //alpabet string  
             stringValue = Char.ConvertFromUtf32(maker); //Return corresponding alpabet value  
