@@ -776,11 +776,11 @@ namespace DORDENOR
 
 
                 Boolean bIntDeduct;
-                // A deduction that is not a number ends the save silently, before anything is
-                // printed or stored.
+                // A deduction that is not a whole number ends the save silently, before anything
+                // is printed or stored.
                 bIntDeduct = Decimal.TryParse(tbxInDeduct.Text.ToString(), out intDeductWeight);
 
-                if (bIntDeduct == false)
+                if (bIntDeduct == false || intDeductWeight != Decimal.Truncate(intDeductWeight))
                 {
                     return;
                 }
@@ -797,7 +797,7 @@ namespace DORDENOR
                 }
 
                 // 입고시 차감기능 했을때 무게
-                strWeight = (int.Parse(txtInWeight.Text) - int.Parse(tbxInDeduct.Text)).ToString();
+                strWeight = (int.Parse(txtInWeight.Text) - (int)intDeductWeight).ToString();
 
                 bool cntms = false;
 
@@ -832,9 +832,9 @@ namespace DORDENOR
                     string input2 = "업체 : " + strSupplier1;
                     string input3 = "품목 : " + strItem;
                     // The price is shown with thousand separators, for example 12500 as "12,500".
-                    // It must be a whole number or int.Parse throws after the printer is already
-                    // connected.
-                    string input4 = "중량 : " + strWeight + " Kg 단가 : " + string.Format("{0:N0}", int.Parse(strPrice));
+                    // A price that is not a whole number is shown as entered.
+                    int nPrice;
+                    string input4 = "중량 : " + strWeight + " Kg 단가 : " + (int.TryParse(strPrice, out nPrice) ? string.Format("{0:N0}", nPrice) : strPrice);
                     string input5 = gStrCarrier;
 
                     BXLLApi.PrintTrueFont(3 * nScale, 10 * nScale, "Arial", 65, 0, false, true, false, input1, false);
