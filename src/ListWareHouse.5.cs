@@ -226,10 +226,11 @@ namespace DORDENOR
         private void btnInRtsp_Click(object sender, EventArgs e)
         {
             VLCInput.Stop();
-            // A malformed address makes new Uri throw after the player has already stopped.
-            if (!String.IsNullOrWhiteSpace((input_RTSP1.Text)))
+            // A malformed address leaves the player stopped.
+            System.Uri inputUri;
+            if (!String.IsNullOrWhiteSpace((input_RTSP1.Text)) && System.Uri.TryCreate(input_RTSP1.Text, UriKind.Absolute, out inputUri))
             {
-                VLCInput.SetMedia(new System.Uri(input_RTSP1.Text), string.Empty);
+                VLCInput.SetMedia(inputUri, string.Empty);
                 VLCInput.Play();
             }
         }
@@ -398,10 +399,10 @@ namespace DORDENOR
                     string lotin_update = (Int32.Parse(lotin) + Int32.Parse(stock_update)).ToString();
                     stock = (Int32.Parse(totalweight) - Int32.Parse(lotin_update)).ToString();
 
-                    // Compares the entry with the remainder that already has the entry taken off.
-                    // Entry 200 with remainder 500 goes through; entry 600 with remainder 400 ends
-                    // here with nothing written.
-                    if (Int32.Parse(lotin) > Int32.Parse(stock))
+                    // Ends here with nothing written when the entry is larger than the actual
+                    // stock, which leaves a negative remainder. Entry 200 with stock 700 goes
+                    // through; entry 800 with stock 700 ends here.
+                    if (Int32.Parse(stock) < 0)
                     {
                         return;
                     }
@@ -409,17 +410,17 @@ namespace DORDENOR
            
                     strCmd = "UPDATE TB_Weight SET lotinweight = @lotinweight, stock = @stock where label = @label";
                     SqlCommand cmd = new SqlCommand(strCmd, Conn);
-                    cmd.Parameters.AddWithValue("@lotinweight", lotin);
+                    cmd.Parameters.AddWithValue("@lotinweight", lotin_update);
                     cmd.Parameters.AddWithValue("@stock", stock);
                     cmd.Parameters.AddWithValue("@label", label);
 
                     if (cmd.ExecuteNonQuery() > 0)
                     {
                         // The grid indexer takes the column first and the row second, so these
-                        // three writes use the row index as the column and add one and two to it.
-                        dGvLotIn[iRowIdx, iColIdx].Value = lotin;
-                        dGvLotIn[iRowIdx+1, iColIdx].Value = lotin_update;
-                        dGvLotIn[iRowIdx+2, iColIdx].Value = stock;
+                        // three writes fill the edited column and the two after it in that row.
+                        dGvLotIn[iColIdx, iRowIdx].Value = lotin;
+                        dGvLotIn[iColIdx+1, iRowIdx].Value = lotin_update;
+                        dGvLotIn[iColIdx+2, iRowIdx].Value = stock;
 
                         // input data to TB_LotinHis
                         strCmd = "INSERT INTO TB_LotinHis (date, supplier, label, item, weight, lotinweight, stock, lotindate, site) " +
@@ -1016,11 +1017,13 @@ namespace DORDENOR
             string weight = dGvProducts.Rows[iSelectedRows].Cells[5].FormattedValue.ToString();
             string price = dGvProducts.Rows[iSelectedRows].Cells[6].FormattedValue.ToString();
 
-            // The boxes are filled with values from other columns: product gets the date, spec
-            // gets the label, label gets the item.
-            tBxProduct.Text = datetime;
-            tBxProductSpec.Text = gStrLabel;
-            tBxProductLabel.Text = item;
+            // The boxes are filled from their own columns; the grid shows no spec, so that box
+            // is cleared.
+            DateTime dtProduct;
+            if (DateTime.TryParse(datetime, out dtProduct)) dTPProduct.Value = dtProduct;
+            tBxProduct.Text = item;
+            tBxProductSpec.Text = string.Empty;
+            tBxProductLabel.Text = gStrLabel;
             tBxProductWeight.Text = weight;
             tBxProductPrice.Text = price;
 
