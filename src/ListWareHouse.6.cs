@@ -181,15 +181,27 @@ namespace DORDENOR
                 var textCat = textMtrlCat.Text;
                 if (string.IsNullOrWhiteSpace(textCat))
                     return;
-                String sql = "SELECT COUNT(*) From TB_CatRawmtrl WHERE name = @name ";
+                if (dGvMrtlCat.RowCount == 0)
+                    return;
+                int selrow = -1;
+                DataGridViewSelectedRowCollection spr = dGvMrtlCat.SelectedRows;
+                foreach (DataGridViewRow sr in spr)
+                {
+                    selrow = sr.Index;
+                }
+                if (selrow == -1)
+                    return;
+                string oldName = dGvMrtlCat.Rows[selrow].Cells[0].FormattedValue.ToString();
+                String sql = "SELECT COUNT(*) From TB_CatRawmtrl WHERE name = @oldName ";
                 SqlCommand cmd = new SqlCommand(sql, Conn);
-                cmd.Parameters.AddWithValue("@name", textCat);
+                cmd.Parameters.AddWithValue("@oldName", oldName);
                 var res = cmd.ExecuteScalar();
                 if (int.Parse(res.ToString()) > 0)
                 {
-                    sql = "UPDATE TB_CatRawmtrl SET name = @name WHERE name = @name";
+                    sql = "UPDATE TB_CatRawmtrl SET name = @name WHERE name = @oldName";
                     cmd = new SqlCommand(sql, Conn);
                     cmd.Parameters.AddWithValue("@name", textCat);
+                    cmd.Parameters.AddWithValue("@oldName", oldName);
                     cmd.ExecuteNonQuery();
                     textMtrlCat.Text = string.Empty;
                     gridMtrlCatInit();
