@@ -137,9 +137,9 @@ namespace DORDENOR
 
             a1 = new List<string>();
             y1 = new List<int>();
-            // Every series is built from the same table with the same text ordering, so the three
+            // Every series is built from the same table with the same key ordering, so the three
             // series get identical category lists in the same order.
-            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => r["date"]))
+            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => WeekKeyOrder(r["date"])))
             {
                 a1.Add(dr[0].ToString());
                 // DBNull marks a key that the matching query did not return, and it is plotted as
@@ -162,7 +162,7 @@ namespace DORDENOR
 
             a1 = new List<string>();
             y1 = new List<int>();
-            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => r["date"]))
+            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => WeekKeyOrder(r["date"])))
             {
                 a1.Add(dr[0].ToString());
                 int val = dr[2] == DBNull.Value ? 0 : int.Parse(dr[2].ToString());
@@ -179,7 +179,7 @@ namespace DORDENOR
 
             a1 = new List<string>();
             y1 = new List<int>();
-            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => r["date"]))
+            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => WeekKeyOrder(r["date"])))
             {
                 a1.Add(dr[0].ToString());
                 int val = dr[3] == DBNull.Value ? 0 : int.Parse(dr[3].ToString());
@@ -191,6 +191,12 @@ namespace DORDENOR
             chart.Series["출하PCB"].LabelFormat = "N0";
 
             chart.Legends[0].Enabled = true;
+        }
+
+        private static int WeekKeyOrder(object key)
+        {
+            var p = Convert.ToString(key).Replace("주간", "").Split('-');
+            return int.Parse(p[0]) * 10000 + int.Parse(p[1]) * 100 + int.Parse(p[2]);
         }
 
         private void DrawStackedColumnChart3(Chart chart, string title) //월별 생산량
@@ -310,7 +316,7 @@ namespace DORDENOR
 
             a1 = new List<string>();
             y1 = new List<int>();
-            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => r["date"]))
+            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => MonthKeyOrder(r["date"])))
             {
                 a1.Add(dr[0].ToString());
                 int val = dr[1] == DBNull.Value ? 0 : int.Parse(dr[1].ToString());
@@ -327,7 +333,7 @@ namespace DORDENOR
 
             a1 = new List<string>();
             y1 = new List<int>();
-            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => r["date"]))
+            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => MonthKeyOrder(r["date"])))
             {
                 a1.Add(dr[0].ToString());
                 int val = dr[2] == DBNull.Value ? 0 : int.Parse(dr[2].ToString());
@@ -344,7 +350,7 @@ namespace DORDENOR
 
             a1 = new List<string>();
             y1 = new List<int>();
-            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => r["date"]))
+            foreach (DataRow dr in dtDashboard.Rows.OfType<DataRow>().OrderBy(r => MonthKeyOrder(r["date"])))
             {
                 a1.Add(dr[0].ToString());
                 int val = dr[3] == DBNull.Value ? 0 : int.Parse(dr[3].ToString());
@@ -356,6 +362,17 @@ namespace DORDENOR
             chart.Series["출하PCB"].LabelFormat = "N0";
 
             chart.Legends[0].Enabled = true;
+        }
+
+        private static int MonthKeyOrder(object key)
+        {
+            var p = Convert.ToString(key).TrimEnd('월').Split('년');
+            return int.Parse(p[0]) * 100 + int.Parse(p[1]);
+        }
+
+        private static List<int> ValuesFor(List<string> months, string[] keys, int[] values)
+        {
+            return months.Select(m => Array.IndexOf(keys, m) < 0 ? 0 : values[Array.IndexOf(keys, m)]).ToList();
         }
 
         private void DrawStackedColumnMonth(Chart chart, string title)
@@ -395,12 +412,14 @@ namespace DORDENOR
             int[] d1 = y1.ToArray();
             myRead.Close();
 
-            // Each stacked series is bound separately from its own query. A month missing from one
-            // query has no point in that series.
+            // Each stacked series is read separately from its own query, then both are bound again
+            // to the shared months in order, with 0 for a month that one query did not return.
             chart.Series.Add(new Series("2차전지"));
             chart.Series["2차전지"].IsValueShownAsLabel = true;
             chart.Series["2차전지"].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn;
             chart.Series["2차전지"].Points.DataBindXY(x1, d1);
+            string[] xBat = x1;
+            int[] dBat = d1;
 
             spltSql = "SUM(IIF(pi12up IS NULL, 0, CONVERT(int, pi12up)) + IIF(pi12down IS NULL, 0, CONVERT(int, pi12down)) + IIF(pi12downdrum IS NULL, 0, CONVERT(int, pi12downdrum)) + IIF(allow IS NULL, 0, CONVERT(int, allow)) + IIF(alhigh IS NULL, 0, CONVERT(int, alhigh)) + IIF(fe IS NULL, 0, CONVERT(int, fe)) + IIF(magnetfe IS NULL, 0, CONVERT(int, magnetfe)) + IIF(capacitor IS NULL, 0, CONVERT(int, capacitor)) + IIF(zinc IS NULL, 0, CONVERT(int, zinc))) 'SUM' ";
             // This query repeats the production sum and month key used by DrawStackedColumnChart3.
@@ -425,7 +444,10 @@ namespace DORDENOR
             chart.Series.Add(new Series("PCB"));
             chart.Series["PCB"].IsValueShownAsLabel = true;
             chart.Series["PCB"].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn;
-            chart.Series["PCB"].Points.DataBindXY(x1, d1);
+            var months = xBat.Union(x1).OrderBy(m => MonthKeyOrder(m)).ToList();
+            chart.Series["2차전지"].Points.Clear();
+            chart.Series["2차전지"].Points.DataBindXY(months, ValuesFor(months, xBat, dBat));
+            chart.Series["PCB"].Points.DataBindXY(months, ValuesFor(months, x1, d1));
 
             chart.Legends[0].Enabled = true;
         }
