@@ -65,16 +65,16 @@ namespace DORDENOR
                     string strTotal = (int.Parse(strReg) + int.Parse(strAfter)).ToString();
                     strStock = (int.Parse(strWeight) - int.Parse(strTotal)).ToString();
 
-                    // In that example 20 > 10, so nothing is written. The amount must not exceed
-                    // the stock computed here.
-                    if (int.Parse(strReg) > int.Parse(strStock))
+                    // An amount larger than the stock before it leaves a negative stock, and nothing
+                    // is written. In that example 20 goes through.
+                    if (int.Parse(strStock) < 0)
                     {
                         return;
                     }
 
                     strSql = "UPDATE TB_Weight SET lotinweight = @lotinweight, stock = @stock where label = @label";
                     SqlCommand command = new SqlCommand(strSql, Login.Conn);
-                    AddSqlParam(command, "@lotinweight", strReg);
+                    AddSqlParam(command, "@lotinweight", strTotal);
                     AddSqlParam(command, "@stock", strStock);
                     AddSqlParam(command, "@label", strLabel);
                     int result = command.ExecuteNonQuery();
