@@ -408,11 +408,11 @@ namespace DORDENOR
 		{
 			VLCOut1.Stop();
 
-			if (!string.IsNullOrWhiteSpace(output_RTSP1.Text))
+			// A blank or malformed address leaves the player stopped.
+			Uri outputUri;
+			if (!string.IsNullOrWhiteSpace(output_RTSP1.Text) && Uri.TryCreate(output_RTSP1.Text, UriKind.Absolute, out outputUri))
 			{
-				// new Uri throws on a string that is not a valid absolute URI. Only blank input is
-				// filtered out before this call.
-				VLCOut1.SetMedia(new Uri(output_RTSP1.Text), string.Empty);
+				VLCOut1.SetMedia(outputUri, string.Empty);
 				VLCOut1.Play();
 			}
 		}
