@@ -538,6 +538,14 @@ namespace DORDENOR.Tests
 
                 App.Ui(() => Assert.Equal(lot, Intake.Text("tBxCurtInpuLot")));
                 Assert.Equal(new[] { inv + " C" + u + " " + lot + "01" }, Bags(sup).Select(r => r["invoice"] + " " + r["container"] + " " + r["label"]));
+
+                // Another invoice in the same container is another shipment: it gets the next lot.
+                App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, lot, item, supplier, pallet, gross, net, krw) VALUES (@p0, @p1, @p2, '0', @p3, @p4, 5, 1000, 900, 1800)",
+                    Intake.Today + " 08:00", inv + "B", "C" + u, item, sup);
+                string next = NextLot();
+                Intake.Open("입고등록");
+                App.Ui(() => { Intake.Pick("dGvInvoiceList", 3, inv + "B"); App.Click("dGvInvoiceList"); });
+                App.Ui(() => Assert.Equal(next, Intake.Text("tBxCurtInpuLot")));
             });
         }
 

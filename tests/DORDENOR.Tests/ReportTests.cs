@@ -329,8 +329,17 @@ namespace DORDENOR.Tests
             App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, @p1, 'PCB', '고철', '17', '트럭', '1', 'L')", "대시출하" + s, time);
             App.Exec("인천", "INSERT INTO TB_ProductSum (item, date, site, fe) VALUES (@p0, @p1, '인천', 19)", "대시재고" + s, time);
             Report.Intake("인천", time, null, "대시원료" + s, "대시원품" + s, 23, 0);
+            // This year's shipments by product, and the months in their calendar order.
+            App.Exec("인천", "INSERT INTO TB_Shipment (lot, product, weight, date) VALUES ('L', @p0, '29', @p1)", "대시연간" + s, time);
+            int early = now.Month == 2 ? 3 : 2, late = now.Month == 11 ? 12 : 11;
+            string feb = now.ToString("yy") + "년" + early + "월", nov = now.ToString("yy") + "년" + late + "월";
+            foreach (var date in new[] { new DateTime(now.Year, early, 15), new DateTime(now.Year, late, 15) }.Select(d => d.ToString("yyyy-MM-dd 08:00")))
+                App.Exec("인천", "INSERT INTO TB_LotinHis (date, lot, label, item, weight, lotinweight, stock, site, lotindate) VALUES (@p0, 'L', @p1, '대시투입', '1', '1', '0', '인천', @p0)", date, "B" + s);
             Report.Open("대시보드");
             Assert.Equal(new double[] { 11, 13, 17, 17, 19, 23 }, read().Zip(before, (a, b) => a - b));
+            Assert.Equal(29, Cell("dGvDashShip", "대시연간" + s, 1));
+            App.Ui(() => Assert.Equal(new[] { feb, nov }, App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartProdMonth").Series["투입PCB"].Points
+                .Select(p => p.AxisLabel).Where(l => l == feb || l == nov)));
         }
 
         [Fact]
@@ -443,6 +452,9 @@ namespace DORDENOR.Tests
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(new object[] { "스펙", "원자재", "kg", "15", "국내외", "Q", "Y" }, rows.Rows[0].ItemArray);
             Assert.Contains("품목분류" + s + "\t품명" + s, Report.Text("dGvMtrlProduct"));
+            // Items of the same names in another category are neither updated nor deleted.
+            foreach (var name in new[] { "품명" + s, "새품명" + s })
+                App.Exec("인천", "INSERT INTO TB_Rawmtrl (category, name, price) VALUES (@p0, @p1, '99')", "다른분류" + s, name);
 
             Set("tBxName1", "");
             Report.ClickRow("dGvMtrlProduct", "품명" + s, 1);
@@ -458,6 +470,8 @@ namespace DORDENOR.Tests
             App.Ui(() => App.Click("btnDelProd1"));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM TB_Rawmtrl WHERE category = @p0", "품목분류" + s));
             Assert.DoesNotContain("새품명" + s, Report.Text("dGvMtrlProduct"));
+            rows = App.Rows("인천", "SELECT name, price FROM TB_Rawmtrl WHERE category = @p0 ORDER BY name", "다른분류" + s);
+            Assert.Equal(new[] { "새품명" + s + " 99", "품명" + s + " 99" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
         }
 
         [Fact]
@@ -568,6 +582,11 @@ namespace DORDENOR.Tests
             Report.ClickRow("dGvAllCus", "고객" + s);
             Assert.Equal("고객" + s, App.Get<TextBox>("tBxCusName").Text);
             Assert.True(App.Get<RadioButton>("radioButton7").Checked);
+
+            // An empty name renames nothing.
+            Set("tBxCusName", "");
+            App.Ui(() => App.Click("btnCusUpd"));
+            Assert.Equal(1, Customer("고객" + s).Count);
 
             Set("tBxCusName", "새고객" + s);
             App.Ui(() => App.Click("btnCusUpd"));
