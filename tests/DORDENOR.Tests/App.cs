@@ -59,8 +59,13 @@ namespace DORDENOR.Tests
                 // When the run ends, Mono exits the UI thread's message loop through Application.Exit;
                 // the program's FormClosing handler would call it again, then kill the runner itself.
                 if (main != null)
+                {
                     typeof(Form).GetEvent("FormClosing").RemoveEventHandler(main,
                         Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "ListWareHouse_FormClosing"));
+                    // The form is disposed on its own thread, so Mono's finalizers find no control
+                    // left to tear down once the UI thread is aborted.
+                    try { main.Invoke(new Action(main.Dispose)); } catch { }
+                }
                 servers.ForEach(p => { try { p.Kill(); } catch { } });
             };
             AppDomain.CurrentDomain.ProcessExit += stop;
