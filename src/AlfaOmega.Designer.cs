@@ -1,680 +1,1036 @@
-using System;
-using System.Data.SqlClient;
-using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Threading;
+using Microsoft.Reporting.WinForms;
+using Excel = Microsoft.Office.Interop.Excel;
+using ExcelDataReader;
+using Newtonsoft.Json;
+using System.Text.Json;
+using static System.Net.Mime.MediaTypeNames;
+using System.Net.Mail;
+
 
 namespace DORDENOR
 {
     public partial class AlfaOmega : Form
     {
-        #region 생산입출이력
-        private void gridProdRawStock(string sCarLot, string sdate, string edate)
+        /// <summary>
+        /// Creates every control and suspends layout before calling the numbered parts, so any new
+        /// control must be created above those calls.
+        /// </summary>
+        void InitializeComponent()
         {
-            dGvRptProdRawStock.Rows.Clear();
-
-
-            dGvRptProdRawStock.ColumnCount = 6;
-            dGvRptProdRawStock.Columns[0].Name = "품목";
-            dGvRptProdRawStock.Columns[1].Name = "입고";
-            dGvRptProdRawStock.Columns[2].Name = "투입";
-            dGvRptProdRawStock.Columns[3].Name = "재고";
-            dGvRptProdRawStock.Columns[4].Name = "용기";
-            dGvRptProdRawStock.Columns[5].Name = "단가";
-
-            dGvRptProdRawStock.Columns[0].Width = 310;
-            dGvRptProdRawStock.Columns[1].Width = 80;
-            dGvRptProdRawStock.Columns[2].Width = 60;
-            dGvRptProdRawStock.Columns[3].Width = 80;
-            dGvRptProdRawStock.Columns[4].Width = 60;
-            dGvRptProdRawStock.Columns[5].Width = 60;
-
-            dGvRptProdRawStock.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            dGvRptProdRawStock.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvRptProdRawStock.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvRptProdRawStock.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvRptProdRawStock.ReadOnly = true;
-
-            dGvRptProdRawStock.Rows.Clear();
-            string sslect = string.Empty;
-
-            if (string.IsNullOrWhiteSpace(sCarLot))
-            {
-                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), price FROM TB_Weight WHERE date LIKE '%' + @sdate + '%' AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
-            }
-            else
-            {
-                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), price FROM TB_Weight WHERE lot = @lot AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
-            }
-            SqlCommand command = new SqlCommand(sslect, Login.Conn);
-            command.Parameters.AddWithValue("@sdate", sdate ?? string.Empty);
-            command.Parameters.AddWithValue("@lot", sCarLot ?? string.Empty);
-            using (SqlDataReader reader = command.ExecuteReader())
-            {
-            int iSum1 = 0;
-            int iSum2 = 0;
-            int iSum3 = 0;
-            while (reader.Read())
-            {
-                object[] rows = new object[] { reader[0].ToString(),
-                                               string.Format("{0:#,###}", int.Parse(reader[1].ToString()))  ,
-                                               reader[2].ToString() ,
-                                               string.Format("{0:#,###}", int.Parse(reader[3].ToString())) ,
-                                               reader[4].ToString() ,
-                                               string.Format("{0:#,###}", int.Parse(reader[5].ToString()))  ,
-                                               };
-                this.dGvRptProdRawStock.Rows.Add(rows);
-
-                iSum1 += int.Parse(reader[1].ToString());
-                iSum2 += int.Parse(reader[2].ToString());
-                iSum3 += int.Parse(reader[3].ToString());
-            }
-            this.dGvRptProdRawStock.Rows.Add(new object[] { "합계", string.Format("{0:#,###}", iSum1),
-                                                                                               string.Format("{0:#,###}", iSum2),
-                                                                                               string.Format("{0:#,###}", iSum3)});
-            reader.Close();
-            }
-            dGvRptProdRawStock.ClearSelection();
+            components = new System.ComponentModel.Container();
+            columnHeader0 = new ColumnHeader();
+            columnHeader3 = new ColumnHeader();
+            columnHeader4 = new ColumnHeader();
+            columnHeader5 = new ColumnHeader();
+            columnHeader6 = new ColumnHeader();
+            columnHeader7 = new ColumnHeader();
+            columnHeader11 = new ColumnHeader();
+            columnHeader12 = new ColumnHeader();
+            columnHeader13 = new ColumnHeader();
+            columnHeader14 = new ColumnHeader();
+            columnHeader15 = new ColumnHeader();
+            columnHeader16 = new ColumnHeader();
+            기준정보품목 = new TabPage();
+            cBxNonUse2 = new CheckBox();
+            cBxUse2 = new CheckBox();
+            btnNonUse2 = new Button();
+            btnUse2 = new Button();
+            btnUsage10 = new Button();
+            label92 = new Label();
+            tBxLabelHeader = new TextBox();
+            label91 = new Label();
+            label4 = new Label();
+            label50 = new Label();
+            tBxPrice1 = new TextBox();
+            label49 = new Label();
+            btnInit100 = new Button();
+            tBxCat1 = new TextBox();
+            gBxGubun1 = new GroupBox();
+            radioButton6 = new RadioButton();
+            radioButton4 = new RadioButton();
+            radioButton5 = new RadioButton();
+            btnDelProd1 = new Button();
+            btnUpdProd1 = new Button();
+            btnRegProd1 = new Button();
+            label48 = new Label();
+            label47 = new Label();
+            label46 = new Label();
+            label43 = new Label();
+            tBxUnit1 = new TextBox();
+            tBxSpec1 = new TextBox();
+            tBxName1 = new TextBox();
+            btnCatDel = new Button();
+            btnCatUpdate = new Button();
+            btnCatReg = new Button();
+            textMtrlCat = new TextBox();
+            dGvMrtlCat = new DataGridView();
+            dGvMtrlProduct = new DataGridView();
+            입고예정 = new TabPage();
+            label240 = new Label();
+            label178 = new Label();
+            btnInvItem = new Button();
+            btnInvSup = new Button();
+            label235 = new Label();
+            cBxInvoiceItem = new ComboBox();
+            cBxInvoiceSup = new ComboBox();
+            btnCopyInvoiceWeight = new Button();
+            btnExcelInvoiceWeight = new Button();
+            label217 = new Label();
+            label216 = new Label();
+            dGvInvoiceWeight = new DataGridView();
+            tBxExchange = new TextBox();
+            label214 = new Label();
+            btnInvoiceSearch = new Button();
+            btnInvoiceTotal = new Button();
+            dateTimePicker1 = new DateTimePicker();
+            tBxPallete = new TextBox();
+            label213 = new Label();
+            tBxNet = new TextBox();
+            tBxGross = new TextBox();
+            label212 = new Label();
+            label211 = new Label();
+            btnCopyInvoiceInfo = new Button();
+            label186 = new Label();
+            label185 = new Label();
+            cBxHours = new ComboBox();
+            btnDelInvoice = new Button();
+            btnUpdInvoice = new Button();
+            btnRegInvoice = new Button();
+            label184 = new Label();
+            tBxInvoiceAvg = new TextBox();
+            label183 = new Label();
+            tBxInvoiceKrw = new TextBox();
+            label182 = new Label();
+            panel3 = new Panel();
+            groupBox1 = new GroupBox();
+            radioButton3 = new RadioButton();
+            radioButton2 = new RadioButton();
+            radioButton1 = new RadioButton();
+            btnPaintChart = new Button();
+            dTPStart1 = new DateTimePicker();
+            dTPEnd1 = new DateTimePicker();
+            label35 = new Label();
+            tBxInvoiceUsd = new TextBox();
+            tBxInvoiceNet = new TextBox();
+            label181 = new Label();
+            tBxInvoiceGross = new TextBox();
+            label180 = new Label();
+            tBxInvoicePlt = new TextBox();
+            label179 = new Label();
+            tBxInvoiceCont = new TextBox();
+            label177 = new Label();
+            tBxInvoicenum = new TextBox();
+            label176 = new Label();
+            tBxInvoiceItem = new TextBox();
+            tBxInvoiceSup = new TextBox();
+            dTpInvoice = new DateTimePicker();
+            label44 = new Label();
+            btnInvoiceItem = new Button();
+            btnInvoiceSup = new Button();
+            btnExcelInvoiceInfo = new Button();
+            btnSchSite = new Button();
+            label16 = new Label();
+            dGvInvoice = new DataGridView();
+            직출하내역 = new TabPage();
+            cBxIncludeDate = new CheckBox();
+            cBxShipCust = new ComboBox();
+            label242 = new Label();
+            label239 = new Label();
+            label238 = new Label();
+            btnUpdateDS = new Button();
+            tBxDSWeight = new TextBox();
+            tBxDSLabel = new TextBox();
+            label237 = new Label();
+            dGvDirectBatShip = new DataGridView();
+            btnCopyShip = new Button();
+            btnHidden = new Button();
+            tBxCus = new TextBox();
+            label122 = new Label();
+            tBxNewCarrier = new TextBox();
+            label121 = new Label();
+            label108 = new Label();
+            btnChageCus = new Button();
+            cBxCust2 = new ComboBox();
+            btnDelShip = new Button();
+            cBxItem = new ComboBox();
+            label63 = new Label();
+            btnMineral = new Button();
+            label18 = new Label();
+            tBxOldVehicle = new TextBox();
+            btnVehicle = new Button();
+            btnReport = new Button();
+            btnRefresh = new Button();
+            btnSaveAsPdf = new Button();
+            label30 = new Label();
+            label29 = new Label();
+            picLabel = new PictureBox();
+            picMaterial = new PictureBox();
+            btnFind = new Button();
+            label28 = new Label();
+            dateTimePicker3 = new DateTimePicker();
+            dateTimePicker4 = new DateTimePicker();
+            label20 = new Label();
+            dGvShipment = new DataGridView();
+            직출하등록 = new TabPage();
+            tBxDirectPrice = new TextBox();
+            label107 = new Label();
+            tBxDirectShip = new TextBox();
+            btnDirectShip = new Button();
+            cBxDirectShip = new CheckBox();
+            output_RTSP1 = new TextBox();
+            inputMsg = new TextBox();
+            button_Connect = new Button();
+            btnClose = new Button();
+            label32 = new Label();
+            label21 = new Label();
+            groupBox2 = new GroupBox();
+            input_RTSP2 = new TextBox();
+            button1 = new Button();
+            VLCOut1 = new Vlc.DotNet.Forms.VlcControl();
+            label17 = new Label();
+            groupBox3 = new GroupBox();
+            label124 = new Label();
+            label123 = new Label();
+            btnTakeOut = new Button();
+            label55 = new Label();
+            label54 = new Label();
+            label39 = new Label();
+            txtOutDeduct = new TextBox();
+            txtTotal = new TextBox();
+            btnShowLabel = new Button();
+            btnTruck = new Button();
+            label25 = new Label();
+            textTruck = new TextBox();
+            label33 = new Label();
+            textCarrierHeader = new TextBox();
+            btnStorage = new Button();
+            btnProduct = new Button();
+            btnCustomer = new Button();
+            btnInit = new Button();
+            textProduct = new TextBox();
+            btnSave = new Button();
+            textStorage = new TextBox();
+            textCarrier = new TextBox();
+            label26 = new Label();
+            label27 = new Label();
+            txtOutWeight = new TextBox();
+            textCustomer = new TextBox();
+            제품등록 = new TabPage();
+            label262 = new Label();
+            dGvProductBag = new DataGridView();
+            tabCtrlProdLbl = new TabControl();
+            라벨미발행 = new TabPage();
+            btnUpdNewProd = new Button();
+            tBxcPcbProd = new TextBox();
+            label62 = new Label();
+            tBxLotinDate = new TextBox();
+            label9 = new Label();
+            tBxReWork = new TextBox();
+            label8 = new Label();
+            label215 = new Label();
+            label7 = new Label();
+            dTPProduct = new DateTimePicker();
+            tBxCap = new TextBox();
+            tBxAlLow = new TextBox();
+            btnAddNewProd = new Button();
+            tBxPlot = new TextBox();
+            tBxNewProd = new TextBox();
+            label22 = new Label();
+            cBxPcbProd = new ComboBox();
+            tBxFe = new TextBox();
+            tBxMagnet = new TextBox();
+            label23 = new Label();
+            label125 = new Label();
+            label24 = new Label();
+            tBxAlHigh = new TextBox();
+            label64 = new Label();
+            label41 = new Label();
+            tBx12pidrum = new TextBox();
+            tBxZinc = new TextBox();
+            tBxProdCost = new TextBox();
+            btnSaveProducts = new Button();
+            btnDelProducts = new Button();
+            btnProductInit = new Button();
+            label60 = new Label();
+            label59 = new Label();
+            tBx12piup = new TextBox();
+            tBx12pidown = new TextBox();
+            라벨발행 = new TabPage();
+            label255 = new Label();
+            btnBagZ = new Button();
+            tBxBagCategory = new TextBox();
+            btnBagR = new Button();
+            btnBagC = new Button();
+            btnBagMFe = new Button();
+            btnBagFe = new Button();
+            btnBagAL = new Button();
+            btnBagAH = new Button();
+            btnBag12D = new Button();
+            btnBag12L = new Button();
+            btnBag12H = new Button();
+            label254 = new Label();
+            tBxBagProdWeight = new TextBox();
+            tBxProdDate = new TextBox();
+            label132 = new Label();
+            label133 = new Label();
+            label167 = new Label();
+            label161 = new Label();
+            btnRegProdSite = new Button();
+            dGvProductDetail = new DataGridView();
+            label6 = new Label();
+            dGvProducts = new DataGridView();
+            투입등록 = new TabPage();
+            tBxLotinProd = new TextBox();
+            btnLotinProd = new Button();
+            label162 = new Label();
+            label127 = new Label();
+            tBxLotinStock = new TextBox();
+            btnLotinSlice = new Button();
+            tBxLotinSlice = new TextBox();
+            btnLotinBcr = new Button();
+            btnMinusLot = new Button();
+            btnCopyLotinHis = new Button();
+            label136 = new Label();
+            btnCancel = new Button();
+            label45 = new Label();
+            dTPLotIn = new DateTimePicker();
+            btnChangeSite = new Button();
+            btnInitTest = new Button();
+            chkBoxBattery = new CheckBox();
+            btnlotIn2 = new Button();
+            btnlotIn1 = new Button();
+            btnCreateLot = new Button();
+            tBxCurrentPLot = new TextBox();
+            label57 = new Label();
+            dGvByItems = new DataGridView();
+            label5 = new Label();
+            lblLabelKeyIn = new Label();
+            txtboxLabel = new TextBox();
+            btnSup = new Button();
+            label3 = new Label();
+            dGvLotinHis = new DataGridView();
+            label2 = new Label();
+            dGvbyDate = new DataGridView();
+            btnLotin3 = new Button();
+            label1 = new Label();
+            dGvLotIn = new DataGridView();
+            입고내역 = new TabPage();
+            label256 = new Label();
+            cBxInSupplier = new ComboBox();
+            btnSaveWeightPhoto = new Button();
+            btnSaveWeightList = new Button();
+            button5 = new Button();
+            label233 = new Label();
+            tBxOldPrice = new TextBox();
+            label232 = new Label();
+            btnChangePrice = new Button();
+            tBxNewPrice = new TextBox();
+            label106 = new Label();
+            label105 = new Label();
+            label104 = new Label();
+            btnTotalMrtl = new Button();
+            btnInComeHis = new Button();
+            pictureBox2 = new PictureBox();
+            btnAllWeight = new Button();
+            label15 = new Label();
+            label14 = new Label();
+            btnSearchByDate = new Button();
+            label13 = new Label();
+            dTPEnd = new DateTimePicker();
+            dTPStart = new DateTimePicker();
+            pictureBox1 = new PictureBox();
+            label12 = new Label();
+            dGvLabels = new DataGridView();
+            label10 = new Label();
+            dGvItems = new DataGridView();
+            label19 = new Label();
+            dGvWarehouse = new DataGridView();
+            입고등록 = new TabPage();
+            btnReConUp = new Button();
+            btnReConSide = new Button();
+            tBxUp = new TextBox();
+            label271 = new Label();
+            tBxSide = new TextBox();
+            label270 = new Label();
+            tBxSack = new TextBox();
+            label36 = new Label();
+            gBxInGubun = new GroupBox();
+            rBtPcb = new RadioButton();
+            rBtBat = new RadioButton();
+            label259 = new Label();
+            tBxInvoiceCon2 = new TextBox();
+            label190 = new Label();
+            tBxInvoiceNum2 = new TextBox();
+            label189 = new Label();
+            tBxLastLot = new TextBox();
+            label188 = new Label();
+            btnCancelCar = new Button();
+            tBxCurtInpuLot = new TextBox();
+            label187 = new Label();
+            label175 = new Label();
+            label174 = new Label();
+            dGvInvoiceList = new DataGridView();
+            cb_SkipPhoto = new CheckBox();
+            btnSite = new Button();
+            VLCInput2 = new Vlc.DotNet.Forms.VlcControl();
+            btnDelIn = new Button();
+            btnReprint = new Button();
+            input_RTSP1 = new TextBox();
+            tbxInDeduct = new TextBox();
+            textPrice = new TextBox();
+            tbData = new TextBox();
+            txtInWeight = new TextBox();
+            textItem = new TextBox();
+            textSupplier = new TextBox();
+            btnInRtsp = new Button();
+            label40 = new Label();
+            cb_Manual = new CheckBox();
+            btnOnlySave = new Button();
+            btnChangeCar = new Button();
+            cbStorage = new ComboBox();
+            btnAddItem = new Button();
+            btnAddSupplier = new Button();
+            label38 = new Label();
+            VLCInput = new Vlc.DotNet.Forms.VlcControl();
+            btnWeightSave = new Button();
+            dGvMtrl = new DataGridView();
+            label37 = new Label();
+            label34 = new Label();
+            btnItem = new Button();
+            btnSupplier = new Button();
+            tabControl = new TabControl();
+            대시보드 = new TabPage();
+            label220 = new Label();
+            btnCopyTblShip = new Button();
+            btnCopyTblSpec = new Button();
+            btnCopyTblMtrl = new Button();
+            label173 = new Label();
+            dGvDashMrtl = new DataGridView();
+            label172 = new Label();
+            dGvDashShip = new DataGridView();
+            label171 = new Label();
+            dGvDashProd = new DataGridView();
+            label168 = new Label();
+            chartProdMonth = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chartProdWeek = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chartProdDay = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chartMonth = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chartWeek = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            button14 = new Button();
+            button12 = new Button();
+            button11 = new Button();
+            button10 = new Button();
+            button9 = new Button();
+            chartDay = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            btnBoard = new Button();
+            생산현황 = new TabPage();
+            panel1 = new Panel();
+            label241 = new Label();
+            btnCopyDailyMtrlStock = new Button();
+            chartDailyShipment = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            label144 = new Label();
+            label151 = new Label();
+            chartDailyProdStock = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            label143 = new Label();
+            btnCopyPDDailyPS = new Button();
+            dGvRptProdRawStock = new DataGridView();
+            label142 = new Label();
+            label100 = new Label();
+            label141 = new Label();
+            label139 = new Label();
+            label137 = new Label();
+            label119 = new Label();
+            label156 = new Label();
+            dGvRptProdStock2 = new DataGridView();
+            dGvDirShipB = new DataGridView();
+            dGvRptShipB = new DataGridView();
+            label120 = new Label();
+            btnDayProd = new Button();
+            label102 = new Label();
+            btnWeekProd = new Button();
+            label117 = new Label();
+            btnSaveToWord = new Button();
+            btnProdDaily = new Button();
+            dGvDirShip = new DataGridView();
+            label96 = new Label();
+            dGvRptProd = new DataGridView();
+            label98 = new Label();
+            dGvRptProdStock = new DataGridView();
+            dGvRptShip = new DataGridView();
+            label99 = new Label();
+            label93 = new Label();
+            dGvRpt = new DataGridView();
+            생산일지 = new TabPage();
+            panel2 = new Panel();
+            btnCopyDailyInput = new Button();
+            label138 = new Label();
+            chartDailyProd = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            dGvRptProdRaw = new DataGridView();
+            btnCopyPDDailyDS = new Button();
+            label97 = new Label();
+            btnCopyPDDailyShip = new Button();
+            btnCopyPDDailyMS = new Button();
+            btnCopyPDDailyLM = new Button();
+            btnCopyPDDailyP = new Button();
+            label94 = new Label();
+            dGvRptItems = new DataGridView();
+            btnDailyRpt = new Button();
+            btnWeeklyRpt = new Button();
+            dGvRptCus = new DataGridView();
+            btnSaveRpt = new Button();
+            label95 = new Label();
+            label157 = new Label();
+            label158 = new Label();
+            label159 = new Label();
+            dGvDirShip2 = new DataGridView();
+            dGvRptShip2 = new DataGridView();
+            label160 = new Label();
+            label155 = new Label();
+            dGvRptProdRawStock2 = new DataGridView();
+            label152 = new Label();
+            label150 = new Label();
+            label153 = new Label();
+            label154 = new Label();
+            dGvRptLotIn = new DataGridView();
+            dGvRptDayProd = new DataGridView();
+            label149 = new Label();
+            dGvRptDate = new DataGridView();
+            차량계근 = new TabPage();
+            pBxWeight = new PictureBox();
+            lblWeight = new Label();
+            btnRefreshWeight = new Button();
+            label110 = new Label();
+            btnDelWCert = new Button();
+            txtChungjuCust = new TextBox();
+            btnDownWCert = new Button();
+            btnSelWCus = new Button();
+            btnWCusCreate = new Button();
+            label111 = new Label();
+            btnUploadWCert = new Button();
+            dGvWeightCJ = new DataGridView();
+            원자재 = new TabPage();
+            label236 = new Label();
+            button4 = new Button();
+            button3 = new Button();
+            btnMinusStock2 = new Button();
+            btnMinusStock = new Button();
+            btnExcelCusIvty = new Button();
+            btnExcelItemsIvty = new Button();
+            btnTotalPeriod = new Button();
+            btn2025 = new Button();
+            btn2024 = new Button();
+            label103 = new Label();
+            dgvIvtryCus = new DataGridView();
+            btnMrtlStore = new Button();
+            label31 = new Label();
+            dGvRmInventory = new DataGridView();
+            제품재고 = new TabPage();
+            panel5 = new Panel();
+            label218 = new Label();
+            tBxUpdProdStockRework = new TextBox();
+            label200 = new Label();
+            label201 = new Label();
+            tBxProdName2 = new TextBox();
+            label202 = new Label();
+            label203 = new Label();
+            label204 = new Label();
+            tBxUpdProdStockCmnt = new TextBox();
+            label205 = new Label();
+            btnUpdProdStock = new Button();
+            label206 = new Label();
+            tBxUpdProdStockalhigh = new TextBox();
+            label207 = new Label();
+            tBxUpdProdStockallow = new TextBox();
+            label208 = new Label();
+            tBxUpdProdStockfe = new TextBox();
+            label209 = new Label();
+            tBxUpdProdStockmagnetfe = new TextBox();
+            label210 = new Label();
+            tBxUpdProdStockcapacity = new TextBox();
+            tBxUpdProdStock12high = new TextBox();
+            tBxUpdProdStockzinc = new TextBox();
+            tBxUpdProdStock12low = new TextBox();
+            tBxUpdProdStock12drum = new TextBox();
+            panel4 = new Panel();
+            label145 = new Label();
+            label199 = new Label();
+            tBxProdName1 = new TextBox();
+            label195 = new Label();
+            label146 = new Label();
+            label196 = new Label();
+            tBxComment = new TextBox();
+            label197 = new Label();
+            btnUpdProd = new Button();
+            label198 = new Label();
+            tBxUpdProdalhigh = new TextBox();
+            label193 = new Label();
+            tBxUpdProdallow = new TextBox();
+            label194 = new Label();
+            tBxUpdProdfe = new TextBox();
+            label192 = new Label();
+            tBxUpdProdmagnetfe = new TextBox();
+            label191 = new Label();
+            tBxUpdProdcapacity = new TextBox();
+            tBxUpdProd12high = new TextBox();
+            tBxUpdProdzinc = new TextBox();
+            tBxUpdProd12down = new TextBox();
+            tBxUpdProd12drum = new TextBox();
+            btnCopyProdHis = new Button();
+            btnCopyProdStock = new Button();
+            btnExcelProdStock = new Button();
+            btnExcelProdHis = new Button();
+            label135 = new Label();
+            label134 = new Label();
+            btnStockSite = new Button();
+            label61 = new Label();
+            dGvProdStock2 = new DataGridView();
+            label58 = new Label();
+            dGvProdHistory = new DataGridView();
+            혼합구성 = new TabPage();
+            btnCancelNoLabel = new Button();
+            btnCancelLabel = new Button();
+            btnCancelMix = new Button();
+            label258 = new Label();
+            dGvMixLotCont = new DataGridView();
+            label257 = new Label();
+            dGvMixLot = new DataGridView();
+            btnMakeMix = new Button();
+            label251 = new Label();
+            label250 = new Label();
+            label249 = new Label();
+            dGvLabelMix = new DataGridView();
+            dGvNoLabelMix = new DataGridView();
+            label243 = new Label();
+            label244 = new Label();
+            tBxTotalMix = new TextBox();
+            textBox3 = new TextBox();
+            label245 = new Label();
+            label246 = new Label();
+            label247 = new Label();
+            btnDeldGvNewMix = new Button();
+            dGvNewMix = new DataGridView();
+            label248 = new Label();
+            dGvProdStockM = new DataGridView();
+            혼합확인 = new TabPage();
+            btnChkNoLbl = new Button();
+            btnMixbyBcr = new Button();
+            label260 = new Label();
+            dGvMixLotCont2 = new DataGridView();
+            label261 = new Label();
+            dGvMixLot2 = new DataGridView();
+            label252 = new Label();
+            혼합출하 = new TabPage();
+            label269 = new Label();
+            dataGridView2 = new DataGridView();
+            label268 = new Label();
+            dGvMixLot3 = new DataGridView();
+            tBxMixShipWeight = new TextBox();
+            label267 = new Label();
+            button7 = new Button();
+            button8 = new Button();
+            tBxMixLabel = new TextBox();
+            label263 = new Label();
+            tBxMixShipTruck = new TextBox();
+            label264 = new Label();
+            dTPMixShip = new DateTimePicker();
+            label265 = new Label();
+            btnAdddMixSup = new Button();
+            tbxMixShipSup = new TextBox();
+            btnMixShipSup = new Button();
+            btnRegMixShip = new Button();
+            label266 = new Label();
+            dGvMixShipHis = new DataGridView();
+            label253 = new Label();
+            제품출하 = new TabPage();
+            label66 = new Label();
+            label65 = new Label();
+            tBxMixTotal = new TextBox();
+            tBxStockTotal = new TextBox();
+            label69 = new Label();
+            btnShipExcel = new Button();
+            label166 = new Label();
+            label165 = new Label();
+            label164 = new Label();
+            btnCancellShip = new Button();
+            label163 = new Label();
+            tBxLabel = new TextBox();
+            label147 = new Label();
+            label140 = new Label();
+            tBxTruck = new TextBox();
+            tBxBagCnt = new TextBox();
+            label129 = new Label();
+            label128 = new Label();
+            btnDelProd = new Button();
+            dGvMix = new DataGridView();
+            label126 = new Label();
+            dGvProdStock3 = new DataGridView();
+            dTPShipDate = new DateTimePicker();
+            label87 = new Label();
+            btnShipSite = new Button();
+            btnAddShipCust = new Button();
+            tBxShipCustomer = new TextBox();
+            btnOutCust = new Button();
+            btnConfirmShip = new Button();
+            label84 = new Label();
+            dGvShipmentNonBat = new DataGridView();
+            원자재직출하 = new TabPage();
+            btnBcrDirectShip = new Button();
+            btnViewInvoice = new Button();
+            dGvDirSum = new DataGridView();
+            label219 = new Label();
+            btnDirAllCarrier = new Button();
+            btnDirCarrier = new Button();
+            label116 = new Label();
+            dTpDate = new DateTimePicker();
+            btnAddDirectCus = new Button();
+            tBxDirectCus = new TextBox();
+            btnDirectCus = new Button();
+            btnConfirmDirect = new Button();
+            btnDirectSite = new Button();
+            button24 = new Button();
+            label113 = new Label();
+            btnSearchDate = new Button();
+            label114 = new Label();
+            dTpDirect2 = new DateTimePicker();
+            dTpDirect1 = new DateTimePicker();
+            label115 = new Label();
+            dGvDirectCarrier = new DataGridView();
+            dGvDirect = new DataGridView();
+            btnCancelDirShip = new Button();
+            label56 = new Label();
+            dGvRawMtrlOut = new DataGridView();
+            출하내역 = new TabPage();
+            chartProdStockSum = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chartProdSpecSum = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            label170 = new Label();
+            dGvProdSpecStock = new DataGridView();
+            label169 = new Label();
+            dGvSpecShipSum = new DataGridView();
+            btnShipSumExcel = new Button();
+            label148 = new Label();
+            label130 = new Label();
+            dGvShipDetail = new DataGridView();
+            label131 = new Label();
+            dGvShipSum = new DataGridView();
+            제품등록2 = new TabPage();
+            btnAddNewProdBat = new Button();
+            tBxNewProdBat = new TextBox();
+            cBxBatProd = new ComboBox();
+            label221 = new Label();
+            dGvProductB = new DataGridView();
+            btnRegBatSite = new Button();
+            textProdCostB = new TextBox();
+            label42 = new Label();
+            tBxDust = new TextBox();
+            label78 = new Label();
+            label79 = new Label();
+            tBxCU = new TextBox();
+            label80 = new Label();
+            tBxAL = new TextBox();
+            tBxFeB = new TextBox();
+            label81 = new Label();
+            tBxSep = new TextBox();
+            label82 = new Label();
+            tBxMIX = new TextBox();
+            label83 = new Label();
+            tBxBM6 = new TextBox();
+            label77 = new Label();
+            label72 = new Label();
+            tBxBM2 = new TextBox();
+            label73 = new Label();
+            tBxBM1 = new TextBox();
+            tBxBM5 = new TextBox();
+            label74 = new Label();
+            tBxBM4 = new TextBox();
+            label75 = new Label();
+            tBxBM3 = new TextBox();
+            label76 = new Label();
+            dGvProductBDetail = new DataGridView();
+            button6 = new Button();
+            textBox1 = new TextBox();
+            button20 = new Button();
+            button21 = new Button();
+            button22 = new Button();
+            btnInitB = new Button();
+            btnEditB = new Button();
+            btnDelB = new Button();
+            btnRegB = new Button();
+            dTPProductB = new DateTimePicker();
+            label67 = new Label();
+            label68 = new Label();
+            제품재고2 = new TabPage();
+            btnBatStockSite = new Button();
+            chartProdBStock = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            dGvProdBStock = new DataGridView();
+            label70 = new Label();
+            label71 = new Label();
+            dGvProdBHistory = new DataGridView();
+            제품출하2 = new TabPage();
+            label85 = new Label();
+            tBxBLabel = new TextBox();
+            label229 = new Label();
+            tBxBTruck = new TextBox();
+            tBxBBagCnt = new TextBox();
+            label230 = new Label();
+            label231 = new Label();
+            label227 = new Label();
+            label228 = new Label();
+            btnDelBProd = new Button();
+            dGvBMix = new DataGridView();
+            label225 = new Label();
+            label226 = new Label();
+            dTPBatShipDate = new DateTimePicker();
+            label90 = new Label();
+            btnBatShipSite = new Button();
+            label89 = new Label();
+            dGbShipBat = new DataGridView();
+            btnAddBatCus = new Button();
+            tBxBatCus = new TextBox();
+            btnSelBatCus = new Button();
+            btnShipBat = new Button();
+            dGvStockBat = new DataGridView();
+            label88 = new Label();
+            출하내역2 = new TabPage();
+            chartProdStockBSum = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chartProdSpecBSum = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            label86 = new Label();
+            dGvProdSpecBStock = new DataGridView();
+            label222 = new Label();
+            dGvSpecShipBSum = new DataGridView();
+            button2 = new Button();
+            label223 = new Label();
+            label224 = new Label();
+            dGvShipBDetail = new DataGridView();
+            label234 = new Label();
+            dGvShipBSum = new DataGridView();
+            품위OQC = new TabPage();
+            cbxOQC = new ComboBox();
+            label109 = new Label();
+            btnOCQExcel = new Button();
+            btnOQC = new Button();
+            label112 = new Label();
+            dTpOQC2 = new DateTimePicker();
+            dTpOQC1 = new DateTimePicker();
+            dGvOQC = new DataGridView();
+            출하사진 = new TabPage();
+            label118 = new Label();
+            BatteryShipment = new ReportViewer();
+            label101 = new Label();
+            dgvShipList = new DataGridView();
+            고객명 = new DataGridViewTextBoxColumn();
+            날짜 = new DataGridViewTextBoxColumn();
+            제품명 = new DataGridViewTextBoxColumn();
+            트럭_컨테이너 = new DataGridViewTextBoxColumn();
+            BAG = new DataGridViewTextBoxColumn();
+            출하량 = new DataGridViewTextBoxColumn();
+            기준정보고객 = new TabPage();
+            btnInquiry = new Button();
+            cBxNonUse = new CheckBox();
+            cBxUse = new CheckBox();
+            btnNonUse = new Button();
+            btnUse = new Button();
+            btnCusInit = new Button();
+            btnCusDel = new Button();
+            btnCusUpd = new Button();
+            btnCusAdd = new Button();
+            label51 = new Label();
+            tBxCusName = new TextBox();
+            gBxCusGubun = new GroupBox();
+            radioButton7 = new RadioButton();
+            radioButton8 = new RadioButton();
+            label52 = new Label();
+            label53 = new Label();
+            tBxCusBoss = new TextBox();
+            dGvAllCus = new DataGridView();
+            label11 = new Label();
+            serialSettingsBindingSource = new BindingSource(components);
+            timer1 = new System.Windows.Forms.Timer(components);
+            label272 = new Label();
+            기준정보품목.SuspendLayout();
+            gBxGubun1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvMrtlCat).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvMtrlProduct).BeginInit();
+            입고예정.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvInvoiceWeight).BeginInit();
+            panel3.SuspendLayout();
+            groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvInvoice).BeginInit();
+            직출하내역.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvDirectBatShip).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)picLabel).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)picMaterial).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvShipment).BeginInit();
+            직출하등록.SuspendLayout();
+            groupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)VLCOut1).BeginInit();
+            groupBox3.SuspendLayout();
+            제품등록.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvProductBag).BeginInit();
+            tabCtrlProdLbl.SuspendLayout();
+            라벨미발행.SuspendLayout();
+            라벨발행.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvProductDetail).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProducts).BeginInit();
+            투입등록.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvByItems).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvLotinHis).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvbyDate).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvLotIn).BeginInit();
+            입고내역.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)pictureBox2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvLabels).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvItems).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvWarehouse).BeginInit();
+            입고등록.SuspendLayout();
+            gBxInGubun.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvInvoiceList).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)VLCInput2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)VLCInput).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvMtrl).BeginInit();
+            tabControl.SuspendLayout();
+            대시보드.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvDashMrtl).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDashShip).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDashProd).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartProdMonth).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartProdWeek).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartProdDay).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartMonth).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartWeek).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartDay).BeginInit();
+            생산현황.SuspendLayout();
+            panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)chartDailyShipment).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartDailyProdStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptProdRawStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptProdStock2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDirShipB).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptShipB).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDirShip).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptProd).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptProdStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptShip).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRpt).BeginInit();
+            생산일지.SuspendLayout();
+            panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)chartDailyProd).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptProdRaw).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptItems).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptCus).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDirShip2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptShip2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptProdRawStock2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptLotIn).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptDayProd).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRptDate).BeginInit();
+            차량계근.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)pBxWeight).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvWeightCJ).BeginInit();
+            원자재.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dgvIvtryCus).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRmInventory).BeginInit();
+            제품재고.SuspendLayout();
+            panel5.SuspendLayout();
+            panel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvProdStock2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdHistory).BeginInit();
+            혼합구성.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvMixLotCont).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvMixLot).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvLabelMix).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvNoLabelMix).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvNewMix).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdStockM).BeginInit();
+            혼합확인.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvMixLotCont2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvMixLot2).BeginInit();
+            혼합출하.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dataGridView2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvMixLot3).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvMixShipHis).BeginInit();
+            제품출하.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvMix).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdStock3).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvShipmentNonBat).BeginInit();
+            원자재직출하.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvDirSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDirectCarrier).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvDirect).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvRawMtrlOut).BeginInit();
+            출하내역.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)chartProdStockSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartProdSpecSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdSpecStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvSpecShipSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvShipDetail).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvShipSum).BeginInit();
+            제품등록2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvProductB).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProductBDetail).BeginInit();
+            제품재고2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)chartProdBStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdBStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdBHistory).BeginInit();
+            제품출하2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvBMix).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGbShipBat).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvStockBat).BeginInit();
+            출하내역2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)chartProdStockBSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chartProdSpecBSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvProdSpecBStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvSpecShipBSum).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvShipBDetail).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dGvShipBSum).BeginInit();
+            품위OQC.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvOQC).BeginInit();
+            출하사진.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dgvShipList).BeginInit();
+            기준정보고객.SuspendLayout();
+            gBxCusGubun.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dGvAllCus).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)serialSettingsBindingSource).BeginInit();
+            SuspendLayout();
+            // 
+            // 기준정보품목
+            // 
+            기준정보품목.Controls.Add(cBxNonUse2);
+            기준정보품목.Controls.Add(cBxUse2);
+            기준정보품목.Controls.Add(btnNonUse2);
+            기준정보품목.Controls.Add(btnUse2);
+            기준정보품목.Controls.Add(btnUsage10);
+            기준정보품목.Controls.Add(label92);
+            기준정보품목.Controls.Add(tBxLabelHeader);
+            기준정보품목.Controls.Add(label91);
+            기준정보품목.Controls.Add(label4);
+            기준정보품목.Controls.Add(label50);
+            기준정보품목.Controls.Add(tBxPrice1);
+            기준정보품목.Controls.Add(label49);
+            기준정보품목.Controls.Add(btnInit100);
+            기준정보품목.Controls.Add(tBxCat1);
+            기준정보품목.Controls.Add(gBxGubun1);
+            기준정보품목.Controls.Add(btnDelProd1);
+            기준정보품목.Controls.Add(btnUpdProd1);
+            기준정보품목.Controls.Add(btnRegProd1);
+            기준정보품목.Controls.Add(label48);
+            기준정보품목.Controls.Add(label47);
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            InitializeComponentPart8();
+            InitializeComponentPart9();
+            InitializeComponentPart10();
+            InitializeComponentPart11();
+            InitializeComponentPart12();
         }
-
-        private void gridProdRawStock2(string sCarLot, string sdate, string edate)
-        {
-            dGvRptProdRawStock2.Rows.Clear();
-            dGvRptProdRawStock2.ColumnCount = 6;
-            dGvRptProdRawStock2.Columns[0].Name = "품목";
-            dGvRptProdRawStock2.Columns[1].Name = "입고";
-            dGvRptProdRawStock2.Columns[2].Name = "투입";
-            dGvRptProdRawStock2.Columns[3].Name = "재고";
-            dGvRptProdRawStock2.Columns[4].Name = "용기";
-            dGvRptProdRawStock2.Columns[5].Name = "단가";
-
-            dGvRptProdRawStock2.Columns[0].Width = 430;
-            dGvRptProdRawStock2.Columns[1].Width = 80;
-            dGvRptProdRawStock2.Columns[2].Width = 80;
-            dGvRptProdRawStock2.Columns[3].Width = 80;
-            dGvRptProdRawStock2.Columns[4].Width = 80;
-            dGvRptProdRawStock2.Columns[5].Width = 80;
-
-            dGvRptProdRawStock2.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            dGvRptProdRawStock2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvRptProdRawStock2.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvRptProdRawStock2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvRptProdRawStock2.ReadOnly = true;
-
-            dGvRptProdRawStock2.Rows.Clear();
-            string sslect = string.Empty;
-
-            if (string.IsNullOrWhiteSpace(sCarLot))
-            {
-                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), price FROM TB_Weight WHERE date LIKE '%' + @sdate + '%' AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
-            }
-            else
-            {
-                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), price FROM TB_Weight WHERE lot = @lot  AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
-            }
-            SqlCommand command = new SqlCommand(sslect, Login.Conn);
-            command.Parameters.AddWithValue("@sdate", sdate ?? string.Empty);
-            command.Parameters.AddWithValue("@lot", sCarLot ?? string.Empty);
-            SqlDataReader reader = command.ExecuteReader();
-
-            while (reader.Read())
-            {
-                object[] rows = new object[] { reader[0].ToString(),
-                                               reader[1].ToString()  ,
-                                               reader[2].ToString() ,
-                                               reader[3].ToString() ,
-                                               reader[4].ToString() ,
-                                               reader[5].ToString()  ,
-                                               };
-                this.dGvRptProdRawStock2.Rows.Add(rows);
-            }
-            reader.Close();
-            dGvRptProdRawStock2.ClearSelection();
-        }
-
-
-        private void gridShipHistory(string item, string sdate, string edate)
-        {
-            dGvShipmentNonBat.Rows.Clear();
-            dGvShipmentNonBat.ColumnCount = 8;
-            dGvShipmentNonBat.Columns[0].Name = "출하일";
-            dGvShipmentNonBat.Columns[1].Name = "고객";
-            dGvShipmentNonBat.Columns[2].Name = "출하제품";
-            dGvShipmentNonBat.Columns[3].Name = "제품스펙";
-            dGvShipmentNonBat.Columns[4].Name = "출하량";
-            dGvShipmentNonBat.Columns[5].Name = "마대명";
-            dGvShipmentNonBat.Columns[6].Name = "마대수";
-            dGvShipmentNonBat.Columns[7].Name = "운반";
-
-            dGvShipmentNonBat.Columns[0].Width = 320;
-            dGvShipmentNonBat.Columns[1].Width = 380;
-            dGvShipmentNonBat.Columns[2].Width = 380;
-            dGvShipmentNonBat.Columns[3].Width = 120;
-            dGvShipmentNonBat.Columns[4].Width = 78;
-            dGvShipmentNonBat.Columns[5].Width = 68;
-            dGvShipmentNonBat.Columns[6].Width = 78;
-            dGvShipmentNonBat.Columns[7].Width = 85;
-
-
-            dGvShipmentNonBat.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            dGvShipmentNonBat.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvShipmentNonBat.MultiSelect = true;
-            dGvShipmentNonBat.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipmentNonBat.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipmentNonBat.AllowUserToAddRows = false;
-
-
-
-            DataGridViewMerge Mergecell;
-            string column;
-
-            Mergecell = new DataGridViewMerge();
-            column = "출하일";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            var col = dGvShipmentNonBat.Columns[column].Index;
-            dGvShipmentNonBat.Columns.Remove(column);
-            dGvShipmentNonBat.Columns.Insert(col, Mergecell);
-
-            // 마대수
-            Mergecell = new DataGridViewMerge();
-            column = "마대수";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipmentNonBat.Columns[column].Index;
-            dGvShipmentNonBat.Columns.Remove(column);
-            dGvShipmentNonBat.Columns.Insert(col, Mergecell);
-
-            Mergecell = new DataGridViewMerge();
-            column = "마대명";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipmentNonBat.Columns[column].Index;
-            dGvShipmentNonBat.Columns.Remove(column);
-            dGvShipmentNonBat.Columns.Insert(col, Mergecell);
-
-            // 차량번호
-            Mergecell = new DataGridViewMerge();
-            column = "운반";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipmentNonBat.Columns[column].Index;
-            dGvShipmentNonBat.Columns.Remove(column);
-            dGvShipmentNonBat.Columns.Insert(col, Mergecell);
-
-            dGvShipmentNonBat.Columns[0].Width = 160;
-            dGvShipmentNonBat.Columns[6].Width = 75;
-
-            dGvShipmentNonBat.Rows.Clear();
-            string sslect = string.Empty;
-
-            sslect = "SELECT date 출하일, customer 고객, product 출하제품, spec 제품스펙, IIF(weight IS NULL, 0, CONVERT(int, weight)) '출하량', label 마대명, bag 마대수, truck 운반 FROM TB_ShipNonBat ORDER BY date DESC";
-
-            SqlCommand command = new SqlCommand(sslect, Login.Conn);
-            SqlDataReader reader = command.ExecuteReader();
-
-            while (reader.Read())
-            {
-                object[] rows = new object[] { reader[0].ToString(),
-                                               reader[1].ToString()  ,
-                                               reader[2].ToString() ,
-                                               reader[3].ToString() ,
-                                               string.Format("{0:#,###}", int.Parse(reader[4].ToString())) ,
-                                               reader[5].ToString() ,
-                                               reader[6].ToString() ,
-                                               reader[7].ToString()
-                                               };
-                this.dGvShipmentNonBat.Rows.Add(rows);
-            }
-            reader.Close();
-            dGvShipmentNonBat.ClearSelection();
-        }
-
-        private void gridShipHistory2(string item, string sdate, string edate)
-        {
-            dGvShipSum.Rows.Clear();
-            dGvShipSum.ColumnCount = 6;
-            dGvShipSum.Columns[0].Name = "출하일";
-            dGvShipSum.Columns[1].Name = "출하처";
-            dGvShipSum.Columns[2].Name = "출하량";
-            dGvShipSum.Columns[3].Name = "운반";
-            dGvShipSum.Columns[4].Name = "마대";
-            dGvShipSum.Columns[5].Name = "라벨";
-
-            dGvShipSum.Columns[0].Width = 160;
-            dGvShipSum.Columns[1].Width = 300;
-            dGvShipSum.Columns[2].Width = 80;
-            dGvShipSum.Columns[2].Width = 80;
-            dGvShipSum.Columns[3].Width = 80;
-            dGvShipSum.Columns[4].Width = 60;
-            dGvShipSum.Columns[5].Width = 65;
-
-
-            dGvShipSum.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            dGvShipSum.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvShipSum.MultiSelect = true;
-            dGvShipSum.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipSum.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-
-            dGvShipSum.AllowUserToAddRows = false;
-
-            DataGridViewMerge Mergecell;
-            string column = string.Empty;
-            int col = 0;
-
-            // 마대 
-
-            Mergecell = new DataGridViewMerge();
-            column = "라벨";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipSum.Columns[column].Index;
-            dGvShipSum.Columns.Remove(column);
-            dGvShipSum.Columns.Insert(col, Mergecell);
-
-            // 차량번호
-            Mergecell = new DataGridViewMerge();
-            column = "운반";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipSum.Columns[column].Index;
-            dGvShipSum.Columns.Remove(column);
-            dGvShipSum.Columns.Insert(col, Mergecell);
-
-            dGvShipSum.Columns[0].Width = 160;
-            dGvShipSum.Columns[5].Width = 75;
-
-            dGvShipSum.Rows.Clear();
-            string sslect = string.Empty;
-
-            sslect = "SELECT date 출하일, customer 출하처, SUM(convert(int,weight)) 합계, truck 운반, bag 마대수, label 마대명 FROM TB_ShipNonBat Group by date,customer,truck,bag,label ORDER BY date desc";
-
-            SqlCommand command = new SqlCommand(sslect, Login.Conn);
-            SqlDataReader reader = command.ExecuteReader();
-
-            while (reader.Read())
-            {
-                object[] rows = new object[] { reader[0].ToString(),
-                                               reader[1].ToString()  ,
-                                               string.Format("{0:#,###}", int.Parse(reader[2].ToString())) ,
-                                               reader[3].ToString() ,
-                                               reader[4].ToString() ,
-                                               reader[5].ToString()
-                                               };
-                this.dGvShipSum.Rows.Add(rows);
-            }
-            reader.Close();
-            dGvShipSum.ClearSelection();
-        }
-
-        private void gridShipBHistory2(string item, string sdate, string edate)
-        {
-            dGvShipBSum.Rows.Clear();
-            dGvShipBSum.ColumnCount = 6;
-            dGvShipBSum.Columns[0].Name = "출하일";
-            dGvShipBSum.Columns[1].Name = "출하처";
-            dGvShipBSum.Columns[2].Name = "출하량";
-            dGvShipBSum.Columns[3].Name = "운반";
-            dGvShipBSum.Columns[4].Name = "마대";
-            dGvShipBSum.Columns[5].Name = "라벨";
-
-            dGvShipBSum.Columns[0].Width = 160;
-            dGvShipBSum.Columns[1].Width = 300;
-            dGvShipBSum.Columns[2].Width = 80;
-            dGvShipBSum.Columns[2].Width = 80;
-            dGvShipBSum.Columns[3].Width = 80;
-            dGvShipBSum.Columns[4].Width = 60;
-            dGvShipBSum.Columns[5].Width = 65;
-
-            dGvShipBSum.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            dGvShipBSum.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvShipBSum.MultiSelect = true;
-            dGvShipBSum.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipBSum.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-
-            dGvShipBSum.AllowUserToAddRows = false;
-
-            DataGridViewMerge Mergecell;
-            string column = string.Empty;
-            int col = 0;
-            Mergecell = new DataGridViewMerge();
-            column = "라벨";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipBSum.Columns[column].Index;
-            dGvShipBSum.Columns.Remove(column);
-            dGvShipBSum.Columns.Insert(col, Mergecell);
-
-            Mergecell = new DataGridViewMerge();
-            column = "운반";
-            Mergecell.HeaderText = column;
-            Mergecell.Name = column;
-            Mergecell.DataPropertyName = column;
-            col = dGvShipBSum.Columns[column].Index;
-            dGvShipBSum.Columns.Remove(column);
-            dGvShipBSum.Columns.Insert(col, Mergecell);
-
-            dGvShipBSum.Columns[0].Width = 160;
-            dGvShipBSum.Columns[5].Width = 75;
-
-            dGvShipBSum.Rows.Clear();
-            string sslect = string.Empty;
-
-            sslect = "SELECT date 출하일, customer 출하처, SUM(convert(int,weight)) 합계, truck 운반, bag 마대수, label 마대명 FROM TB_ShipBat Group by date,customer,truck,bag,label ORDER BY date desc";
-
-            SqlCommand command = new SqlCommand(sslect, Login.Conn);
-            SqlDataReader reader = command.ExecuteReader();
-
-            while (reader.Read())
-            {
-                object[] rows = new object[] { reader[0].ToString(),
-                                               reader[1].ToString()  ,
-                                               string.Format("{0:#,###}", int.Parse(reader[2].ToString())) ,
-                                               reader[3].ToString() ,
-                                               reader[4].ToString() ,
-                                               reader[5].ToString()
-                                               };
-                this.dGvShipBSum.Rows.Add(rows);
-            }
-            reader.Close();
-            dGvShipBSum.ClearSelection();
-        }
-
-
-        private void gridMix()
-        {
-            this.dGvMix.Rows.Clear();
-            this.dGvMix.ColumnCount = 4;
-            this.dGvMix.Columns[0].Name = "제품";
-            this.dGvMix.Columns[1].Name = "스펙";
-            this.dGvMix.Columns[2].Name = "재고";
-            this.dGvMix.Columns[3].Name = "투입";
-
-            this.dGvMix.Columns[0].Width = 500;
-            this.dGvMix.Columns[1].Width = 150;
-            this.dGvMix.Columns[2].Width = 60;
-            this.dGvMix.Columns[3].Width = 60;
-
-            this.dGvMix.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            this.dGvMix.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dGvMix.MultiSelect = true;
-            this.dGvMix.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dGvMix.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dGvMix.AllowUserToAddRows = false;
-
-            this.dGvMix.Columns[0].ReadOnly = true;
-            this.dGvMix.Columns[1].ReadOnly = true;
-            this.dGvMix.Columns[2].ReadOnly = true;
-            dGvMix.KeyDown += new KeyEventHandler(dataGridView1_KeyDown);
-        }
-
-        private void gridNewMix()
-        {
-            this.dGvNewMix.Rows.Clear();
-            this.dGvNewMix.ColumnCount = 4;
-            this.dGvNewMix.Columns[0].Name = "제품";
-            this.dGvNewMix.Columns[1].Name = "스펙";
-            this.dGvNewMix.Columns[2].Name = "투입";
-            this.dGvNewMix.Columns[3].Name = "라벨";
-
-            this.dGvNewMix.Columns[0].Width = 440;
-            this.dGvNewMix.Columns[1].Width = 150;
-            this.dGvNewMix.Columns[2].Width = 85;
-            this.dGvNewMix.Columns[3].Width = 120;
-
-            this.dGvNewMix.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            this.dGvNewMix.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dGvNewMix.MultiSelect = true;
-            this.dGvNewMix.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dGvNewMix.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dGvNewMix.AllowUserToAddRows = false;
-
-            this.dGvNewMix.Columns[0].ReadOnly = true;
-            this.dGvNewMix.Columns[1].ReadOnly = true;
-            this.dGvNewMix.Columns[2].ReadOnly = true;
-        }
-
-
-        private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyData == Keys.Return)
-            {
-                e.Handled = true;
-            }
-        }
-
-        private void gridBMix()
-        {
-            this.dGvBMix.Rows.Clear();
-            this.dGvBMix.ColumnCount = 4;
-            this.dGvBMix.Columns[0].Name = "제품";
-            this.dGvBMix.Columns[1].Name = "스펙";
-            this.dGvBMix.Columns[2].Name = "재고";
-            this.dGvBMix.Columns[3].Name = "투입";
-
-            this.dGvBMix.Columns[0].Width = 500;
-            this.dGvBMix.Columns[1].Width = 150;
-            this.dGvBMix.Columns[2].Width = 60;
-            this.dGvBMix.Columns[3].Width = 60;
-
-            this.dGvBMix.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-
-            this.dGvBMix.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dGvBMix.MultiSelect = true;
-            this.dGvBMix.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dGvBMix.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dGvBMix.AllowUserToAddRows = false;
-
-            this.dGvBMix.Columns[0].ReadOnly = true;
-            this.dGvBMix.Columns[1].ReadOnly = true;
-            this.dGvBMix.Columns[2].ReadOnly = true;
-        }
-
-
-
-        private void gridShipDetail()
-        {
-            if (dGvShipSum.RowCount == 0) return;
-            int index = -1;
-
-            DataGridViewSelectedRowCollection collection = dGvShipSum.SelectedRows;
-            foreach (DataGridViewRow row in collection)
-            {
-                index = row.Index;
-            }
-            if (index == -1) return;
-
-            string sslect = string.Empty;
-            string sdate = dGvShipSum.Rows[index].Cells[0].FormattedValue.ToString();
-            string scustomer = dGvShipSum.Rows[index].Cells[1].FormattedValue.ToString();
-            string stotal = dGvShipSum.Rows[index].Cells[2].FormattedValue.ToString();
-
-            dGvShipDetail.Rows.Clear();
-            dGvShipDetail.ColumnCount = 4;
-            dGvShipDetail.Columns[0].Name = "제품";
-            dGvShipDetail.Columns[1].Name = "스펙";
-            dGvShipDetail.Columns[2].Name = "투입";
-            dGvShipDetail.Columns[3].Name = "비율";
-
-            dGvShipDetail.Columns[0].Width = 500;
-            dGvShipDetail.Columns[1].Width = 100;
-            dGvShipDetail.Columns[2].Width = 60;
-            dGvShipDetail.Columns[3].Width = 60;
-
-            dGvShipDetail.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-            dGvShipDetail.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvShipDetail.MultiSelect = true;
-            dGvShipDetail.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipDetail.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipDetail.AllowUserToAddRows = false;
-
-            dGvShipDetail.Columns[0].ReadOnly = true;
-            dGvShipDetail.Columns[1].ReadOnly = true;
-
-
-            try
-            {
-                sslect = "SELECT product,spec, SUM(CONVERT(int,weight)) FROM TB_ShipNonBat WHERE date = @date AND customer = @customer GROUP BY product,spec ORDER BY product";
-
-                SqlCommand command = new SqlCommand(sslect, Login.Conn);
-                command.Parameters.AddWithValue("@date", sdate);
-                command.Parameters.AddWithValue("@customer", scustomer);
-                using (SqlDataReader reader = command.ExecuteReader())
-                {
-
-                while (reader.Read())
-                {
-                    double dvalue = Math.Round(float.Parse(reader[2].ToString()) / float.Parse(stotal) * 100);
-                    string sRate = dvalue.ToString() + "%";
-                    this.dGvShipDetail.Rows.Add(new[] { reader[0].ToString(), reader[1].ToString(), string.Format("{0:#,###}", int.Parse(reader[2].ToString())), sRate });
-                }
-                reader.Close();
-                }
-                dGvShipDetail.ClearSelection();
-            }
-            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
-        }
-
-        private void gridShipBDetail()
-        {
-            if (dGvShipBSum.RowCount == 0) return;
-            int index = -1;
-
-            DataGridViewSelectedRowCollection collection = dGvShipBSum.SelectedRows;
-            foreach (DataGridViewRow row in collection)
-            {
-                index = row.Index;
-            }
-            if (index == -1) return;
-
-            string sslect = string.Empty;
-            string sdate = dGvShipBSum.Rows[index].Cells[0].FormattedValue.ToString();
-            string scustomer = dGvShipBSum.Rows[index].Cells[1].FormattedValue.ToString();
-            string stotal = dGvShipBSum.Rows[index].Cells[2].FormattedValue.ToString();
-
-            dGvShipBDetail.Rows.Clear();
-            dGvShipBDetail.ColumnCount = 4;
-            dGvShipBDetail.Columns[0].Name = "제품";
-            dGvShipBDetail.Columns[1].Name = "스펙";
-            dGvShipBDetail.Columns[2].Name = "투입";
-            dGvShipBDetail.Columns[3].Name = "비율";
-
-            dGvShipBDetail.Columns[0].Width = 500;
-            dGvShipBDetail.Columns[1].Width = 100;
-            dGvShipBDetail.Columns[2].Width = 60;
-            dGvShipBDetail.Columns[3].Width = 60;
-
-            dGvShipBDetail.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-            dGvShipBDetail.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvShipBDetail.MultiSelect = true;
-            dGvShipBDetail.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipBDetail.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipBDetail.AllowUserToAddRows = false;
-
-            dGvShipBDetail.Columns[0].ReadOnly = true;
-            dGvShipBDetail.Columns[1].ReadOnly = true;
-
-
-            try
-            {
-                sslect = "SELECT product,spec, SUM(CONVERT(int,weight)) FROM TB_ShipBat WHERE date = @date AND customer = @customer GROUP BY product,spec ORDER BY product";
-
-                SqlCommand command = new SqlCommand(sslect, Login.Conn);
-                command.Parameters.AddWithValue("@date", sdate);
-                command.Parameters.AddWithValue("@customer", scustomer);
-                using (SqlDataReader reader = command.ExecuteReader())
-                {
-
-                while (reader.Read())
-                {
-                    double dvalue = Math.Round(float.Parse(reader[2].ToString()) / float.Parse(stotal) * 100);
-                    string sRate = dvalue.ToString() + "%";
-                    this.dGvShipBDetail.Rows.Add(new[] { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), sRate });
-                }
-                reader.Close();
-                }
-                dGvShipBDetail.ClearSelection();
-            }
-            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
-        }
-
-
-        private void gridShipDetail2()
-        {
-            if (dGvShipSum.RowCount == 0) return;
-            int index = -1;
-
-            DataGridViewSelectedRowCollection collection = dGvShipSum.SelectedRows;
-            foreach (DataGridViewRow row in collection)
-            {
-                index = row.Index;
-            }
-            if (index == -1) return;
-            if (index + 1 >= dGvShipSum.Rows.Count) return;
-
-            string sslect = string.Empty;
-            string sdate = dGvShipSum.Rows[index + 1].Cells[0].FormattedValue.ToString();
-            string scustomer = dGvShipSum.Rows[index + 1].Cells[1].FormattedValue.ToString();
-            string stotal = dGvShipSum.Rows[index + 1].Cells[2].FormattedValue.ToString();
-
-            dGvShipDetail.Rows.Clear();
-            dGvShipDetail.ColumnCount = 4;
-            dGvShipDetail.Columns[0].Name = "제품";
-            dGvShipDetail.Columns[1].Name = "스펙";
-            dGvShipDetail.Columns[2].Name = "투입";
-            dGvShipDetail.Columns[3].Name = "비율";
-
-            dGvShipDetail.Columns[0].Width = 500;
-            dGvShipDetail.Columns[1].Width = 100;
-            dGvShipDetail.Columns[2].Width = 60;
-            dGvShipDetail.Columns[3].Width = 60;
-
-            dGvShipDetail.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-            dGvShipDetail.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dGvShipDetail.MultiSelect = true;
-            dGvShipDetail.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipDetail.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dGvShipDetail.AllowUserToAddRows = false;
-
-            dGvShipDetail.Columns[0].ReadOnly = true;
-            dGvShipDetail.Columns[1].ReadOnly = true;
-
-
-            try
-            {
-                sslect = "SELECT product,spec, SUM(CONVERT(int,weight)) FROM TB_ShipNonBat WHERE date = @date AND customer = @customer GROUP BY product,spec ORDER BY product";
-
-                SqlCommand command = new SqlCommand(sslect, Login.Conn);
-                command.Parameters.AddWithValue("@date", sdate);
-                command.Parameters.AddWithValue("@customer", scustomer);
-                using (SqlDataReader reader = command.ExecuteReader())
-                {
-
-                while (reader.Read())
-                {
-                    double dvalue = Math.Round(float.Parse(reader[2].ToString()) / float.Parse(stotal) * 100);
-                    string sRate = dvalue.ToString() + "%";
-                    this.dGvShipDetail.Rows.Add(new[] { reader[0].ToString(), reader[1].ToString(), reader[2].ToString(), sRate });
-                }
-                reader.Close();
-                }
-                dGvShipDetail.ClearSelection();
-            }
-            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
-        }
-        #endregion
     }
 }

@@ -45,7 +45,7 @@ namespace DORDENOR
         Dictionary<string, string> gDicWarehouse = new Dictionary<string, string>();
         ShowBcr bcrForm = null;
 
-        #region 한 인자 조회 (DortaBex 호출용)
+        #region 한 인자 조회 (AlfaOmega.LotIn.cs 호출용)
 
         private void gridLotInHisLoad(string item)
         {

@@ -683,7 +683,7 @@ namespace DORDENOR
 				_spManager.NewSerialDataRecieved += new EventHandler<SerialDataEventArgs>(_spManager_NewSerialDataRecieved);
 
 				// This handler is attached only here. The load guard on readingPort keeps it from
-				// being added twice. FormClosing is wired in AlfaOmega.4.Designer.cs.
+				// being added twice. FormClosing is wired in AlfaOmega.Designer.Finish.cs.
 				cargo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(
 				(sp, e) =>
 				{
