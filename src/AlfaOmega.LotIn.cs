@@ -40,22 +40,19 @@ namespace DORDENOR
                 strWeight = string.Empty;
                 strStock = string.Empty;
 
-                // irow holds the column index and icol holds the row index. The indexer
-                // dGvLotIn[irow, icol] below takes (column, row), so the two are used the same way
-                // throughout.
-                int irow = dGvLotIn.CurrentCell.ColumnIndex;
-                int icol = dGvLotIn.CurrentCell.RowIndex;
+                int iColIdx = dGvLotIn.CurrentCell.ColumnIndex;
+                int iRowIdx = dGvLotIn.CurrentCell.RowIndex;
 
                 // Edits in any other column do nothing.
-                if (dGvLotIn.Columns[irow].HeaderText == "현투입")
+                if (dGvLotIn.Columns[iColIdx].HeaderText == "현투입")
                 {
-                    strDate = dGvLotIn.Rows[icol].Cells[1].FormattedValue.ToString();
-                    strDir = dGvLotIn.Rows[icol].Cells[2].FormattedValue.ToString();
-                    strLabel = dGvLotIn.Rows[icol].Cells[3].FormattedValue.ToString();
-                    strItem = dGvLotIn.Rows[icol].Cells[4].FormattedValue.ToString();
-                    strWeight = dGvLotIn.Rows[icol].Cells[5].FormattedValue.ToString();
-                    string strReg = dGvLotIn.Rows[icol].Cells[6].FormattedValue.ToString();
-                    string strLotNow = dGvLotIn.Rows[icol].Cells[8].FormattedValue.ToString();
+                    strDate = dGvLotIn.Rows[iRowIdx].Cells[1].FormattedValue.ToString();
+                    strDir = dGvLotIn.Rows[iRowIdx].Cells[2].FormattedValue.ToString();
+                    strLabel = dGvLotIn.Rows[iRowIdx].Cells[3].FormattedValue.ToString();
+                    strItem = dGvLotIn.Rows[iRowIdx].Cells[4].FormattedValue.ToString();
+                    strWeight = dGvLotIn.Rows[iRowIdx].Cells[5].FormattedValue.ToString();
+                    string strReg = dGvLotIn.Rows[iRowIdx].Cells[6].FormattedValue.ToString();
+                    string strLotNow = dGvLotIn.Rows[iRowIdx].Cells[8].FormattedValue.ToString();
                     // An empty amount exits before int.Parse, which would throw on an empty
                     // string.
                     if (string.IsNullOrWhiteSpace(strReg)) return;
@@ -82,9 +79,9 @@ namespace DORDENOR
                     {
                         // The amount, the total and the stock go into the edited column and the
                         // two columns to its right. That column order is required.
-                        dGvLotIn[irow, icol].Value = strReg;
-                        dGvLotIn[irow + 1, icol].Value = strTotal;
-                        dGvLotIn[irow + 2, icol].Value = strStock;
+                        dGvLotIn[iColIdx, iRowIdx].Value = strReg;
+                        dGvLotIn[iColIdx + 1, iRowIdx].Value = strTotal;
+                        dGvLotIn[iColIdx + 2, iRowIdx].Value = strStock;
 
                         // A history row is written only after the TB_Weight update matched a
                         // label.
