@@ -235,11 +235,6 @@ namespace DORDENOR
                     {
                         tBxCurtInpuLot.Text = strlot;
                     }
-                    else if (str3 == strinvcnum && str4 != strinvccont)
-                    {
-                        int Num = int.Parse(Regex.Replace(strlot, "[^0-9]", "")) + 1;
-                        tBxCurtInpuLot.Text = gLblHeader + Num.ToString();
-                    }
                     else
                     {
                         int Num = int.Parse(Regex.Replace(strlot, "[^0-9]", "")) + 1;
