@@ -428,8 +428,15 @@ namespace DORDENOR
                 }
 
                 // The net weight is the gross weight minus the deduction, for example 1200 - 50
-                // gives "1150". Both fields must hold whole numbers.
-                string ow = (Int32.Parse(txtOutWeight.Text) - Int32.Parse(txtOutDeduct.Text)).ToString();
+                // gives "1150". Text that is not a whole number stops the save.
+                int outWeight, outDeduct;
+                if (!Int32.TryParse(txtOutWeight.Text, out outWeight) || !Int32.TryParse(txtOutDeduct.Text, out outDeduct))
+                {
+                    MessageBox.Show("중량을 입력해 주세요 !!!");
+                    txtOutWeight.Focus();
+                    return;
+                }
+                string ow = (outWeight - outDeduct).ToString();
                 string ps = "출하";
                 string storage = textStorage.Text;
                 gStrTruck = textTruck.Text;
