@@ -348,9 +348,9 @@ namespace DORDENOR
                     string unit = tBxUnit1.Text;
                     string price = tBxPrice1.Text;
                     string spec = tBxSpec1.Text;
-                    // The match uses the old name, so renaming works. Every row with that name is
-                    // rewritten, not just the selected one.
-                    sql = "UPDATE TB_Rawmtrl SET name = @name, gubun = @gubun, spec = @spec, unit = @unit, price = @price WHERE name = @oldName";
+                    // The match uses the old name and the category, so renaming works and only the
+                    // selected item is rewritten.
+                    sql = "UPDATE TB_Rawmtrl SET name = @name, gubun = @gubun, spec = @spec, unit = @unit, price = @price WHERE name = @oldName AND category = @category";
                     cmd = new SqlCommand(sql, Conn);
                     cmd.Parameters.AddWithValue("@name", name);
                     cmd.Parameters.AddWithValue("@gubun", gubun);
@@ -358,6 +358,7 @@ namespace DORDENOR
                     cmd.Parameters.AddWithValue("@unit", unit);
                     cmd.Parameters.AddWithValue("@price", price);
                     cmd.Parameters.AddWithValue("@oldName", oldName);
+                    cmd.Parameters.AddWithValue("@category", cat);
                     cmd.ExecuteNonQuery();
                     // The form is cleared only after a successful match, so typed values stay when
                     // the old name no longer exists.
@@ -404,11 +405,12 @@ namespace DORDENOR
                     string unit = tBxUnit1.Text;
                     string price = tBxPrice1.Text;
                     string spec = tBxSpec1.Text;
-                    // The delete matches on the grid row's name. The typed name only has to be
-                    // non-blank.
-                    sql = "DELETE FROM TB_Rawmtrl WHERE name = @oldName";
+                    // The delete matches on the grid row's name and category. The typed name only
+                    // has to be non-blank.
+                    sql = "DELETE FROM TB_Rawmtrl WHERE name = @oldName AND category = @category";
                     cmd = new SqlCommand(sql, Conn);
                     cmd.Parameters.AddWithValue("@oldName", oldName);
+                    cmd.Parameters.AddWithValue("@category", cat);
                     cmd.ExecuteNonQuery();
                     tBxName1.Text = string.Empty;
                     tBxUnit1.Text = string.Empty;
