@@ -372,7 +372,7 @@ namespace DORDENOR
 
         private static List<int> ValuesFor(List<string> months, string[] keys, int[] values)
         {
-            return months.Select(m => Array.IndexOf(keys, m) < 0 ? 0 : values[Array.IndexOf(keys, m)]).ToList();
+            return months.Select(m => Array.IndexOf(keys, m)).Select(i => i < 0 ? 0 : values[i]).ToList();
         }
 
         private void DrawStackedColumnMonth(Chart chart, string title)
@@ -412,12 +412,11 @@ namespace DORDENOR
             int[] d1 = y1.ToArray();
             myRead.Close();
 
-            // Each stacked series is read separately from its own query, then both are bound again
-            // to the shared months in order, with 0 for a month that one query did not return.
+            // Each stacked series is read separately from its own query, then both are bound to the
+            // shared months in order, with 0 for a month that one query did not return.
             chart.Series.Add(new Series("2차전지"));
             chart.Series["2차전지"].IsValueShownAsLabel = true;
             chart.Series["2차전지"].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn;
-            chart.Series["2차전지"].Points.DataBindXY(x1, d1);
             string[] xBat = x1;
             int[] dBat = d1;
 
@@ -445,7 +444,6 @@ namespace DORDENOR
             chart.Series["PCB"].IsValueShownAsLabel = true;
             chart.Series["PCB"].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn;
             var months = xBat.Union(x1).OrderBy(m => MonthKeyOrder(m)).ToList();
-            chart.Series["2차전지"].Points.Clear();
             chart.Series["2차전지"].Points.DataBindXY(months, ValuesFor(months, xBat, dBat));
             chart.Series["PCB"].Points.DataBindXY(months, ValuesFor(months, x1, d1));
 
