@@ -524,27 +524,27 @@ namespace DORDENOR.Tests
             OnReceiptLots(() =>
             {
                 string u = Intake.U(), inv = "PLAN" + u, sup = "예정처" + u, item = "예정품목" + u;
-                App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, lot, item, supplier, pallet, gross, net, krw) VALUES (@p0, @p1, @p2, '0', @p3, @p4, 5, 1000, 900, 1800)",
-                    Intake.Today + " 08:00", inv, "C" + u, item, sup);
+                Action<string> plan = number => App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, lot, item, supplier, pallet, gross, net, krw) VALUES (@p0, @p1, @p2, '0', @p3, @p4, 5, 1000, 900, 1800)",
+                    Intake.Today + " 08:00", number, "C" + u, item, sup);
+                Action<string> pick = number => App.Ui(() => { Intake.Pick("dGvInvoiceList", 3, number); App.Click("dGvInvoiceList"); });
+                plan(inv);
                 string lot = NextLot();
                 Intake.Open("입고등록");
-                Action pick = () => App.Ui(() => { Intake.Pick("dGvInvoiceList", 3, inv); App.Click("dGvInvoiceList"); });
-                pick();
+                pick(inv);
                 App.Ui(() => Assert.Equal(new[] { sup, item, "1800", inv, "C" + u, lot },
                     new[] { "textSupplier", "textItem", "textPrice", "tBxInvoiceNum2", "tBxInvoiceCon2", "tBxCurtInpuLot" }.Select(Intake.Text)));
                 App.Ui(() => Intake.Set("txtInWeight", "250"));
                 App.Shown(() => App.Click("btnOnlySave"));
-                pick();
+                pick(inv);
 
                 App.Ui(() => Assert.Equal(lot, Intake.Text("tBxCurtInpuLot")));
                 Assert.Equal(new[] { inv + " C" + u + " " + lot + "01" }, Bags(sup).Select(r => r["invoice"] + " " + r["container"] + " " + r["label"]));
 
                 // Another invoice in the same container is another shipment: it gets the next lot.
-                App.Exec("인천", "INSERT INTO TB_Invoice (date, invoice, container, lot, item, supplier, pallet, gross, net, krw) VALUES (@p0, @p1, @p2, '0', @p3, @p4, 5, 1000, 900, 1800)",
-                    Intake.Today + " 08:00", inv + "B", "C" + u, item, sup);
+                plan(inv + "B");
                 string next = NextLot();
                 Intake.Open("입고등록");
-                App.Ui(() => { Intake.Pick("dGvInvoiceList", 3, inv + "B"); App.Click("dGvInvoiceList"); });
+                pick(inv + "B");
                 App.Ui(() => Assert.Equal(next, Intake.Text("tBxCurtInpuLot")));
             });
         }

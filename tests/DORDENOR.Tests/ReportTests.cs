@@ -332,14 +332,14 @@ namespace DORDENOR.Tests
             // This year's shipments by product, and the months in their calendar order.
             App.Exec("인천", "INSERT INTO TB_Shipment (lot, product, weight, date) VALUES ('L', @p0, '29', @p1)", "대시연간" + s, time);
             int early = now.Month == 2 ? 3 : 2, late = now.Month == 11 ? 12 : 11;
-            string feb = now.ToString("yy") + "년" + early + "월", nov = now.ToString("yy") + "년" + late + "월";
+            string earlyMonth = now.ToString("yy") + "년" + early + "월", lateMonth = now.ToString("yy") + "년" + late + "월";
             foreach (var date in new[] { new DateTime(now.Year, early, 15), new DateTime(now.Year, late, 15) }.Select(d => d.ToString("yyyy-MM-dd 08:00")))
                 App.Exec("인천", "INSERT INTO TB_LotinHis (date, lot, label, item, weight, lotinweight, stock, site, lotindate) VALUES (@p0, 'L', @p1, '대시투입', '1', '1', '0', '인천', @p0)", date, "B" + s);
             Report.Open("대시보드");
             Assert.Equal(new double[] { 11, 13, 17, 17, 19, 23 }, read().Zip(before, (a, b) => a - b));
             Assert.Equal(29, Cell("dGvDashShip", "대시연간" + s, 1));
-            App.Ui(() => Assert.Equal(new[] { feb, nov }, App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartProdMonth").Series["투입PCB"].Points
-                .Select(p => p.AxisLabel).Where(l => l == feb || l == nov)));
+            App.Ui(() => Assert.Equal(new[] { earlyMonth, lateMonth }, App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chartProdMonth").Series["투입PCB"].Points
+                .Select(p => p.AxisLabel).Where(l => l == earlyMonth || l == lateMonth)));
         }
 
         [Fact]
