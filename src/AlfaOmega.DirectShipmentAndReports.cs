@@ -131,11 +131,10 @@ namespace DORDENOR
                             }
                         }
                     }
-                    else
+                    // The local rows are then marked shipped (process 'O', direct 'Y', stock '0'),
+                    // whether or not the destination got a copy above, so a lot with stock "0" is
+                    // skipped by the check above on the next run.
                     {
-                        // Sites other than the listed three receive no copy; the local row is only
-                        // marked shipped (process 'O', direct 'Y', stock '0'), so a lot with stock
-                        // "0" is skipped by the check above on the next run.
                         strSql = "UPDATE TB_Weight SET forwarding = @forwarding, outdate = @outdate"
                                + ", process = 'O', direct = 'Y', stock = '0' where lot = @lot";
 
@@ -614,7 +613,7 @@ namespace DORDENOR
                             }
                         }
                     }
-                    else
+                    // The local bag is then marked shipped, whether or not the destination got a copy above.
                     {
                         strSql = "UPDATE TB_Weight SET forwarding = @forwarding, outdate = @outdate"
                                + ", process = 'O', direct = 'Y', stock = '0' where label = @label";
@@ -745,7 +744,7 @@ namespace DORDENOR
                         }
                     }
                 }
-                else
+                // The local bag is then marked shipped, whether or not the destination got a copy above.
                 {
                     strSql = "UPDATE TB_Weight SET forwarding = @forwarding, outdate = @outdate"
                             + ", process = 'O', direct = 'Y', stock = '0' where label = @label AND stock != '0' ";
@@ -864,7 +863,7 @@ namespace DORDENOR
                             }
                         }
                     }
-                    else
+                    // The local bag is then marked shipped, whether or not the destination got a copy above.
                     {
                         strSql = "UPDATE TB_Weight SET forwarding = @forwarding, outdate = @outdate"
                                + ", process = 'O', direct = 'Y', stock = '0' where label = @label";

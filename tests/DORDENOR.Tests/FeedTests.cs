@@ -112,7 +112,9 @@ namespace DORDENOR.Tests
             Assert.All(copied.Rows.Cast<DataRow>(), r => Assert.Equal("충주", r["site"]));
             Assert.Equal("200", copied.Rows[1]["stock"]);
             Assert.Empty(App.Rows("충주", "SELECT * FROM TB_WeightTemp").Rows);
-            Assert.Equal("100", Bag("인천", lot + "01")["stock"]);
+            // The shipped bags leave this site's stock and its list, so they cannot be shipped again.
+            Assert.Equal(("0", "Y", "충주"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "01")["direct"], (string)Bag("인천", lot + "01")["forwarding"]));
+            App.Ui(() => Assert.DoesNotContain(App.Get<DataGridView>("dGvDirect").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == lot));
         }
 
         [Fact]
@@ -139,6 +141,18 @@ namespace DORDENOR.Tests
             Click("btnCancelDirShip");
             shipped = Bag("인천", lot + "01");
             Assert.Equal(("100", "N"), ((string)shipped["stock"], (string)shipped["direct"]));
+
+            // A bag shipped to a site with its own database is copied there and leaves this site's stock.
+            App.Ui(() =>
+            {
+                App.Get<TextBox>("tBxDirectCus").Text = "충주";
+                Pick("dGvDirect", 2, lot);
+                Click("dGvDirect");
+                Pick("dGvDirectCarrier", 1, lot + "02");
+            });
+            Click("btnDirCarrier");
+            Assert.Equal("0", Bag("인천", lot + "02")["stock"]);
+            Assert.Equal("200", Bag("충주", lot + "02")["stock"]);
         }
 
         [Fact]
@@ -154,6 +168,7 @@ namespace DORDENOR.Tests
             });
             Click("btnDirAllCarrier");
             Assert.Equal(2, App.Rows("TEST", "SELECT * FROM TB_Weight WHERE lot = @p0 AND site = 'TEST'", lot).Rows.Count);
+            Assert.Equal(new[] { "0", "0" }, App.Rows("인천", "SELECT stock FROM TB_Weight WHERE lot = @p0", lot).Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
 
         [Fact]
@@ -165,6 +180,14 @@ namespace DORDENOR.Tests
             Click("btnBcrDirectShip");
             Assert.Equal("Y", Bag("인천", lot + "01")["direct"]);
             Assert.Equal("N", Bag("인천", lot + "02")["direct"]);
+
+            // Scanned to a site with its own database, the bag is copied once: scanning it again copies nothing.
+            lot = SeedLot("인천", "기판D", "100");
+            Text("tBxDirectCus", "TEST");
+            Scan(lot + "01", lot + "01");
+            Click("btnBcrDirectShip");
+            Assert.Equal("0", Bag("인천", lot + "01")["stock"]);
+            Assert.Equal("100", Bag("TEST", lot + "01")["stock"]);
         }
 
         [Fact]
