@@ -814,13 +814,13 @@ namespace DORDENOR
             string sDate = "2025-01-01";
             string eDate = System.DateTime.Now.Date.AddDays(1).ToString("yyyy-MM-dd");
 
-            // Both boxes are parsed before the emptiness check, so an empty slice or stock box
-            // throws here.
-            if (int.Parse(tBxLotinSlice.Text) > int.Parse(tBxLotinStock.Text))
+            // Both boxes are parsed only when filled: an empty slice box, or a stock box left empty
+            // because no bag is selected, feeds nothing.
+            if (!string.IsNullOrWhiteSpace(tBxLotinSlice.Text) && !string.IsNullOrWhiteSpace(tBxLotinStock.Text) && int.Parse(tBxLotinSlice.Text) > int.Parse(tBxLotinStock.Text))
             {
                 MessageBox.Show("투입량이 재고량 보고 큽니다.");
             }
-            else if (!string.IsNullOrWhiteSpace(tBxLotinSlice.Text) && !string.IsNullOrWhiteSpace(gStrLabelSlice))
+            else if (!string.IsNullOrWhiteSpace(tBxLotinSlice.Text) && !string.IsNullOrWhiteSpace(tBxLotinStock.Text) && !string.IsNullOrWhiteSpace(gStrLabelSlice))
             {
                 lotinWithBarcode(gStrLabelSlice, tBxLotinSlice.Text);
                 txtboxLabel.Text = string.Empty;

@@ -449,10 +449,10 @@ namespace DORDENOR
 
             if (weightSlice == string.Empty)
             {
-                // The whole-stock feed is done in SQL: the fed amount becomes the old stock and
+                // The whole-stock feed is done in SQL: the old stock is added to the fed amount and
                 // stock becomes 0. The stock != '0' filter means a bag already emptied updates no
                 // row, so it is neither logged nor counted again.
-                strSql = "UPDATE TB_Weight SET lotinweight = stock, stock = 0, plot = @plot, lotindate = @lotindate where label = @label AND stock != '0' ";
+                strSql = "UPDATE TB_Weight SET lotinweight = CONVERT(int, lotinweight) + CONVERT(int, stock), stock = 0, plot = @plot, lotindate = @lotindate where label = @label AND stock != '0' ";
             }
             else
             {
@@ -478,7 +478,7 @@ namespace DORDENOR
                 // two cases apart.
                 if (weightSlice == string.Empty)
                 {
-                    // For a whole-stock feed the history logs the received weight as the fed
+                    // For a whole-stock feed the history logs the stock it held as the fed
                     // amount, with stock 0.
                     strSql = "INSERT INTO TB_LotinHis (date, supplier, label, item, weight, lotinweight, stock, lotindate, site, plot) VALUES(" +
                                 "@date, " +
@@ -486,7 +486,7 @@ namespace DORDENOR
                                 "@label, " +
                                 "@item, " +
                                 "@weight, " +
-                                "@weight, " +
+                                "@lotinweight, " +
                                 "0, " +
                                 "@lotindate, " +
                                 "@site, " +
@@ -513,8 +513,8 @@ namespace DORDENOR
                 AddSqlParam(cmd, "@item", d_strItem);
                 AddSqlParam(cmd, "@weight", d_strWeight);
                 // wSlice keeps the slice as passed in, so history records this feed and not the
-                // running total.
-                AddSqlParam(cmd, "@lotinweight", wSlice);
+                // running total; a whole-stock feed records the stock it took.
+                AddSqlParam(cmd, "@lotinweight", wSlice == string.Empty ? d_strInStock : wSlice);
                 AddSqlParam(cmd, "@stock", d_strLotin);
                 AddSqlParam(cmd, "@lotindate", strTime);
                 AddSqlParam(cmd, "@site", Login.gStrSite);

@@ -366,11 +366,20 @@ namespace DORDENOR.Tests
             Assert.Equal(("70", "30"), ((string)bag["stock"], (string)bag["lotinweight"]));
             // The lot's input grows by the amount fed, not by the whole bag.
             Assert.Equal(30, ProductsInput() - before);
+            // The feed empties both boxes; pressing the button again feeds nothing.
+            Click("btnLotinSlice");
+            Assert.Equal("70", Bag("인천", lot + "01")["stock"]);
 
             ShowBags(lot, "기판M", "반제품M");
             App.Ui(() => { Pick("dGvLotIn", 3, lot + "01"); Click("dGvLotIn"); App.Get<TextBox>("tBxLotinSlice").Text = "80"; });
             Assert.Contains("투입량이 재고량 보고 큽니다.", App.Shown(() => Click("btnLotinSlice")));
             Assert.Equal("70", Bag("인천", lot + "01")["stock"]);
+
+            // Scanning the bag feeds the rest of it: its fed total and the history add up to the bag.
+            Scan(lot + "01");
+            Click("btnLotinBcr");
+            Assert.Equal(("0", "100"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "01")["lotinweight"]));
+            Assert.Equal(new[] { "30", "70" }, App.Rows("인천", "SELECT lotinweight FROM TB_LotinHis WHERE label = @p0 ORDER BY lotinweight", lot + "01").Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
 
         [Fact]
