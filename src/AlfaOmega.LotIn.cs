@@ -818,11 +818,11 @@ namespace DORDENOR
                     data2.Close();
                 }
 
-                // Weight and stock are both set to the same total, so any partial feed recorded on
-                // this row is reset.
+                // Weight is set to the new total and stock grows by the same change, so what was
+                // already fed from this row stays fed.
                 strQuery = "MERGE TB_Weight AS a USING (SELECT 1 AS DUAL ) AS b " +
                   "ON a.item = @item AND a.supplier = '재파쇄대기' " +
-                  "WHEN MATCHED THEN UPDATE SET weight = '" + iRework.ToString() + "', stock = '" + iRework.ToString() + "' " +
+                  "WHEN MATCHED THEN UPDATE SET weight = '" + iRework.ToString() + "', stock = CONVERT(int, stock) + " + iRework.ToString() + " - CONVERT(int, weight) " +
                   "WHEN NOT MATCHED THEN insert (item, weight, site, stock, supplier, lot, label, date) values (@item, '" + iRework.ToString() + "', @site,  '" + iRework.ToString() + "', '재파쇄대기','R2025123101', @label,'2025-12-31 10:00:00' );";
                 cmd2 = new SqlCommand(strQuery, Login.Conn);
                 AddSqlParam(cmd2, "@item", strProduct);

@@ -585,8 +585,8 @@ namespace DORDENOR.Tests
         [Fact]
         public void TheReworkBagThatSavingOutputBooksCanBeFed()
         {
-            string product = "제품" + Unique();
-            SelectProductionLot(SeedProductionLot("인천", product));
+            string product = "제품" + Unique(), plot = SeedProductionLot("인천", product);
+            SelectProductionLot(plot);
             Text("tBx12piup", "100");
             Text("tBxReWork", "50");
             Click("btnSaveProducts");
@@ -597,6 +597,14 @@ namespace DORDENOR.Tests
             Click("btnLotin3");
             var bag = Bag("인천", label);
             Assert.Equal(("0", "50"), ((string)bag["stock"], (string)bag["lotinweight"]));
+
+            // Saving 20 more rework later adds 20 to the bag; what was fed stays fed.
+            SelectProductionLot(plot);
+            Text("tBx12piup", "100");
+            Text("tBxReWork", "70");
+            Click("btnSaveProducts");
+            bag = Bag("인천", label);
+            Assert.Equal(("70", "20"), ((string)bag["weight"], (string)bag["stock"]));
         }
 
         [Fact]
