@@ -114,8 +114,8 @@ namespace DORDENOR
                     }
                 }
                 strCon.Close();
-                sdr.Close();
             }
+            sdr.Close();
 
             // Reloads stock, shipment history and mix grids for the window from one month back to
             // tomorrow. Run on the 15th, that is the 15th of the previous month through the 16th.
