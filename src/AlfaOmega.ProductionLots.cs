@@ -169,7 +169,7 @@ namespace DORDENOR
             {
                 if (dGvLotinHis.RowCount == 0)
                 {
-                    sql = "SELECT top 1 plot 생산로트 FROM TB_Weight WHERE lotindate LIKE '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ";
+                    sql = "SELECT top 1 plot 생산로트 FROM TB_Weight WHERE lotindate LIKE '%' + @date + '%' AND plot LIKE '%' + @plot + '%' AND IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) > 0 ORDER BY plot DESC ";
                     SqlCommand cmd = new SqlCommand(sql, Login.Conn);
                     cmd.Parameters.AddWithValue("@date", sDate);
                     cmd.Parameters.AddWithValue("@plot", plot2);
@@ -613,10 +613,12 @@ namespace DORDENOR
                 return;
 
             string carrier = dGvShipment.Rows[row].Cells[3].FormattedValue.ToString();
+            string lot = dGvShipment.Rows[row].Cells[15].FormattedValue.ToString();
        
-            string sql = "DELETE FROM TB_Shipment WHERE carrier = @carrier";
+            string sql = "DELETE FROM TB_Shipment WHERE carrier = @carrier AND lot = @lot";
             SqlCommand cmd= new SqlCommand(sql, Login.Conn);
             cmd.Parameters.AddWithValue("@carrier", carrier);
+            cmd.Parameters.AddWithValue("@lot", lot);
 
             if (cmd.ExecuteNonQuery() > 0)
             {

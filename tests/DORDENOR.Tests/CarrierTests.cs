@@ -485,9 +485,12 @@ namespace DORDENOR.Tests
         {
             var f = Listed();
             string carrier = f.truck.Replace("트럭", "L") + "-002";
+            // The same carrier shipped on another day is another shipment, and it stays.
+            string yesterday = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
+            Carrier.Ship(f.customer, f.product, f.truck, carrier, "300", yesterday + " 09:00:00");
             Carrier.ClickRow("dGvShipment", 3, carrier);
             App.Click("btnDelShip");
-            Assert.Equal(0, Carrier.Rows("SELECT * FROM TB_Shipment WHERE carrier = @p0", carrier).Rows.Count);
+            Assert.Equal(new[] { yesterday.Replace("-", "") + carrier }, Carrier.Rows("SELECT lot FROM TB_Shipment WHERE carrier = @p0", carrier).Rows.Cast<DataRow>().Select(r => (string)r[0]));
             Assert.DoesNotContain(carrier, Carriers());
         }
 
