@@ -475,6 +475,7 @@ namespace DORDENOR
             gridRptProd2(null, strDate, null); //2면
 
             gridRptProdRaw(gStrPlot, strDate, string.Empty);
+            gridRptProdRaw2(gStrPlot, strDate, string.Empty);
             
             //Carrier List
             gridRptShip2(null, strDate, null);  //2면

@@ -271,6 +271,8 @@ namespace DORDENOR
                     // gridRptProdRaw gets the selected date, so in daily mode it filters on
                     // lotindate LIKE that day.
                     gridRptProdRaw(gStrPlot, selected_value, string.Empty);
+                    // This screen's own lot-in table, read by its Word report and copy button.
+                    gridRptProdRaw2(gStrPlot, selected_value, string.Empty);
                     gridRptShip2(null, selected_value, null);
                     gridRptDirShip2(null, selected_value, null);
                 }
