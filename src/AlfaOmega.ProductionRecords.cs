@@ -467,9 +467,8 @@ namespace DORDENOR
             // arrays are filled in the same loop, so index i of each refers to the same result
             // row.
             gProdCost = SumProduct(arrPrice, arrWeight);
-            // Total of the unit prices read, not of the weights in listWeight; it stays 0 when no
-            // rows match.
-            gLotinWeight = arrPrice.Sum();
+            // Total of the input weights read; it stays 0 when no rows match.
+            gLotinWeight = arrWeight.Sum();
 
             rdr.Close();
             dGvRptProdRaw.ClearSelection();
@@ -547,9 +546,9 @@ namespace DORDENOR
             // Overwrites the same gProdCost that gridRptProdRaw sets, so the value left is from
             // whichever of the two screens loaded last.
             gProdCost = SumProduct(arrPrice, arrWeight);
-            // Same as in gridRptProdRaw: this sums the prices, so it is 0 when no lot-in rows
-            // match the selected date.
-            gLotinWeight = arrPrice.Sum();
+            // Same as in gridRptProdRaw: this sums the input weights, so it is 0 when no lot-in
+            // rows match the selected date.
+            gLotinWeight = arrWeight.Sum();
             rdr.Close();
             dGvRptLotIn.Rows.Add("", "합계", string.Format("{0:#,###}", iSum));
             dGvRptLotIn.ClearSelection();
