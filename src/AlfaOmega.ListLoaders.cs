@@ -343,6 +343,7 @@ namespace DORDENOR
 
         private void gridProductsDetailLoad(string splot, string sdate, string edate)
         {
+            SqlDataReader MyReader = null;
             try
             {
                 // List<> type으로 Prod Cost, weight 계산위한 대입.
@@ -357,7 +358,7 @@ namespace DORDENOR
 
                 SqlCommand cmd = new SqlCommand(sCommand, Login.Conn);
                 cmd.Parameters.AddWithValue("@plot", splot ?? string.Empty);
-                SqlDataReader MyReader = cmd.ExecuteReader();
+                MyReader = cmd.ExecuteReader();
 
                 int wg = 0;
 
@@ -365,8 +366,8 @@ namespace DORDENOR
                 {
                     string[] row = { MyReader[0].ToString(), MyReader[1].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[2].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[3].ToString())) };
                     // Weight and price are parsed again as float for the cost sum. A null or
-                    // non-numeric lotinweight throws here, and the catch below turns that into a
-                    // message box.
+                    // non-numeric lotinweight throws here, and the catch below closes the reader
+                    // and turns that into a message box.
                     weight.Add(float.Parse(MyReader[2].ToString()));
                     prICe.Add(float.Parse(MyReader[3].ToString()));
                     dGvProductDetail.Rows.Add(row);
@@ -392,6 +393,7 @@ namespace DORDENOR
             }
             catch (Exception ex)
             {
+                MyReader?.Close();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
@@ -623,6 +625,7 @@ namespace DORDENOR
 
         private void gridOQCLoad(string cust, string sdate, string edate, string prod)
         {
+            SqlDataReader MyReader = null;
             try
             {
                 dGvOQC.Rows.Clear();
@@ -659,7 +662,7 @@ namespace DORDENOR
                 cmd.Parameters.AddWithValue("@prod", prod ?? string.Empty);
                 cmd.Parameters.AddWithValue("@sdate", sdate ?? string.Empty);
                 cmd.Parameters.AddWithValue("@edate", edate ?? string.Empty);
-                SqlDataReader MyReader = cmd.ExecuteReader();
+                MyReader = cmd.ExecuteReader();
 
                 while (MyReader.Read())
                 {
@@ -672,6 +675,7 @@ namespace DORDENOR
             }
             catch (Exception ex)
             {
+                MyReader?.Close();
                 MessageBox.Show(ex.Message);
             }
 
