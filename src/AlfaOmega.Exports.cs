@@ -496,8 +496,6 @@ namespace DORDENOR
 
         private void ExportToExcel(DataGridView dataGridView1, string filename)
         {
-            bool isExcelquit = false;
-
             // Excel starts before the row check below, so that check is reached with an Excel
             // instance already running.
             Microsoft.Office.Interop.Excel._Application excel = new Microsoft.Office.Interop.Excel.Application();
@@ -559,22 +557,20 @@ namespace DORDENOR
                                                     Missing.Value, Missing.Value);
 
                     MessageBox.Show("엑셀로 저장되었습니다.!!!");
-                    isExcelquit = true;
-                }
-
-                // Excel is closed only after a successful save. If the dialog is cancelled, the
-                // workbook and the Excel process stay open.
-                if (isExcelquit)
-                {
-                    workbook.Close(Missing.Value, Missing.Value, Missing.Value); // 워크북 닫기
-                    excel.Quit();
-                    workbook = null;
-                    excel = null;
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                // Excel is closed whether the file was saved, the dialog was cancelled or the
+                // export failed, so no hidden Excel process is left running.
+                workbook.Close(false, Missing.Value, Missing.Value); // 워크북 닫기
+                excel.Quit();
+                workbook = null;
+                excel = null;
             }
         }
 
