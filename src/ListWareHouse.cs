@@ -306,7 +306,8 @@ namespace DORDENOR
 				_barcode = gLblHeader + Regex.Replace(_barcode.Replace("\u0010", ""), "[^0-9]", "");
 				///출고 시
 				
-				if (String.IsNullOrWhiteSpace(_barcode))
+				// A code with no digits is the site letter alone: the Enter is not a scan.
+				if (_barcode == gLblHeader)
 				{
 					///공백
 					return false;
