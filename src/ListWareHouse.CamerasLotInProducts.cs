@@ -467,15 +467,15 @@ namespace DORDENOR
             // becomes the full weight, stock becomes '0' and process becomes 'M'.
             if (!string.IsNullOrWhiteSpace(txtboxLabel.Text) && txtboxLabel.Text.Length == 8)
             {
-                string label = txtboxLabel.Text;
+                // The 8 typed characters follow the prefix shown in lblLabelKeyIn, as in AlfaOmega's btnLotin3.
+                string label = lblLabelKeyIn.Text + txtboxLabel.Text;
 
                 DateTime currentDateTime = System.DateTime.Now;
                 currentDateTime = currentDateTime.AddDays(0);
                 string strDateTime = currentDateTime.ToString("yyyy-MM-dd HH:mm:ss");
 
-                // LIKE '%' + @label + '%' matches every label that contains the scanned text, so
-                // one scan can update more than one row.
-                strCmd = "UPDATE TB_Weight SET lotinweight = weight, stock = '0', process = 'M', lotindate = @lotindate  where label LIKE '%' + @label + '%'";
+                // Only the bag with this full label is updated.
+                strCmd = "UPDATE TB_Weight SET lotinweight = weight, stock = '0', process = 'M', lotindate = @lotindate  where label = @label";
                 SqlCommand cmd = new SqlCommand(strCmd, Conn);
                 cmd.Parameters.AddWithValue("@lotindate", strDateTime);
                 cmd.Parameters.AddWithValue("@label", label);
@@ -493,7 +493,7 @@ namespace DORDENOR
                         // Copies the row from TB_Weight after the update above, so the history
                         // gets the new lot-in weight, stock and lotindate.
                         strCmd = "INSERT INTO TB_LotinHis (date, lot, label, supplier, item, weight, lotinweight, stock, price, site, lotindate) " +
-                               "SELECT date, lot, label, supplier, item, weight, lotinweight ,stock, price, site, lotindate FROM TB_Weight WHERE label LIKE '%' + @label + '%'";
+                               "SELECT date, lot, label, supplier, item, weight, lotinweight ,stock, price, site, lotindate FROM TB_Weight WHERE label = @label";
 
                         cmd = new SqlCommand(strCmd, Conn);
                         cmd.Parameters.AddWithValue("@label", label);
