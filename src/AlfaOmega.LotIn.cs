@@ -514,7 +514,8 @@ namespace DORDENOR
                 AddSqlParam(cmd, "@weight", d_strWeight);
                 // wSlice keeps the slice as passed in, so history records this feed and not the
                 // running total; a whole-stock feed records the stock it took.
-                AddSqlParam(cmd, "@lotinweight", wSlice == string.Empty ? d_strInStock : wSlice);
+                string d_strFed = wSlice == string.Empty ? d_strInStock : wSlice;
+                AddSqlParam(cmd, "@lotinweight", d_strFed);
                 AddSqlParam(cmd, "@stock", d_strLotin);
                 AddSqlParam(cmd, "@lotindate", strTime);
                 AddSqlParam(cmd, "@site", Login.gStrSite);
@@ -524,7 +525,7 @@ namespace DORDENOR
                     // addProduct runs before updateProducts here, which is the reverse of the grid
                     // path. The lot's input grows by the amount fed: the slice, or the whole stock.
                     addProduct(strPLot, strHalfProduct);
-                    updateProducts(d_strDate, strPLot, wSlice == string.Empty ? d_strInStock : wSlice);
+                    updateProducts(d_strDate, strPLot, d_strFed);
                 }
             }
 
