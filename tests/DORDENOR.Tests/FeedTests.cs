@@ -113,7 +113,8 @@ namespace DORDENOR.Tests
             Assert.Equal("200", copied.Rows[1]["stock"]);
             Assert.Empty(App.Rows("충주", "SELECT * FROM TB_WeightTemp").Rows);
             // The shipped bags leave this site's stock and its list, so they cannot be shipped again.
-            Assert.Equal(("0", "Y", "충주"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "01")["direct"], (string)Bag("인천", lot + "01")["forwarding"]));
+            var shipped = Bag("인천", lot + "01");
+            Assert.Equal(("0", "Y", "충주"), ((string)shipped["stock"], (string)shipped["direct"], (string)shipped["forwarding"]));
             App.Ui(() => Assert.DoesNotContain(App.Get<DataGridView>("dGvDirect").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == lot));
         }
 
@@ -378,7 +379,8 @@ namespace DORDENOR.Tests
             // Scanning the bag feeds the rest of it: its fed total and the history add up to the bag.
             Scan(lot + "01");
             Click("btnLotinBcr");
-            Assert.Equal(("0", "100"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "01")["lotinweight"]));
+            bag = Bag("인천", lot + "01");
+            Assert.Equal(("0", "100"), ((string)bag["stock"], (string)bag["lotinweight"]));
             Assert.Equal(new[] { "30", "70" }, App.Rows("인천", "SELECT lotinweight FROM TB_LotinHis WHERE label = @p0 ORDER BY lotinweight", lot + "01").Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
 
