@@ -356,7 +356,8 @@ namespace DORDENOR
                             {
                                 sql = "UPDATE TB_Weight SET lotinweight = @lotinweight, stock = '0', plot = @plot, lotindate = @lotindate where label = @label";
                                 SqlCommand cmd = new SqlCommand(sql, Login.Conn);
-                                cmd.Parameters.AddWithValue("@lotinweight", tStock);
+                                // The bag's fed total grows by its stock; the lot and the history take the stock.
+                                cmd.Parameters.AddWithValue("@lotinweight", (int.Parse(sLotInWeight) + int.Parse(tStock)).ToString());
                                 cmd.Parameters.AddWithValue("@plot", plot2);
                                 cmd.Parameters.AddWithValue("@lotindate", lotindate);
                                 cmd.Parameters.AddWithValue("@label", tLabel);
@@ -378,7 +379,7 @@ namespace DORDENOR
 
                                     if (cmd2.ExecuteNonQuery() > 0)
                                     {
-                                        refresh(tDate, plot2, tweight);
+                                        refresh(tDate, plot2, tStock);
                                         addProduct(plot2, itemName);
                                     }
                                 }
@@ -513,11 +514,12 @@ namespace DORDENOR
                             }
                             else
                             {
-                                int lotinweight = int.Parse(tStock)- int.Parse(sLotInWeight);
+                                // The amount fed now is the bag's stock; its fed total grows by it.
+                                int lotinweight = int.Parse(tStock);
 
                                 sql = "UPDATE TB_Weight SET lotinweight = @lotinweight, stock = '0', plot = @plot, lotindate = @lotindate where label = @label";
                                 SqlCommand cmd = new SqlCommand(sql, Login.Conn);
-                                cmd.Parameters.AddWithValue("@lotinweight", tweight);
+                                cmd.Parameters.AddWithValue("@lotinweight", (int.Parse(sLotInWeight) + lotinweight).ToString());
                                 cmd.Parameters.AddWithValue("@plot", plot2);
                                 cmd.Parameters.AddWithValue("@lotindate", lotindate);
                                 cmd.Parameters.AddWithValue("@label", tLabel);
@@ -540,7 +542,7 @@ namespace DORDENOR
                                     {
                                         addProduct(plot2, itemName);
 
-                                        refresh(tDate, plot2, tweight);
+                                        refresh(tDate, plot2, lotinweight.ToString());
                                     }
                                 }
                             }

@@ -388,11 +388,15 @@ namespace DORDENOR.Tests
         public void FeedingAWholeReceiptLotFeedsEveryBagWithStock()
         {
             string lot = SeedLot("인천", "기판N", "100", "200");
+            // The first bag was fed 40 before: the rest, 60, goes in now.
+            App.Exec("인천", "UPDATE TB_Weight SET stock = '60', lotinweight = '40' WHERE label = @p0", lot + "01");
+            int before = ProductsInput();
             ShowBags(lot, "기판N", "반제품N");
             App.Ui(() => Pick("dGvbyDate", 2, lot));
             Click("btnlotIn1");
-            Assert.Equal(new[] { "0", "0" }, App.Rows("인천", "SELECT stock FROM TB_Weight WHERE lot = @p0", lot).Rows.Cast<DataRow>().Select(r => (string)r[0]));
-            Assert.Equal(new[] { "반제품N", "반제품N" }, App.Rows("인천", "SELECT halfproduct FROM TB_LotinHis WHERE label LIKE @p0", lot + "%").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(new[] { "0/100", "0/200" }, App.Rows("인천", "SELECT stock + '/' + lotinweight FROM TB_Weight WHERE lot = @p0 ORDER BY label", lot).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(new[] { "반제품N/60", "반제품N/200" }, App.Rows("인천", "SELECT halfproduct + '/' + lotinweight FROM TB_LotinHis WHERE label LIKE @p0 ORDER BY label", lot + "%").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(260, ProductsInput() - before);
         }
 
         [Fact]
@@ -400,10 +404,16 @@ namespace DORDENOR.Tests
         {
             string lot = SeedLot("인천", "기판O", "100", "200");
             App.Exec("인천", "UPDATE TB_Weight SET item = '기판P' WHERE label = @p0", lot + "02");
+            // The bag was fed 40 before: the rest, 60, goes in now.
+            App.Exec("인천", "UPDATE TB_Weight SET stock = '60', lotinweight = '40' WHERE label = @p0", lot + "01");
+            int before = ProductsInput();
             ShowBags(lot, "기판O", "반제품O");
             App.Ui(() => Pick("dGvByItems", 0, "기판O"));
             Click("btnlotIn2");
-            Assert.Equal(("0", "200"), ((string)Bag("인천", lot + "01")["stock"], (string)Bag("인천", lot + "02")["stock"]));
+            var (fed, other) = (Bag("인천", lot + "01"), Bag("인천", lot + "02"));
+            Assert.Equal(("0", "100", "200"), ((string)fed["stock"], (string)fed["lotinweight"], (string)other["stock"]));
+            Assert.Equal("60", App.Rows("인천", "SELECT lotinweight FROM TB_LotinHis WHERE label = @p0", lot + "01").Rows[0][0]);
+            Assert.Equal(60, ProductsInput() - before);
         }
 
         [Fact]
