@@ -547,15 +547,16 @@ namespace DORDENOR
                 }
 
                 // The row is matched on the old invoice, container, item and regdate captured when
-                // the row was clicked. If nothing matches, a new row is inserted instead. A match
-                // also resets adate to '' and rpallet to 0.
+                // the row was clicked. If nothing matches, a new row is inserted instead, with the
+                // exchange rate and its own save time as regdate, as 저장 writes them. A match also
+                // resets adate to '' and rpallet to 0.
                 string strCommand = "MERGE TB_Invoice AS a USING (SELECT 1 AS DUAL ) AS b " +
                     "ON a.invoice = @oldInvoice AND a.container = @oldContainer AND a.item = @oldItem AND a.regdate = @oldRegDate WHEN MATCHED THEN UPDATE SET " +
                     "date = @date, invoice = @invoice, container = @container, lot = @lot, item = @item, pallet = @pallet"
                     + ", gross = @gross, net = @net, usd = @usd, exchange = @exchange"
                     + ", krw = @krw, avgdiff = @avgdiff, adate = '', supplier = @supplier, rpallet = 0 " +
-                    "WHEN NOT MATCHED THEN insert (date, invoice, container, lot, item, pallet, gross, net, usd, krw, avgdiff, supplier) values " +
-                    "(@date, @invoice, @container, @lot, @item, @pallet, @gross, @net, @usd, @krw, @avgdiff, @supplier);";
+                    "WHEN NOT MATCHED THEN insert (date, invoice, container, lot, item, pallet, gross, net, usd, krw, avgdiff, supplier, exchange, regdate) values " +
+                    "(@date, @invoice, @container, @lot, @item, @pallet, @gross, @net, @usd, @krw, @avgdiff, @supplier, @exchange, @regdate);";
                 SqlCommand cmd = new SqlCommand(strCommand, Login.Conn);
                 // A null selection is sent as an empty string, which matches no stored regdate.
                 // The MERGE then inserts.
@@ -576,6 +577,7 @@ namespace DORDENOR
                 cmd.Parameters.AddWithValue("@krw", nKrw);
                 cmd.Parameters.AddWithValue("@avgdiff", nAvg);
                 cmd.Parameters.AddWithValue("@supplier", strSupplier);
+                cmd.Parameters.AddWithValue("@regdate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 cmd.ExecuteNonQuery();
 
                 string strSdate = "2025-01-01";

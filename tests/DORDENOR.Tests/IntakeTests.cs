@@ -233,7 +233,11 @@ namespace DORDENOR.Tests
 
             var row = App.Rows("인천", "SELECT net, regdate FROM TB_Invoice WHERE invoice = @p0", inv).Rows.Cast<DataRow>().Single();
             Assert.Equal(11000, Convert.ToInt32(row["net"]));
-            Assert.Equal(DBNull.Value, row["regdate"]);
+            Assert.StartsWith(Intake.Today, row["regdate"].ToString());
+            // The row inserted again is picked and deleted like any other.
+            PickInvoice(inv, item);
+            App.Shown(() => App.Click("btnDelInvoice"));
+            Assert.Empty(App.Rows("인천", "SELECT * FROM TB_Invoice WHERE invoice = @p0", inv).Rows);
         }
 
         [Fact]
