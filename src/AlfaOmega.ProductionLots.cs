@@ -751,6 +751,12 @@ namespace DORDENOR
             float prodCost = gProdCost / gLotinWeight / (tCost / gLotinWeight);
             textProdCostB.Text = prodCost.ToString();
 
+            dt1 = string.IsNullOrWhiteSpace(tBxBM1.Text) ? "0" : tBxBM1.Text;
+            dt2 = string.IsNullOrWhiteSpace(tBxBM2.Text) ? "0" : tBxBM2.Text;
+            dt3 = string.IsNullOrWhiteSpace(tBxBM3.Text) ? "0" : tBxBM3.Text;
+            dt4 = string.IsNullOrWhiteSpace(tBxBM4.Text) ? "0" : tBxBM4.Text;
+            dt5 = string.IsNullOrWhiteSpace(tBxBM5.Text) ? "0" : tBxBM5.Text;
+            dt6 = string.IsNullOrWhiteSpace(tBxBM6.Text) ? "0" : tBxBM6.Text;
             dtAl1 = string.IsNullOrWhiteSpace(tBxAL.Text) ? "0" : tBxAL.Text;
             dtCu1 = string.IsNullOrWhiteSpace(tBxCU.Text) ? "0" : tBxCU.Text;
             dtMix1 = string.IsNullOrWhiteSpace(tBxMIX.Text) ? "0" : tBxMIX.Text;
@@ -758,13 +764,14 @@ namespace DORDENOR
             dtFE1 = string.IsNullOrWhiteSpace(tBxFeB.Text) ? "0" : tBxFeB.Text;
             dtDust1 = string.IsNullOrWhiteSpace(tBxDust.Text) ? "0" : tBxDust.Text;
 
+            SqlDataReader reader = null;
             try
             {
                 string sql = "SELECT bm1, bm2, bm3, bm4, bm5, bm6, al, cu, mix, sep, fe, dust From TB_ProductBList WHERE item = @item AND plot = @plot ";
                 SqlCommand cmd = new SqlCommand(sql, Login.Conn);
                 cmd.Parameters.AddWithValue("@item", sItem);
                 cmd.Parameters.AddWithValue("@plot", gStrPlot);
-                SqlDataReader reader = cmd.ExecuteReader();
+                reader = cmd.ExecuteReader();
                 if (reader.HasRows)
                 {
                     while (reader.Read())
@@ -846,6 +853,7 @@ namespace DORDENOR
             }
             catch (Exception ex)
             {
+                reader?.Close();
                 Login.showMsgWindows(ex.Message);
             }
 
