@@ -274,12 +274,14 @@ namespace DORDENOR.Tests
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-10 09:00", "2026-10-10 10:00", "일지복사" + s, "일지복품" + s, 200, 50);
+            // 단가 변경 with an empty box leaves the bag's price empty: the journal reads it as 0.
+            App.Exec("인천", "UPDATE TB_Weight SET price = '' WHERE label = @p0", "B일지복품" + s);
             App.Exec("인천", "INSERT INTO TB_ProductList (plot, date, item, site, fe) VALUES ('CP2026101001', '2026-10-10 11:00', @p0, '인천', '40')", "일지생산" + s);
             App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-10 12:00', 'PCB', '고철', '20', '트럭', '1', 'L')", "일지출하" + s);
             App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date, outdate) VALUES ('직품', @p0, '직공급', 'Y', '15', '2026-10-10 13:00', '2026-10-10 13:00')", "일지직출" + s);
             App.Ui(() => App.Click("btnDailyRpt"));
             Report.ClickRow("dGvRptDate", "2026-10-10");
-            foreach (var (button, text) in new[] { ("btnCopyDailyInput", "일지복사" + s), ("btnCopyPDDailyP", "일지생산" + s), ("btnCopyPDDailyLM", "일지복품" + s + "\t50"),
+            foreach (var (button, text) in new[] { ("btnCopyDailyInput", "일지복사" + s), ("btnCopyPDDailyP", "일지생산" + s), ("btnCopyPDDailyLM", "일지복품" + s + "\t50\t0"),
                 ("btnCopyPDDailyMS", "일지복품" + s), ("btnCopyPDDailyShip", "일지출하" + s), ("btnCopyPDDailyDS", "일지직출" + s) })
             {
                 App.Ui(() => Clipboard.Clear());
