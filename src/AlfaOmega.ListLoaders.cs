@@ -297,7 +297,7 @@ namespace DORDENOR
             // Only direct-shipment rows (direct = 'Y') are listed. The item and date arguments are
             // not applied. SUBSTRING(date,0,11) returns the first 10 characters, since position 0
             // counts as one character before the string.
-            sCommand = "SELECT outdate , supplier, forwarding, SUBSTRING(date,0,11) date, item, label, CONVERT(int,weight) weight , price FROM TB_Weight WHERE direct = 'Y' ORDER BY outdate DESC ";
+            sCommand = "SELECT outdate , supplier, forwarding, SUBSTRING(date,0,11) date, item, label, CONVERT(int,weight) weight , COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight WHERE direct = 'Y' ORDER BY outdate DESC ";
 
             SqlCommand cmd = new SqlCommand(sCommand, Login.Conn);
             SqlDataReader MyReader = cmd.ExecuteReader();
@@ -305,9 +305,9 @@ namespace DORDENOR
 
             while (MyReader.Read())
             {
-                // Weight and price go through int.Parse. A null or decimal price throws, and this
-                // method has no try.
-                string[] row = { MyReader[0].ToString(), MyReader[1].ToString(), MyReader[2].ToString(), MyReader[3].ToString(), MyReader[4].ToString(), MyReader[5].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[6].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[7].ToString())) };
+                // Weight goes through int.Parse. The price is read as a number, with a NULL, empty or
+                // unreadable price as 0, and shown rounded to whole won.
+                string[] row = { MyReader[0].ToString(), MyReader[1].ToString(), MyReader[2].ToString(), MyReader[3].ToString(), MyReader[4].ToString(), MyReader[5].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[6].ToString())), string.Format("{0:#,###}", MyReader[7]) };
                 dGvRawMtrlOut.Rows.Add(row);
             }
 
@@ -555,11 +555,11 @@ namespace DORDENOR
             {
                 // With no item given, every TB_Weight row is listed, including those with stock 0.
                 // The lot parameter is added below but not used by this query.
-                sCommand = "SELECT SUBSTRING(date,0,17) date, supplier, label, item,  CONVERT(int,weight) weight , IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) lotinweight , IIF(stock IS NULL, 0, CONVERT(int,stock)) stock, price FROM TB_Weight ORDER BY date DESC, stock DESC, lot ";
+                sCommand = "SELECT SUBSTRING(date,0,17) date, supplier, label, item,  CONVERT(int,weight) weight , IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) lotinweight , IIF(stock IS NULL, 0, CONVERT(int,stock)) stock, COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight ORDER BY date DESC, stock DESC, lot ";
             }
             else
             {
-                sCommand = "SELECT SUBSTRING(date,0,17) date, supplier, label, item,  CONVERT(int,weight) weight , IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) lotinweight , IIF(stock IS NULL, 0, CONVERT(int,stock)) stock, price FROM TB_Weight WHERE item = @item AND lot = @lot AND stock !=  '0' ORDER BY stock DESC, lot ";
+                sCommand = "SELECT SUBSTRING(date,0,17) date, supplier, label, item,  CONVERT(int,weight) weight , IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight)) lotinweight , IIF(stock IS NULL, 0, CONVERT(int,stock)) stock, COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight WHERE item = @item AND lot = @lot AND stock !=  '0' ORDER BY stock DESC, lot ";
             }
 
             SqlCommand cmd = new SqlCommand(sCommand, Login.Conn);
@@ -570,10 +570,10 @@ namespace DORDENOR
             while (MyReader.Read())
             {
                 // The leading false fills the checkbox column, and the empty string leaves a blank
-                // column between weight and input. int.Parse on price throws for decimals, and this
-                // method has no try. TB_Weight.price defaults to '0', so a bag booked without a price
-                // is listed at 0.
-                object[] row = { false, MyReader[0].ToString(), MyReader[1].ToString(), MyReader[2].ToString(), MyReader[3].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[4].ToString())), "", string.Format("{0:#,###}", int.Parse(MyReader[5].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[6].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[7].ToString())) };
+                // column between weight and input. The price is read as a number, with an empty or
+                // unreadable price as 0, and shown rounded to whole won. TB_Weight.price defaults to
+                // '0', so a bag booked without a price is listed at 0.
+                object[] row = { false, MyReader[0].ToString(), MyReader[1].ToString(), MyReader[2].ToString(), MyReader[3].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[4].ToString())), "", string.Format("{0:#,###}", int.Parse(MyReader[5].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[6].ToString())), string.Format("{0:#,###}", MyReader[7]) };
                 dGvLotIn.Rows.Add(row);
             }
 

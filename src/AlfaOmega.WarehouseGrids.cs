@@ -423,7 +423,7 @@ namespace DORDENOR
                                   lotinweight,
                                   stock,
                                   ROW_NUMBER() OVER(ORDER BY item ASC) AS rownum,
-                                  price 
+                                  COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price 
                            FROM   TB_Weight WHERE label LIKE @label 
                            AND    stock != '0'
                            AND    (direct != 'Y' OR direct IS NULL)
@@ -439,7 +439,7 @@ namespace DORDENOR
                                  lotinweight,
                                  stock,
                                  ROW_NUMBER() OVER(ORDER BY item ASC) AS rownum,
-                                 price 
+                                 COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price 
                           FROM   TB_Weight 
                           WHERE  item = @item 
                           AND    label LIKE @label 
@@ -457,7 +457,7 @@ namespace DORDENOR
                                  lotinweight,
                                  stock,
                                  ROW_NUMBER() OVER(ORDER BY item ASC) AS rownum,
-                                 price 
+                                 COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price 
                           FROM   TB_Weight 
                           WHERE  stock != '0'
                           AND    direct != 'Y'
@@ -472,7 +472,7 @@ namespace DORDENOR
 
             while (sqlDR.Read())
             {
-
+                // The price is read as a number, an empty or unreadable one as 0, shown in whole won.
                 string[] columnarr = new string[] { sqlDR[0].ToString(),
                                                     sqlDR[1].ToString(),
                                                     sqlDR[2].ToString(),
@@ -480,7 +480,7 @@ namespace DORDENOR
                                                     sqlDR.IsDBNull(4) ? "" : String.Format("{0:#,###}",int.Parse(sqlDR[4].ToString())),
                                                     String.Format("{0:#,###}",int.Parse(sqlDR[5].ToString())),
                                                     sqlDR[6].ToString(),
-                                                    String.Format("{0:#,###}",int.Parse(sqlDR[7].ToString()))};
+                                                    String.Format("{0:#,###}",sqlDR[7])};
 
                 dGvDirectCarrier.Rows.Add(columnarr);
             }

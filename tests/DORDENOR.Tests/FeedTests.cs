@@ -122,6 +122,7 @@ namespace DORDENOR.Tests
         public void DirectShipOfSelectedBagsToACustomerMarksThemShippedAndCancelRestoresTheStock()
         {
             string lot = SeedLot("인천", "기판B", "100", "200");
+            App.Exec("인천", "UPDATE TB_Weight SET price = '1500.25' WHERE label = @p0", lot + "01");
             Open("원자재직출하");
             App.Ui(() =>
             {
@@ -136,7 +137,7 @@ namespace DORDENOR.Tests
             var shipped = Bag("인천", lot + "01");
             Assert.Equal(("0", "Y", "O", "직출하처" + lot), ((string)shipped["stock"], (string)shipped["direct"], (string)shipped["process"], (string)shipped["forwarding"]));
             Assert.Equal("200", Bag("인천", lot + "02")["stock"]);
-            App.Ui(() => Assert.Contains(App.Get<DataGridView>("dGvRawMtrlOut").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[5].Value == lot + "01"));
+            App.Ui(() => Assert.Equal("1,500", App.Get<DataGridView>("dGvRawMtrlOut").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[5].Value == lot + "01").Cells[7].Value));
 
             App.Ui(() => Pick("dGvRawMtrlOut", 5, lot + "01"));
             Click("btnCancelDirShip");
@@ -299,12 +300,14 @@ namespace DORDENOR.Tests
         public void FeedingSelectedBagsMovesTheirStockIntoTheProductionLot()
         {
             string lot = SeedLot("인천", "기판J", "100", "200");
+            App.Exec("인천", "UPDATE TB_Weight SET price = '1500.25' WHERE label = @p0", lot + "02");
             int before = ProductsInput();
             ShowBags(lot, "기판J", "반제품J");
             App.Ui(() =>
             {
                 var bags = App.Get<DataGridView>("dGvLotIn").Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells[3].Value).StartsWith(lot)).ToList();
                 Assert.Equal(2, bags.Count);
+                Assert.Contains(bags, r => (string)r.Cells[9].Value == "1,500");
                 bags.ForEach(r => r.Selected = true);
                 bags.First(r => (string)r.Cells[3].Value == lot + "01").Cells[6].Value = "40";
             });
