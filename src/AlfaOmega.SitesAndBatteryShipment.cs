@@ -90,14 +90,14 @@ namespace DORDENOR
             foreach (DataGridViewRow dr in dGvMix.Rows)
             {
                 // Each row is a grid entry whose cells are read by position: item, spec, stock
-                // weight and weight to ship. int.Parse throws on a blank or non-integer cell, and
-                // the exception is not caught here.
+                // weight and weight to ship. A typed weight that is blank or not a whole number
+                // reads as 0.
                 strItems = dr.Cells[0].Value.ToString();
                 strItemsSpec = dr.Cells[1].Value.ToString();
                 int stockWeight = int.Parse(dr.Cells[2].Value.ToString());
-                string shipWeight = dr.Cells[3].Value.ToString();
+                string shipWeight = Convert.ToString(dr.Cells[3].Value);
 
-                int shipWeightInt = int.Parse(dr.Cells[3].Value.ToString());
+                int.TryParse(shipWeight, out int shipWeightInt);
 
                 // A zero weight stops the whole shipment before any row is written.
                 if (shipWeightInt == 0)
@@ -336,9 +336,9 @@ namespace DORDENOR
                 strItems = dr.Cells[0].Value.ToString();
                 strItemsSpec = dr.Cells[1].Value.ToString();
                 int stockWeight = int.Parse(dr.Cells[2].Value.ToString());
-                string shipWeight = dr.Cells[3].Value.ToString();
+                string shipWeight = Convert.ToString(dr.Cells[3].Value);
 
-                int shipWeightInt = int.Parse(dr.Cells[3].Value.ToString());
+                int.TryParse(shipWeight, out int shipWeightInt);
 
                 if (shipWeightInt == 0)
                 {
