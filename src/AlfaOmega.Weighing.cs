@@ -837,6 +837,9 @@ namespace DORDENOR
                 SqlDataReader rdr = cmd.ExecuteReader();
                 String sSupplier = string.Empty;
 
+                // With no row today the count starts from 00, so the lot is header + date + "01",
+                // as in increaseLot.
+                sLot = DateTime.Now.ToString("yyyyMMdd") + "00";
                 while (rdr.Read())
                 {
                     sLot = rdr[0].ToString();
@@ -844,7 +847,6 @@ namespace DORDENOR
                 }
                 rdr.Close();
 
-                // With no row today and an empty box, sLot is empty and long.Parse throws.
                 gStrLot                 = gLblHeader + (long.Parse(Regex.Replace(sLot, "[^0-9]", "").ToString()) + 1).ToString();
                 tBxCurtInpuLot.Text     = gStrLot;
             }

@@ -613,6 +613,11 @@ namespace DORDENOR.Tests
                     App.Ui(() => Assert.Equal(last.Substring(0, 9) + "91", Intake.Text("tBxCurtInpuLot")));
                 }
                 finally { App.Exec("인천", "DELETE FROM TB_Weight WHERE label = @p0", last + "01"); }
+                // with no bag weighed today it starts the day's first lot
+                App.Exec("인천", "UPDATE TB_Weight SET date = 'X' + SUBSTRING(date, 2, 30) WHERE SUBSTRING(date,0,11) = CONVERT(CHAR(10), GETDATE(), 23)");
+                string first = Header + DateTime.Now.ToString("yyyyMMdd") + "01";
+                App.Ui(() => { Intake.Set("tBxCurtInpuLot", ""); App.Click("btnChangeCar"); });
+                App.Ui(() => Assert.Equal(first, Intake.Text("tBxCurtInpuLot")));
             });
             Intake.Open("입고등록");
         }
