@@ -50,9 +50,10 @@ namespace DORDENOR
                     strDir = dGvLotIn.Rows[iRowIdx].Cells[2].FormattedValue.ToString();
                     strLabel = dGvLotIn.Rows[iRowIdx].Cells[3].FormattedValue.ToString();
                     strItem = dGvLotIn.Rows[iRowIdx].Cells[4].FormattedValue.ToString();
-                    strWeight = dGvLotIn.Rows[iRowIdx].Cells[5].FormattedValue.ToString();
+                    // The grid shows weights with thousands separators, so "1,250" is read as 1250.
+                    strWeight = dGvLotIn.Rows[iRowIdx].Cells[5].FormattedValue.ToString().Replace(",", "");
                     string strReg = dGvLotIn.Rows[iRowIdx].Cells[6].FormattedValue.ToString();
-                    string strLotNow = dGvLotIn.Rows[iRowIdx].Cells[8].FormattedValue.ToString();
+                    string strLotNow = dGvLotIn.Rows[iRowIdx].Cells[8].FormattedValue.ToString().Replace(",", "");
                     // An empty amount exits before int.Parse, which would throw on an empty
                     // string.
                     if (string.IsNullOrWhiteSpace(strReg)) return;
