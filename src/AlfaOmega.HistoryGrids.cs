@@ -40,11 +40,11 @@ namespace DORDENOR
 
             if (string.IsNullOrWhiteSpace(sCarLot))
             {
-                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), price FROM TB_Weight WHERE date LIKE '%' + @sdate + '%' AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
+                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight WHERE date LIKE '%' + @sdate + '%' AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
             }
             else
             {
-                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), price FROM TB_Weight WHERE lot = @lot AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
+                sslect = "SELECT item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight , SUM(CONVERT(int,stock)) stock, count(label), COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight WHERE lot = @lot AND stock != '0' GROUP BY item, price ORDER BY item ASC, stock ;";
             }
             SqlCommand command = new SqlCommand(sslect, Login.Conn);
             command.Parameters.AddWithValue("@sdate", sdate ?? string.Empty);
@@ -61,7 +61,7 @@ namespace DORDENOR
                                                reader[2].ToString() ,
                                                string.Format("{0:#,###}", int.Parse(reader[3].ToString())) ,
                                                reader[4].ToString() ,
-                                               string.Format("{0:#,###}", int.Parse(reader[5].ToString()))  ,
+                                               string.Format("{0:#,###}", reader[5])  ,
                                                };
                 this.dGvRptProdRawStock.Rows.Add(rows);
 

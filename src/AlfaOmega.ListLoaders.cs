@@ -354,7 +354,7 @@ namespace DORDENOR
 
                 string sCommand = string.Empty;
 
-                sCommand = "SELECT A.supplier 업체, A.item 품목, A.lotinweight 투입, IIF(B.price IS NULL, 0, CONVERT(int,B.price)) 매입 FROM TB_LotinHis AS A LEFT OUTER JOIN TB_Weight AS B ON A.label = B.label WHERE A.plot = @plot ORDER BY A.item ";
+                sCommand = "SELECT A.supplier 업체, A.item 품목, A.lotinweight 투입, COALESCE(TRY_CONVERT(decimal(18,2), B.price), 0) 매입 FROM TB_LotinHis AS A LEFT OUTER JOIN TB_Weight AS B ON A.label = B.label WHERE A.plot = @plot ORDER BY A.item ";
 
                 SqlCommand cmd = new SqlCommand(sCommand, Login.Conn);
                 cmd.Parameters.AddWithValue("@plot", splot ?? string.Empty);
@@ -364,7 +364,7 @@ namespace DORDENOR
 
                 while (MyReader.Read())
                 {
-                    string[] row = { MyReader[0].ToString(), MyReader[1].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[2].ToString())), string.Format("{0:#,###}", int.Parse(MyReader[3].ToString())) };
+                    string[] row = { MyReader[0].ToString(), MyReader[1].ToString(), string.Format("{0:#,###}", int.Parse(MyReader[2].ToString())), string.Format("{0:#,###}", MyReader[3]) };
                     // Weight and price are parsed again as float for the cost sum. A null or
                     // non-numeric lotinweight throws here, and the catch below closes the reader
                     // and turns that into a message box.

@@ -441,9 +441,9 @@ namespace DORDENOR
                 strWhere = "lotindate LIKE '%' + @date + '%' GROUP BY supplier, item, price ";
 
             }
-            // A NULL price becomes 0 so that int.Parse and float.Parse do not fail on an empty
-            // string.
-            stCmd = "SELECT supplier 업체, item 품목, SUM(CONVERT(int,lotinweight)) 투입, IIF(price IS NULL, 0, CONVERT(int,price)) 매입 FROM TB_Weight WHERE lotinweight != '0' AND " + strWhere;
+            // The price is read as a number, with decimals kept for the cost; a NULL, empty or
+            // unreadable price is 0. It is shown rounded to whole won.
+            stCmd = "SELECT supplier 업체, item 품목, SUM(CONVERT(int,lotinweight)) 투입, COALESCE(TRY_CONVERT(decimal(18,2), price), 0) 매입 FROM TB_Weight WHERE lotinweight != '0' AND " + strWhere;
 
             SqlCommand cmd = new SqlCommand(stCmd, Login.Conn);
             cmd.Parameters.AddWithValue("@startday", startday);
@@ -453,7 +453,7 @@ namespace DORDENOR
             int iSum = 0;
             while (rdr.Read())
             {
-                object[] row = { rdr[0].ToString(), rdr[1].ToString(), string.Format("{0:#,###}", int.Parse(rdr[2].ToString())), string.Format("{0:#,###}", int.Parse(rdr[3].ToString())) };
+                object[] row = { rdr[0].ToString(), rdr[1].ToString(), string.Format("{0:#,###}", int.Parse(rdr[2].ToString())), string.Format("{0:#,###}", rdr[3]) };
                 iSum += int.Parse(rdr[2].ToString());
                 listWeight.Add(float.Parse(rdr[2].ToString()));
                 listPrice.Add(float.Parse(rdr[3].ToString()));
@@ -525,8 +525,8 @@ namespace DORDENOR
                 strWhere = "lotindate LIKE '%' + @date + '%' GROUP BY supplier, item, price, SUBSTRING(date,6,5) ";
 
             }
-            // As in gridRptProdRaw, a NULL or empty price becomes 0 so that float.Parse does not fail.
-            stCmd = "SELECT supplier 업체, item 품목, SUM(CONVERT(int,lotinweight)) 투입, IIF(price IS NULL, 0, CONVERT(int,price)) 매입,SUBSTRING(date,6,5) 입고일 FROM TB_Weight WHERE lotinweight != '0' AND " + strWhere; // 조건: 한번에 하나의 날짜만 선택 가능하다고 가정
+            // A NULL or empty price becomes '0' so that float.Parse does not fail.
+            stCmd = "SELECT supplier 업체, item 품목, SUM(CONVERT(int,lotinweight)) 투입, ISNULL(NULLIF(price, ''), '0') 매입,SUBSTRING(date,6,5) 입고일 FROM TB_Weight WHERE lotinweight != '0' AND " + strWhere; // 조건: 한번에 하나의 날짜만 선택 가능하다고 가정
             SqlCommand cmd = new SqlCommand(stCmd, Login.Conn);
             cmd.Parameters.AddWithValue("@startday", startday);
             cmd.Parameters.AddWithValue("@lastday", lastday);

@@ -707,13 +707,13 @@ namespace DORDENOR
         // lotinweight NULLs count as 0. count(label) fills the 용기 column, and price is part of the
         // grouping, so the same supplier and item at two prices give two rows.
         cmdstr = "SELECT supplier, item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight " +
-                  ", SUM(CONVERT(int,stock)) stock, count(label), IIF(price IS NULL, 0, CONVERT(int,price)) price FROM TB_Weight WHERE " + dateQuery +
+                  ", SUM(CONVERT(int,stock)) stock, count(label), COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight WHERE " + dateQuery +
                   "GROUP BY supplier, item, price ORDER BY supplier, item ASC, stock ;";
       }
       else
       {
         cmdstr = "SELECT supplier, item,  SUM(CONVERT(int,weight)) weight , SUM(IIF(lotinweight IS NULL, 0, CONVERT(int,lotinweight))) lotinweight " +
-                    ", SUM(CONVERT(int,stock)) stock, count(label), IIF(price IS NULL, 0, CONVERT(int,price)) price FROM TB_Weight WHERE lot = @lot " +
+                    ", SUM(CONVERT(int,stock)) stock, count(label), COALESCE(TRY_CONVERT(decimal(18,2), price), 0) price FROM TB_Weight WHERE lot = @lot " +
                    "GROUP BY supplier, item, price ORDER BY supplier, item ASC, stock ;";
       }
       SqlCommand cmd = new SqlCommand(cmdstr, Login.Conn);
@@ -726,9 +726,10 @@ namespace DORDENOR
       SqlDataReader rd = cmd.ExecuteReader();
       while (rd.Read())
       {
-        // Columns 2, 4 and 6 go through int.Parse and thousands formatting; a NULL or empty price
-        // reads as 0. Intake uses (3) and container count (5) are shown as read.
-        dGvRptItems.Rows.Add(new object[] { rd[0].ToString(), rd[1].ToString(), string.Format("{0:#,###}", int.Parse(rd[2].ToString())), rd[3].ToString(), string.Format("{0:#,###}", int.Parse(rd[4].ToString())), rd[5].ToString(), string.Format("{0:#,###}", int.Parse(rd[6].ToString())) });
+        // Columns 2 and 4 go through int.Parse and thousands formatting. The price (6) is read as
+        // a number, a NULL, empty or unreadable one as 0. Intake uses (3) and container count (5)
+        // are shown as read.
+        dGvRptItems.Rows.Add(new object[] { rd[0].ToString(), rd[1].ToString(), string.Format("{0:#,###}", int.Parse(rd[2].ToString())), rd[3].ToString(), string.Format("{0:#,###}", int.Parse(rd[4].ToString())), rd[5].ToString(), string.Format("{0:#,###}", rd[6]) });
       }
       rd.Close();
 

@@ -50,7 +50,7 @@ namespace DORDENOR
             // other choice.
             string gubun    = GetRadio(gBxInGubun) == "PCB" ? "P" : "B";
 
-            // An empty price is written back as "0" so the label's int.Parse and the price update
+            // An empty price is written back as "0" so the label's decimal.Parse and the price update
             // both get a number.
             if (string.IsNullOrWhiteSpace(textPrice.Text))
             {
@@ -227,9 +227,9 @@ namespace DORDENOR
                 String str1 = "입고 : " + date;
                 String str2 = "업체 : " + supplier;
                 String str3 = "품목 : " + item;
-                // The price must be an integer here. N0 adds thousands separators, so 15000 prints
-                // as "15,000".
-                String str4 = "중량 : " + weight + " Kg 단가 : " + string.Format("{0:N0}", int.Parse(price));
+                // The price must be a number here. N0 adds thousands separators and rounds to whole
+                // won, so 15000 prints as "15,000".
+                String str4 = "중량 : " + weight + " Kg 단가 : " + string.Format("{0:N0}", decimal.Parse(price));
                 String str5 = gStrCarrier;
                 String str6 = gStrCarrier;
  
@@ -936,7 +936,7 @@ namespace DORDENOR
             string item         = dGvMtrl.Rows[nIndex].Cells[2].FormattedValue.ToString();
             string container    = dGvMtrl.Rows[nIndex].Cells[3].FormattedValue.ToString();
             string weight       = dGvMtrl.Rows[nIndex].Cells[4].FormattedValue.ToString();
-            // Thousands separators are removed so int.Parse can read the grid's formatted price.
+            // Thousands separators are removed so decimal.Parse can read the grid's formatted price.
             string price        = dGvMtrl.Rows[nIndex].Cells[5].FormattedValue.ToString().Replace(",", "");
             
             bool bResult = ConnectPrinter();
@@ -961,7 +961,7 @@ namespace DORDENOR
                 String str1 = "일자 : " + date;
                 String str2 = "업체 : " + supplier;
                 String str3 = "품목 : " + item;
-                String str4 = "중량 : " + weight + " Kg 단가 : " + string.Format("{0:N0}", int.Parse(price));
+                String str4 = "중량 : " + weight + " Kg 단가 : " + string.Format("{0:N0}", decimal.Parse(price));
                 String str5 = container;
                 BXLLApi.PrintTrueFont(3 * iLentgh, 10 * iLentgh, "Arial", 65, 0, false, true, false, str1, false);
 

@@ -580,7 +580,7 @@ namespace DORDENOR.Tests
         public void AFedLotsInputCostComesFromItsBagsPricesAndIsSavedWithTheOutput()
         {
             string lot = SeedLot("인천", "기판U", "100", "200");
-            App.Exec("인천", "UPDATE TB_Weight SET price = CASE label WHEN @p0 THEN '1500' ELSE '1300' END WHERE lot = @p1", lot + "01", lot);
+            App.Exec("인천", "UPDATE TB_Weight SET price = CASE label WHEN @p0 THEN '1500' ELSE '1300.3' END WHERE lot = @p1", lot + "01", lot);
             ShowBags(lot, "기판U", "반제품U");
             Click("btnCreateLot");
             Text("tBxLotinProd", "반제품U");
@@ -593,8 +593,8 @@ namespace DORDENOR.Tests
             Click("btnProductInit");
             Text("tBx12piup", "300");
             Click("btnSaveProducts");
-            // (100 × 1,500 + 200 × 1,300) / 300 kg of output
-            Assert.Equal("1,366.67", App.Rows("인천", "SELECT prodcost FROM TB_ProductList WHERE plot = @p0", plot).Rows[0][0]);
+            // (100 × 1,500 + 200 × 1,300.3) / 300 kg of output
+            Assert.Equal("1,366.87", App.Rows("인천", "SELECT prodcost FROM TB_ProductList WHERE plot = @p0", plot).Rows[0][0]);
         }
 
         [Fact]

@@ -411,7 +411,7 @@ namespace DORDENOR.Tests
                 {
                     Assert.Equal(lot, Intake.Text("tBxCurtInpuLot"));
                     Assert.Equal("1500", Intake.Text("textPrice"));
-                    Intake.Set("textPrice", "1700");
+                    Intake.Set("textPrice", "1700.4");
                     Intake.Set("txtInWeight", "1234");
                     Intake.Set("tbxInDeduct", "34");
                     sack = Intake.Text("tBxSack");
@@ -427,13 +427,13 @@ namespace DORDENOR.Tests
                 Assert.Equal(lot + "01", bag["label"]);
                 Assert.Equal("1200", bag["weight"]);
                 Assert.Equal("1200", bag["stock"]);
-                Assert.Equal("1700", bag["price"]);
+                Assert.Equal("1700.4", bag["price"]);
                 Assert.Equal("인천", bag["site"]);
                 Assert.Equal(item, bag["item"]);
                 Assert.Equal(sack, bag["sacklabel"]);
                 Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, ((byte[])bag["photo"]).Take(4));
                 Assert.Equal(File.ReadAllBytes(Path.Combine(App.Work, "nophoto.jpg")), (byte[])bag["photo2"]);
-                Assert.Equal("1700", App.Rows("인천", "SELECT price FROM TB_Rawmtrl WHERE name = @p0", item).Rows[0][0]);
+                Assert.Equal("1700.4", App.Rows("인천", "SELECT price FROM TB_Rawmtrl WHERE name = @p0", item).Rows[0][0]);
                 string label = Printed.Substring(printed);
                 Assert.Contains("업체 : " + sup, label);
                 Assert.Contains("중량 : 1200 Kg 단가 : 1,700", label);
@@ -575,7 +575,7 @@ namespace DORDENOR.Tests
         public void ReprintingPrintsTheChosenBagsLabelAgain()
         {
             string u = Intake.U(), label = "R" + u;
-            Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), "R" + u, label, "재발행처" + u, "재발행품목" + u, 321, 321, "1200");
+            Intake.Seed(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), "R" + u, label, "재발행처" + u, "재발행품목" + u, 321, 321, "1200.4");
             Intake.Open("입고등록");
             App.Ui(() => App.Get<DataGridView>("dGvMtrl").ClearSelection());
             Assert.Contains(App.Shown(() => App.Click("btnReprint")), m => m.Contains("라벨 재발행할 라벨을 클릭해 주세요"));

@@ -97,6 +97,7 @@ namespace DORDENOR.Tests
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300);
+            App.Exec("인천", "UPDATE TB_Weight SET price = '10.4' WHERE label = @p0", "B현황품목" + s);
             App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, spec, weight, truck, bag, label, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', 'BM1', '45', '12가3456', '1', 'S1', '40', '5')", "배터리고객" + s);
             App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date) VALUES (@p0, @p1, @p2, 'Y', '70', '2026-10-05 14:00')", "직출품" + s, "직출고객" + s, "직출공급" + s);
             App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-05 11:00', 'PCB', '고철', '30', '34나5678', '2', 'PL')", "PCB고객" + s);
@@ -106,8 +107,8 @@ namespace DORDENOR.Tests
             App.Ui(() => App.Click("btnDayProd"));
             Report.ClickRow("dGvRpt", "2026-10-05");
 
-            Assert.Contains("현황품목" + s + "\t900\t300\t600", Report.Text("dGvRptProdRawStock"));
-            Assert.Contains("현황공급" + s + "\t현황품목" + s + "\t300", Report.Text("dGvRptProdRaw"));
+            Assert.Contains("현황품목" + s + "\t900\t300\t600\t1\t10", Report.Text("dGvRptProdRawStock"));
+            Assert.Contains("현황공급" + s + "\t현황품목" + s + "\t300\t10", Report.Text("dGvRptProdRaw"));
             Assert.Contains("배터리고객" + s + "\t40\t5\t0", Report.Text("dGvRptShipB"));
             Assert.Contains("직출품" + s + "\t직출고객" + s + "\t직출공급" + s + "\t70", Report.Text("dGvDirShipB"));
             App.Ui(() => Assert.Equal("출하처", Report.Grid("dGvDirShipB").Columns[1].Name));
@@ -224,11 +225,12 @@ namespace DORDENOR.Tests
         {
             var s = Report.Sfx();
             Report.Intake("인천", "2026-10-08 09:00", "2026-10-08 10:00", "일지공급" + s, "일지품목" + s, 500, 100);
+            App.Exec("인천", "UPDATE TB_Weight SET price = '10.4' WHERE label = @p0", "B일지품목" + s);
             App.Ui(() => App.Click("btnDailyRpt"));
             Report.ClickRow("dGvRptDate", "2026-10-08");
 
             Assert.Contains("2026-10-08\t일지공급" + s + "\tL일지품목" + s + "\t500\t100\t400\t1", Report.Text("dGvRptCus"));
-            Assert.Contains("일지공급" + s + "\t일지품목" + s + "\t500\t100\t400\t1", Report.Text("dGvRptItems"));
+            Assert.Contains("일지공급" + s + "\t일지품목" + s + "\t500\t100\t400\t1\t10", Report.Text("dGvRptItems"));
         }
 
         [Fact]
