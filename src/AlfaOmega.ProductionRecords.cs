@@ -525,8 +525,8 @@ namespace DORDENOR
                 strWhere = "lotindate LIKE '%' + @date + '%' GROUP BY supplier, item, price, SUBSTRING(date,6,5) ";
 
             }
-            // A NULL or empty price becomes '0' so that float.Parse does not fail.
-            stCmd = "SELECT supplier 업체, item 품목, SUM(CONVERT(int,lotinweight)) 투입, ISNULL(NULLIF(price, ''), '0') 매입,SUBSTRING(date,6,5) 입고일 FROM TB_Weight WHERE lotinweight != '0' AND " + strWhere; // 조건: 한번에 하나의 날짜만 선택 가능하다고 가정
+            // A price that is NULL, empty or no number reads as '0', so float.Parse does not fail.
+            stCmd = "SELECT supplier 업체, item 품목, SUM(CONVERT(int,lotinweight)) 투입, IIF(TRY_CONVERT(decimal(18,2), price) IS NULL, '0', price) 매입,SUBSTRING(date,6,5) 입고일 FROM TB_Weight WHERE lotinweight != '0' AND " + strWhere; // 조건: 한번에 하나의 날짜만 선택 가능하다고 가정
             SqlCommand cmd = new SqlCommand(stCmd, Login.Conn);
             cmd.Parameters.AddWithValue("@startday", startday);
             cmd.Parameters.AddWithValue("@lastday", lastday);
