@@ -16,12 +16,12 @@ namespace DORDENOR.Tests
         public static string Sfx() => DateTime.Now.ToString("HHmmss") + (++next);
 
         /// <summary>An intake row: received on inDate, partly fed into production on lotinDate.</summary>
-        public static void Intake(string site, string inDate, string lotinDate, string supplier, string item, int weight, int lotin)
+        public static void Intake(string site, string inDate, string lotinDate, string supplier, string item, int weight, int lotin, string price = "10")
         {
             App.Main.GetType(); // the stand-ins start with the program
             App.Exec(site, "INSERT INTO TB_Weight (date, site, lot, label, supplier, item, weight, stock, lotinweight, price, lotindate, direct, process) " +
-                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, '10', @p9, 'N', 'S')",
-                inDate, site, "L" + item, "B" + item, supplier, item, weight.ToString(), (weight - lotin).ToString(), lotin.ToString(), lotinDate);
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p10, @p9, 'N', 'S')",
+                inDate, site, "L" + item, "B" + item, supplier, item, weight.ToString(), (weight - lotin).ToString(), lotin.ToString(), lotinDate, price);
         }
 
         /// <summary>Selects the page afresh, so that its loader runs even when it was already selected.</summary>
@@ -96,8 +96,7 @@ namespace DORDENOR.Tests
         public void ClickingADayShowsItsRawStockAndInput()
         {
             var s = Report.Sfx();
-            Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300);
-            App.Exec("인천", "UPDATE TB_Weight SET price = '10.4' WHERE label = @p0", "B현황품목" + s);
+            Report.Intake("인천", "2026-10-05 09:00", "2026-10-05 10:00", "현황공급" + s, "현황품목" + s, 900, 300, "10.4");
             App.Exec("인천", "INSERT INTO TB_ShipBat (customer, date, product, spec, weight, truck, bag, label, bm1, al) VALUES (@p0, '2026-10-05 13:00', 'BM', 'BM1', '45', '12가3456', '1', 'S1', '40', '5')", "배터리고객" + s);
             App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date) VALUES (@p0, @p1, @p2, 'Y', '70', '2026-10-05 14:00')", "직출품" + s, "직출고객" + s, "직출공급" + s);
             App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-05 11:00', 'PCB', '고철', '30', '34나5678', '2', 'PL')", "PCB고객" + s);
@@ -224,8 +223,7 @@ namespace DORDENOR.Tests
         public void ClickingADayShowsTheIntakePerSupplierAndItem()
         {
             var s = Report.Sfx();
-            Report.Intake("인천", "2026-10-08 09:00", "2026-10-08 10:00", "일지공급" + s, "일지품목" + s, 500, 100);
-            App.Exec("인천", "UPDATE TB_Weight SET price = '10.4' WHERE label = @p0", "B일지품목" + s);
+            Report.Intake("인천", "2026-10-08 09:00", "2026-10-08 10:00", "일지공급" + s, "일지품목" + s, 500, 100, "10.4");
             App.Ui(() => App.Click("btnDailyRpt"));
             Report.ClickRow("dGvRptDate", "2026-10-08");
 
@@ -275,9 +273,8 @@ namespace DORDENOR.Tests
         public void EachCopyButtonPutsItsTableOfTheDayOnTheClipboard()
         {
             var s = Report.Sfx();
-            Report.Intake("인천", "2026-10-10 09:00", "2026-10-10 10:00", "일지복사" + s, "일지복품" + s, 200, 50);
-            // 단가 변경 with an empty box leaves the bag's price empty: the journal reads it as 0.
-            App.Exec("인천", "UPDATE TB_Weight SET price = '' WHERE label = @p0", "B일지복품" + s);
+            // The price is empty, as 단가 변경 with an empty box leaves it: the journal reads it as 0.
+            Report.Intake("인천", "2026-10-10 09:00", "2026-10-10 10:00", "일지복사" + s, "일지복품" + s, 200, 50, "");
             App.Exec("인천", "INSERT INTO TB_ProductList (plot, date, item, site, fe) VALUES ('CP2026101001', '2026-10-10 11:00', @p0, '인천', '40')", "일지생산" + s);
             App.Exec("인천", "INSERT INTO TB_ShipNonBat (customer, date, product, spec, weight, truck, bag, label) VALUES (@p0, '2026-10-10 12:00', 'PCB', '고철', '20', '트럭', '1', 'L')", "일지출하" + s);
             App.Exec("인천", "INSERT INTO TB_Shipment (product, customer, supplier, direct, weight, date, outdate) VALUES ('직품', @p0, '직공급', 'Y', '15', '2026-10-10 13:00', '2026-10-10 13:00')", "일지직출" + s);
